@@ -1,0 +1,547 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using System.Collections.Generic;
+namespace talvozo
+{
+	public partial class FormMain : Form
+	{
+		/// <summary>
+		/// Prints a plain text report on the bill printer: a bold title, a subtitle, then one line
+		/// per list entry. bsg = 2 tells the shared PrintPage handler which layout to draw.
+		/// </summary>
+		public void printDataText(List<string> dataList, string top, string mid)
+		{
+			bsg = 2;
+			bth = dataList;
+			btj = top;
+			bti = mid;
+			if (FormMain.billPrinter != "default")
+			{
+				// A "<Tự chọn" setting picks the first customBPrinters entry of the form
+				// "x|printer". If no entry has exactly two parts, the printer becomes the literal
+				// name "default".
+				if (FormMain.billPrinter.StartsWith("<Tự chọn"))
+				{
+					string printerName = "default";
+					string[] array = FormMain.customBPrinters;
+					foreach (string item in array)
+					{
+						string[] array2 = item.Split('|');
+						if (array2.Length == 2)
+						{
+							printerName = array2[1];
+							break;
+						}
+					}
+					bxj.PrinterSettings.PrinterName = printerName;
+				}
+				else
+				{
+					bxj.PrinterSettings.PrinterName = FormMain.billPrinter;
+				}
+			}
+			// Print errors are swallowed, so a missing or offline printer never stops the sale.
+			try
+			{
+				bxj.Print();
+			}
+			catch
+			{
+			}
+		}
+
+		private void drawTestPage(Graphics gd)
+		{
+			int left = 4;
+			int row = 0;
+			Font font = new Font("Arial", 13f, FontStyle.Bold, GraphicsUnit.Point);
+			gd.DrawString(btj, font, Brushes.Black, left, row);
+			row += 20;
+			font = new Font("Arial", 9f, GraphicsUnit.Point);
+			gd.DrawString(bti, font, Brushes.Black, left, row);
+			row += 15;
+			font = new Font(bvm, 9f, GraphicsUnit.Point);
+			foreach (string item in bth)
+			{
+				row += 15;
+				gd.DrawString(item, font, Brushes.Black, left, row);
+			}
+		}
+
+		/// <summary>
+		/// A single bill document serves three layouts chosen by bsg. Only the customer bill (0)
+		/// goes on to record its printer.
+		/// </summary>
+		private void printDocumentEx_PrintPage(object sender, PrintPageEventArgs e)
+		{
+			string printerName;
+			switch (bsg)
+			{
+			case 0:
+				SpecCal.bSplitSub = (db.getConfigInt("SplitSub") == 1);
+				SpecCal.bEnglish = (db.getConfigInt("InEnglish") == 1);
+				// 58 mm paper has its own fixed layout, and every other width uses the
+				// width-driven layout.
+				if (FormMain.billPaper_width == 58)
+				{
+					drawTestPageAfter(e.Graphics);
+				}
+				else
+				{
+					drawTestCustomBill(e.Graphics, FormMain.billPaper_width);
+				}
+				break;
+			case 1:
+				drawTestPageAfter1(e.Graphics);
+				return;
+			case 2:
+				drawTestPage(e.Graphics);
+				return;
+			default:
+				return;
+			}
+			// Only bills sent through a "<Tự chọn" custom printer record which printer served the
+			// pay row; other bill printers skip the update.
+			if (!FormMain.billPrinter.StartsWith("<Tự chọn"))
+			{
+				return;
+			}
+			int print;
+			// When no pay id was set, the newest live pay row (del<=0) is taken as the one just
+			// printed; if bsw is zero or negative, that id is used.
+			if (bsw <= 0)
+			{
+				print = db.ExecuteGetInt("select max(id) from pays where del<=0;", 0);
+			}
+			else
+			{
+				print = bsw;
+			}
+			printerName = bxj.PrinterSettings.PrinterName;
+			db.updatePayPrinter(print, bsu, printerName);
+		}
+
+		/// <summary>
+		/// Draws one kitchen page. When bst is set it draws a merge slip from btx as "title,table"
+		/// instead. The fixed 269–271 px widths fit a roll about 280 px wide.
+		/// </summary>
+		private void drawTestPageBack(object sender, PrintPageEventArgs e)
+		{
+			int startY = 4;
+			int row = 0;
+			Graphics graphics = e.Graphics;
+			Pen pen = new Pen(Color.Black);
+			StringFormat front = new StringFormat
+			{
+				Alignment = StringAlignment.Far
+			};
+			StringFormat stringFormat = new StringFormat
+			{
+				Alignment = StringAlignment.Center
+			};
+			string printerName = bxk.PrinterSettings.PrinterName;
+			string userName = db.getUserName(btn);
+			Font font;
+
+			if (bst)
+			{
+				string[] mergeInfo = btx.Split(',');
+				font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point);
+				graphics.DrawString(mergeInfo[0] + "  -  " + userName, font, Brushes.Black, startY, row);
+				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				row += 25;
+				graphics.DrawString("Giờ in:\t " + DateTime.Now.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 2, row);
+				row += 21;
+				graphics.DrawLine(pen, startY, row, startY + 269, row);
+				row += 14;
+				font = new Font(bvm, 16f, FontStyle.Bold, GraphicsUnit.Point);
+				graphics.DrawString(mergeInfo[1], font, Brushes.Black, startY + 134, row, stringFormat);
+				row += 36;
+				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				graphics.DrawString(printerName, font, Brushes.Black, startY + 271, row, front);
+				return;
+			}
+
+			// Each kitchen printer has its own counter, bumped once per page drawn on it, so a
+			// reprint or a second page gets a new number.
+			int mKNum = db.incKitchenPrintVar(printerName);
+			int areaMode = db.getTableUnitMode(bss);
+			bool isGD = areaMode == 6;
+			// The counter value 13 is never shown: numbers from 13 upward are shifted by one, so
+			// 12 is followed by 14 (13 prints as 14, 14 as 15).
+			int kid = (btt >= 13) ? (btt + 1) : btt;
+			string taName = (!isGD) ? (Common.unitConfig[areaMode].uName + " " + db.getTableName(bss)) : ("Số " + kid);
+			string areaName = db.getTableAreaName(bss);
+			int numUsers = 0;
+			string users = db.getTableUsers(bss);
+			// Table users are stored as ';'-separated fields, with the guest count in field 1 and,
+			// for area mode 6, the area name in field 2. A value without ';' leaves the count at 0
+			// and hides the entry-time line.
+			if (users.Contains(";"))
+			{
+				string[] tableUsers = users.Split(';');
+				numUsers = Convert.ToInt32(tableUsers[1]);
+				if (isGD)
+				{
+					areaName = tableUsers[2];
+				}
+			}
+			if (bsr)
+			{
+				font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point);
+				graphics.DrawString("Vui lòng đặt phiếu này lên bàn nơi dễ thấy!", font, Brushes.Black, startY + 134, row, stringFormat);
+				string stt = kid.ToString();
+				font = new Font("Arial", 110f, FontStyle.Bold, GraphicsUnit.Point);
+				graphics.DrawString(stt, font, Brushes.Black, startY + 134, row - 4, stringFormat);
+				SizeF quoteSize = graphics.MeasureString(stt, font);
+				// The 110 pt digit's measured height includes blank space, so 43 px is taken back
+				// to close the gap under it.
+				row += (int)quoteSize.Height - 43;
+				if (aQuote != null)
+				{
+					int index = new Random().Next(aQuote.Count);
+					font = new Font("Arial", 9f, FontStyle.Italic, GraphicsUnit.Point);
+					string cau = "“" + aQuote[index] + "”";
+					quoteSize = graphics.MeasureString(cau, font, 280);
+					graphics.DrawString(cau, font, Brushes.Black, new Rectangle(startY + 1, row, 280, 60));
+					row += (int)quoteSize.Height + 9;
+				}
+				graphics.DrawLine(pen, startY, row, startY + 269, row);
+				row += 11;
+				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				graphics.DrawString(areaName.ToUpper() + " - " + DateTime.Now.ToString("dd/MM/yyyy hh:mm tt") + " - " + userName, font, Brushes.Black, startY + 1, row);
+				row += 20;
+			}
+			else
+			{
+				font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point);
+				graphics.DrawString(taName + " (" + areaName + ")", font, Brushes.Black, startY, row);
+				if (bsb)
+				{
+					graphics.DrawString("+", font, Brushes.Black, startY + 271, row, front);
+				}
+				row += 8;
+				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				if (numUsers > 0)
+				{
+					row += 17;
+					graphics.DrawString("Giờ Vào:\t" + ((DateTime)db.getTableTimein(bss)).ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 1, row);
+					graphics.DrawString(numUsers + " khách", font, Brushes.Black, startY + 181, row);
+				}
+				row += 17;
+				graphics.DrawString("Giờ in:\t" + DateTime.Now.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 1, row);
+				graphics.DrawString(userName, font, Brushes.Black, startY + 181, row);
+				row += 22;
+				graphics.DrawLine(pen, startY, row, startY + 269, row);
+				row += 7;
+			}
+
+			string sign = bsb ? "+" : "";
+			Font fontCount = new Font(bvm, 12f, GraphicsUnit.Point);
+			Font fontNote = new Font(bvm, 12f, FontStyle.Italic, GraphicsUnit.Point);
+			Font fontReturn = new Font(bvm, 13f, FontStyle.Bold, GraphicsUnit.Point);
+			Font fontStar = new Font(bvm, 16f, FontStyle.Bold, GraphicsUnit.Point);
+			Font fontCombo = new Font(bvm, 10f, FontStyle.Italic, GraphicsUnit.Point);
+			// Mode 3 prints only the items whose bsy slot matches btu, then clears that slot so a
+			// later page for another printer does not print the same item again.
+			if (kitchenPrintMode == 3)
+			{
+				for (int i = 0; i < bsy.Length; i++)
+				{
+					if (bsy[i] != btu)
+					{
+						continue;
+					}
+					// Area mode 6 prints the full item count; other modes print only the newly
+					// added quantity.
+					decimal omiCount = isGD ? btw[i].count : btw[i]._new;
+					string formattedCount = (omiCount >= 0m) ? (sign + omiCount.ToString(Common.vnCulture)) : omiCount.ToString(Common.vnCulture);
+					font = (omiCount >= 0m) ? fontCount : fontReturn;
+					Brush fontColor = (omiCount >= 0m) ? Brushes.Black : Brushes.White;
+					// A negative count marks a returned item, which is drawn in white on a filled
+					// black bar so the kitchen cannot miss it. Notes are left off returned items.
+					if (omiCount < 0m)
+					{
+						graphics.FillRectangle(Brushes.Black, startY - 1, row - 1, 271, font.Height + 3);
+					}
+					graphics.DrawString(formattedCount, font, fontColor, startY, row);
+					graphics.DrawString(btw[i].name + " [" + btw[i].unit + "]", font, fontColor, startY + 35, row);
+					if (btw[i].extrainfo != "" && omiCount >= 0m)
+					{
+						row += font.Height;
+						graphics.DrawString(btw[i].extrainfo, fontNote, fontColor, startY + 35, row);
+					}
+					row += font.Height + 4;
+					bsy[i] = "";
+				}
+			}
+			else
+			{
+				foreach (OMItem oMItem in btw)
+				{
+					decimal omiCount = isGD ? oMItem.count : oMItem._new;
+					string formattedCount = (omiCount >= 0m) ? (sign + omiCount.ToString(Common.vnCulture)) : omiCount.ToString(Common.vnCulture);
+					font = (omiCount >= 0m) ? fontCount : fontReturn;
+					Brush fontColor = (omiCount >= 0m) ? Brushes.Black : Brushes.White;
+					if (omiCount < 0m)
+					{
+						graphics.FillRectangle(Brushes.Black, startY - 1, row - 1, 271, font.Height + 3);
+					}
+					graphics.DrawString(formattedCount, font, fontColor, startY, row);
+					graphics.DrawString(oMItem.name + " [" + oMItem.unit + "]", font, fontColor, startY + 30, row);
+					if (oMItem.extrainfo != "" && omiCount >= 0m)
+					{
+						row += font.Height;
+						graphics.DrawString(oMItem.extrainfo, fontNote, fontColor, startY + 35, row);
+					}
+					Combo_detail[] comboDetails = db.getCombo_details(oMItem.mcode);
+					if (comboDetails != null)
+					{
+						foreach (Combo_detail detail in comboDetails)
+						{
+							row += font.Height;
+							graphics.DrawString("     *", fontStar, fontColor, startY, row);
+							graphics.DrawString("   " + detail.combo_child_nam + " (" + detail.combo_child_num.ToString() + " " + detail.combo_unit + ")", fontCombo, fontColor, startY + 35, row + 2f);
+						}
+					}
+					row += font.Height + 4;
+				}
+			}
+			if (bsr)
+			{
+				row += 7;
+				font = new Font(bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
+				graphics.DrawString("Quán không chịu trách nhiệm khi khách mất phiếu này", font, Brushes.Black, startY + 134, row, stringFormat);
+			}
+			if (!isGD)
+			{
+				row += 7;
+				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				string finalNum = mKNum.ToString("D5");
+				// The per-printer number stands alone only in mode 0 or 1 and only when it equals
+				// the shared slip number. Otherwise both are shown, for example "00007 / 00012".
+				bool sameNum = kitchenPrintMode <= 1 && btt == mKNum;
+				if (!sameNum)
+				{
+					finalNum = finalNum + " / " + btt.ToString("D5");
+				}
+				graphics.DrawString(printerName + "  :  " + finalNum, font, Brushes.Black, startY + 271, row, front);
+			}
+			// This records that the table's slip went to this printer, so a later merge slip can
+			// be sent to the same printers.
+			db.addKPrinter(bss, printerName);
+		}
+
+		private void printKitchenAndBill(int table, int userid, bool noStatus = false)
+		{
+			// The shared slip counter is bumped on every call, even when kitchen printing is off
+			// (mode 0), so slip numbers still advance.
+			btt = db.incKitchenPrintVar("kitchenprintout");
+			if (kitchenPrintMode == 0)
+			{
+				return;
+			}
+			bst = false;
+			bss = table;
+			btn = userid;
+			// The "+" marker appears only when the table already has service items and noStatus is
+			// false.
+			bsb = !noStatus && db.getOrderItemService(table) > 0m;
+			bsr = false;
+			if (kitchenPrintMode == 1)
+			{
+				btw = db.getOMItems(bss, noStatus, 0);
+				if (btw != null && kitchenPrinter != "KhongIn")
+				{
+					if (kitchenPrinter != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+			}
+			else if (kitchenPrintMode == 2)
+			{
+				btw = db.getOMItems(bss, noStatus, 1);
+				if (btw != null && kitchenPrinter1 != "KhongIn")
+				{
+					if (kitchenPrinter1 != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter1;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+				btw = db.getOMItems(bss, noStatus, 2);
+				if (btw != null && kitchenPrinter2 != "KhongIn")
+				{
+					if (kitchenPrinter2 != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter2;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+				btw = db.getOMItems(bss, noStatus, 3);
+				if (btw != null && kitchenPrinter3 != "KhongIn")
+				{
+					if (kitchenPrinter3 != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter3;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+				btw = db.getOMItems(bss, noStatus, 4);
+				if (btw != null && kitchenPrinter4 != "KhongIn")
+				{
+					if (kitchenPrinter4 != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter4;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+				btw = db.getOMItems(bss, noStatus, 5);
+				if (btw != null && kitchenPrinter5 != "KhongIn")
+				{
+					if (kitchenPrinter5 != "default")
+					{
+						bxk.PrinterSettings.PrinterName = kitchenPrinter5;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+			}
+			// With noStatus set, a customer number ticket (bsr) holding all items is also printed
+			// on the bill printer, using the kitchen document.
+			if (noStatus)
+			{
+				bsr = true;
+				btw = db.getOMItems(bss, noStatus, 0);
+				if (btw != null)
+				{
+					if (billPrinter != "default")
+					{
+						bxk.PrinterSettings.PrinterName = billPrinter;
+					}
+					try
+					{
+						bxk.Print();
+					}
+					catch
+					{
+					}
+				}
+			}
+		}
+
+		private void printMergeTable(int printTable, int userid, string title, int optUserid = -1)
+		{
+			if (kitchenPrintMode == 0)
+			{
+				return;
+			}
+			bst = true;
+			bss = printTable;
+			btn = ((optUserid == -1) ? loginCode : optUserid);
+			btx = title;
+			// The merge slip goes to every printer stored in "<table>_kprinters". That list is
+			// then cleared, so the merged table starts a fresh list.
+			string[] printers = db.getConfigString($"{printTable}_kprinters").Split(',');
+			foreach (string printer in printers)
+			{
+				if (printer != "default")
+				{
+					bxk.PrinterSettings.PrinterName = printer;
+				}
+				try
+				{
+					bxk.Print();
+				}
+				catch
+				{
+				}
+				// Each printer is recorded under the userid argument, not under printTable.
+				db.addKPrinter(userid, printer);
+			}
+			db.delKPrinters(printTable);
+		}
+
+		/// <summary>
+		/// Prints the café bill or drink slip through the bill document with layout 1. The printer
+		/// is chosen by the same rules as printDataText.
+		/// </summary>
+		private void printCafeAndBill(bool bill, bool drink, string areaName, string tableName, DateTime dateTime)
+		{
+			bsg = 1;
+			btc = bill;
+			btb = drink;
+			btf = areaName;
+			bte = tableName;
+			btd = dateTime;
+			if (FormMain.billPrinter != "default")
+			{
+				if (FormMain.billPrinter.StartsWith("<Tự chọn"))
+				{
+					string printerName = "default";
+					string[] array = FormMain.customBPrinters;
+					foreach (string item in array)
+					{
+						string[] array2 = item.Split('|');
+						if (array2.Length == 2)
+						{
+							printerName = array2[1];
+							break;
+						}
+					}
+					bxj.PrinterSettings.PrinterName = printerName;
+				}
+				else
+				{
+					bxj.PrinterSettings.PrinterName = FormMain.billPrinter;
+				}
+			}
+			try
+			{
+				bxj.Print();
+			}
+			catch
+			{
+			}
+		}
+	}
+}
