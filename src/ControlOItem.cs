@@ -69,6 +69,25 @@ namespace talvozo
 
 		private Label labelPoint;
 
+		public ControlOItem(int tableCode, bool first, bool splitMode)
+		{
+			InitializeComponent();
+			this.tableCode = tableCode;
+			optionFlag = first;
+			this.splitMode = splitMode;
+			if (splitMode)
+			{
+				labelService.MouseClick += label_MouseClick;
+				labelAccept.MouseClick += label_MouseClick;
+				labelNew.MouseClick += label_MouseClick;
+				return;
+			}
+			foreach (Control control in Controls)
+			{
+				control.MouseClick += ControlOItem_Click;
+			}
+		}
+
 		/// <summary>
 		/// Steps value one unit, or 0.1 while Ctrl is held, then clamps it into [min, max].
 		/// Example: 2.5 stepping up by 1 toward max 3 lands on 3.

@@ -81,6 +81,18 @@ namespace talvozo
 
                 if (found > 0)
                 {
+                    string slot = leiKa + "\\" + FormMain.ID_wan + "_autobackup_" + found + ".dat";
+                    prohto = delegate
+                    {
+                        try
+                        {
+                            File.Copy(FormMain.AppPath + @"\data.db", slot, true);
+                            File.SetLastWriteTime(slot, fidat);
+                        }
+                        catch
+                        {
+                        }
+                    };
                     new Thread(prohto).Start();
 
                 }

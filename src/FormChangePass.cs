@@ -186,8 +186,8 @@ public class FormChangePass : Form
 				// throws (non-numeric or out of range), the empty catch skips the duplicate check
 				// and the change goes ahead.
 				Convert.ToInt32(textBoxNew.Text);
-				// A false result is treated as the number already belonging to another user.
-				if (!FormMain.db.conflitUserPasscode(textBoxNew.Text))
+				// A true result means the number already belongs to another user.
+				if (FormMain.db.conflitUserPasscode(textBoxNew.Text))
 				{
 					MessageBox.Show("Mật khẩu mới (dạng số) trùng với người dùng khác!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;

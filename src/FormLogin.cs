@@ -66,7 +66,7 @@ namespace talvozo
             textBoxUser.Name = "textBoxUser";
             textBoxUser.Size = new Size(187, 21);
             textBoxUser.TabIndex = 1;
-            textBoxUser.Text = "gggggyyy";
+            textBoxUser.Text = "";
             textBoxUser.TextChanged += new EventHandler(textBoxUser_TextChanged);
             textBoxPass.BackColor = Color.White;
             textBoxPass.BorderStyle = BorderStyle.None;

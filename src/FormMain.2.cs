@@ -53,12 +53,12 @@ namespace talvozo
                 return;
             }
 
-            showBillDetail();
+            showTodaySummarization();
         }
 
         private void button_bill_list_Click(object sender, EventArgs e)
         {
-            showBillDetail();
+            showTodaySummarization();
         }
 
         private void unlockAccess()
@@ -147,7 +147,7 @@ namespace talvozo
                         byn.Text = loginName + " (" + CONST.userType[loginType] + ")";
                         showTodayPays(-1);
                         Bool_pulic_showbill_and_commnd = false;
-                        SwitchMenu2(status: true, skipStarted: true, reverseBillStatus: Bool_pulic_showbill_and_commnd, ignoreMainForm: true, serverMode: false, clientMode: false);
+                        SwitchMenu2(true, true, Bool_pulic_showbill_and_commnd, true, false, false);
                         bvc.Enabled = true;
                         bxq.Enabled = true;
                         buf.Enabled = true;
@@ -167,7 +167,7 @@ namespace talvozo
                 loginName = "";
                 byn.Text = "Chưa đăng nhập";
                 SwitchEntryButtons(on: false, showmode: false);
-                SwitchMenu(status: false);
+                SwitchMenu(false);
                 bvc.Enabled = false;
                 bxq.Enabled = false;
                 buf.Enabled = false;

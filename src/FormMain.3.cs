@@ -79,33 +79,33 @@ namespace talvozo
             // stored payment record with that number.
             if (this.bsw == 0)
             {
-                text4          = this.db.getTableName(this.bsx);
-                obj            = this.db.getTableTimein(this.bsx);
+                text4          = db.getTableName(this.bsx);
+                obj            = db.getTableTimein(this.bsx);
                 int    unit    = this.bsu;
                 // A nonzero bill number bsu means the table has been checked out, so the stored
                 // timeout is used. Otherwise the end time is taken as now.
                 if (unit != 0)
                 {
-                    time = this.db.getTableTimeout(this.bsx);
+                    time = db.getTableTimeout(this.bsx);
                 }
                 else
                 {
                     time = DateTime.Now;
                 }
-                service        = this.db.getTableServicemoney(this.bsx);
-                discount       = this.db.getTableOffprice(this.bsx);
-                vat            = this.db.getTableVatprice(this.bsx);
-                hour           = this.db.getTableHourprice(this.bsx);
+                service        = db.getTableServicemoney(this.bsx);
+                discount       = db.getTableOffprice(this.bsx);
+                vat            = db.getTableVatprice(this.bsx);
+                hour           = db.getTableHourprice(this.bsx);
                 // Before checkout the current user bte is shown as staff. After checkout the user
                 // who took payment is shown.
-                staff          = unit != 0 ? this.db.getTablePayUser(this.bsx) : this.bte;
-                string text2   = this.db.getTableUsers(this.bsx);
+                staff          = unit != 0 ? db.getTablePayUser(this.bsx) : this.bte;
+                string text2   = db.getTableUsers(this.bsx);
                 text           = "";
                 vip            = false;
                 dis            = false;
                 coffee         = false;
-                umodeCon = this.a.p.unitConfig[this.db.getTableUnitMode(this.bsx)];
-                Area     = this.db.getTableAreaName(this.bsx);
+                umodeCon = a.p.unitConfig[db.getTableUnitMode(this.bsx)];
+                Area     = db.getTableAreaName(this.bsx);
                 // Flags are read only when the users field holds ';'. Split needs at least three
                 // parts here, or array[2] throws. Example: "x;y;%10;@GG" gives text = "%10" and
                 // sets coffee.
@@ -128,31 +128,31 @@ namespace talvozo
                         }
                     }
                 }
-                text3 = this.db.getTableCustomer(this.bsx);
+                text3 = db.getTableCustomer(this.bsx);
             }
             else
             {
-                text4          = this.db.getPayTableName(this.bsw);
-                obj            = this.db.getPayTimein(this.bsw);
-                time           = this.db.getPayTime(this.bsw);
-                service        = this.db.getPayServicemoney(this.bsw);
-                discount       = this.db.getPayOffprice(this.bsw);
-                vat            = this.db.getPayVatprice(this.bsw);
-                hour           = this.db.getPayHourprice(this.bsw);
-                staff          = this.db.getPayUserName(this.bsw);
-                text           = this.db.getPayNote(this.bsw);
+                text4          = db.getPayTableName(this.bsw);
+                obj            = db.getPayTimein(this.bsw);
+                time           = db.getPayTime(this.bsw);
+                service        = db.getPayServicemoney(this.bsw);
+                discount       = db.getPayOffprice(this.bsw);
+                vat            = db.getPayVatprice(this.bsw);
+                hour           = db.getPayHourprice(this.bsw);
+                staff          = db.getPayUserName(this.bsw);
+                text           = db.getPayNote(this.bsw);
                 // For a stored payment, vip follows pay type 5. dis is set when the record shows a
                 // positive point difference.
                 vip            = (this.bsv == 5);
-                dis            = (this.db.getPayPointDiff(this.bsw) > 0);
+                dis            = (db.getPayPointDiff(this.bsw) > 0);
                 coffee         = discount > 0 && text.StartsWith("%") && text.Length <= 3;
-                umodeCon = this.a.p.unitConfig[this.db.getPayUnitMode(this.bsw)];
-                Area     = this.db.getPayAreaName(this.bsw);
-                text3    = this.db.getPayCustomer(this.bsw);
+                umodeCon = a.p.unitConfig[db.getPayUnitMode(this.bsw)];
+                Area     = db.getPayAreaName(this.bsw);
+                text3    = db.getPayCustomer(this.bsw);
             }
             // The customer level is read here. The discount section later uses it to choose
             // between the member-discount label and the plain discount label.
-            int num6 = this.db.getCustomerKey(text3, "level");
+            int num6 = db.getCustomerKey(text3, "level");
             font = new Font(this.bvm, 8f, FontStyle.Regular, GraphicsUnit.Point);
             // Pay type 8 has no table header. It also skips the whole item section below.
             if (this.bsv != 8)
@@ -180,14 +180,14 @@ namespace talvozo
             if (text3 != "")
             {
                 num5 += 13;
-                c.DrawString(SpecCal.sLang("Khách") + ": " + this.db.getCustomerName(text3), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
+                c.DrawString(SpecCal.sLang("Khách") + ": " + db.getCustomerName(text3), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                 if (umodeCon.umode == 4)
                 {
                     num5 += 13;
-                    c.DrawString(" + " + this.db.getCustomerTag(text3, "address"), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
+                    c.DrawString(" + " + db.getCustomerTag(text3, "address"), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                     num5 += 13;
-                    c.DrawString(" + " + this.db.getCustomerTag(text3, "phone"), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
-                    string note = this.db.getCustomerTag(text3, "note");
+                    c.DrawString(" + " + db.getCustomerTag(text3, "phone"), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
+                    string note = db.getCustomerTag(text3, "note");
                     if (note != "")
                     {
                         num5 += 13;
@@ -206,7 +206,7 @@ namespace talvozo
             // the note, so the note is drawn in the footer in place of the sale-off text.
             if (this.bsv == 8)
             {
-                num19  = this.db.getPayMoney(this.bsw);
+                num19  = db.getPayMoney(this.bsw);
                 dis    = false;
                 coffee = false;
                 text   = "&" + text;
@@ -216,8 +216,8 @@ namespace talvozo
                 // AltVat picks the two-line item layout, with the name on one line and quantity,
                 // price and total on the next. Otherwise the compact layout with four columns is
                 // used.
-                bool       alt      = this.db.getConfigInt("AltVat") == 1;
-                bool       hideZero = this.db.getConfigInt("HideZero") == 1;
+                bool       alt      = db.getConfigInt("AltVat") == 1;
+                bool       hideZero = db.getConfigInt("HideZero") == 1;
                 if (alt)
                 {
                     string text5 = this.bvm;
@@ -241,7 +241,7 @@ namespace talvozo
                     num5 += 4;
                     if (this.bsw == 0)
                     {
-                        OMItem[] omitems = this.db.getOMItems(this.bsx, true, 0);
+                        OMItem[] omitems = db.getOMItems(this.bsx, true, 0);
                         if (omitems != null)
                         {
                             OMItem[] array4 = omitems;
@@ -259,7 +259,7 @@ namespace talvozo
                                 // decimal. Example: 2 × 25,000 at 10% off gives 45,000.
                                 decimal d     = oM.count * (decimal)oM.price * (decimal)(100 - oM.off) / new decimal(100);
                                 num7 += d;
-                                string text7  = oM.name.ToUpper(this.a.p.vnCulture);
+                                string text7  = oM.name.ToUpper(a.p.vnCulture);
                                 if (oM.off > 0)
                                 {
                                     object name = text7;
@@ -274,20 +274,20 @@ namespace talvozo
                                 c.DrawString("+", font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                                 c.DrawString(text7, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
                                 num5 += 13;
-                                c.DrawString(oM.count.ToString(this.a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
-                                c.DrawString(oM.unit.ToString(this.a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 110), (float)(0 + num5));
-                                c.DrawString(oM.price.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
-                                c.DrawString(d.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
+                                c.DrawString(oM.count.ToString(a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
+                                c.DrawString(oM.unit.ToString(a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 110), (float)(0 + num5));
+                                c.DrawString(oM.price.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
+                                c.DrawString(d.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
                                 num5 += 15;
                             }
                         }
                     }
                     else
                     {
-                        string text8 = this.db.getPayItemCodes(this.bsw, 0);
-                        string text9 = this.db.getPayItemCounts(this.bsw, 0);
-                        string text10 = this.db.getPayItemPrices(this.bsw, 0);
-                        string text11 = this.db.getPayItemOffs(this.bsw, 0);
+                        string text8 = db.getPayItemCodes(this.bsw, 0);
+                        string text9 = db.getPayItemCounts(this.bsw, 0);
+                        string text10 = db.getPayItemPrices(this.bsw, 0);
+                        string text11 = db.getPayItemOffs(this.bsw, 0);
                         // Each stored list is wrapped in one bracket character at each end. A
                         // length above 2 means there is at least one element. The four lists are
                         // read by the same index, so they must have the same length.
@@ -325,12 +325,12 @@ namespace talvozo
                                 bool   res   = num12 == 0m;
                                 if (!res)
                                 {
-                                    string menuItemUnit = this.db.getMenuItemUnit(array5[j]);
-                                    string menuItemName = this.db.getMenuItemName(array5[j], false);
+                                    string menuItemUnit = db.getMenuItemUnit(array5[j]);
+                                    string menuItemName = db.getMenuItemName(array5[j], false);
                                     int    num13        = Convert.ToInt32(array8[j]);
                                     decimal d2          = num12 * (decimal)quantity2 * (decimal)(100 - num13) / new decimal(100);
                                     num7 += d2;
-                                    string text12 = menuItemName.ToUpper(this.a.p.vnCulture);
+                                    string text12 = menuItemName.ToUpper(a.p.vnCulture);
                                     if (num13 > 0)
                                     {
                                         object name = text12;
@@ -345,9 +345,9 @@ namespace talvozo
                                     c.DrawString("+", font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                                     c.DrawString(text12, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
                                     num5 += 13;
-                                    c.DrawString(num12.ToString(this.a.p.vnCulture) + " " + menuItemUnit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
-                                    c.DrawString(quantity2.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
-                                    c.DrawString(d2.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
+                                    c.DrawString(num12.ToString(a.p.vnCulture) + " " + menuItemUnit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
+                                    c.DrawString(quantity2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
+                                    c.DrawString(d2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
                                     num5 += 15;
                                 }
                             }
@@ -376,7 +376,7 @@ namespace talvozo
                     num5 += 3;
                     if (this.bsw == 0)
                     {
-                        OMItem[] omitems2 = this.db.getOMItems(this.bsx, true, 0);
+                        OMItem[] omitems2 = db.getOMItems(this.bsx, true, 0);
                         if (omitems2 != null)
                         {
                             OMItem[] array9 = omitems2;
@@ -403,14 +403,14 @@ namespace talvozo
                                 // down by its real height, with a maximum of 48 drawn.
                                 SizeF sizeF2 = c.MeasureString(oM2.name, font, 88);
                                 c.DrawString(oM2.name, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 88, 48));
-                                c.DrawString(oM2.count.ToString(this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
+                                c.DrawString(oM2.count.ToString(a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
                                 string text14 = this.bvm;
                                 // Prices are drawn in a smaller 6.5 pt font to fit the narrow
                                 // columns. The 7.5 pt font must then be restored for the next
                                 // line.
                                 font = new Font(text14, 6.5f, GraphicsUnit.Point);
-                                c.DrawString(oM2.price.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 7), (float)(0 + num5 + 1), stringFormat);
-                                c.DrawString(d3.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
+                                c.DrawString(oM2.price.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 7), (float)(0 + num5 + 1), stringFormat);
+                                c.DrawString(d3.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
                                 font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
                                 if (CulName != "")
                                 {
@@ -421,7 +421,7 @@ namespace talvozo
                                 num5 += (int)sizeF2.Height + 7;
                                 // Combo parts are listed under their parent item, one row each
                                 // with the part count.
-                                Combo_detail[] combo_details = this.db.getCombo_details(oM2.mcode);
+                                Combo_detail[] combo_details = db.getCombo_details(oM2.mcode);
                                 if (combo_details != null)
                                 {
                                     Combo_detail[] array10 = combo_details;
@@ -439,10 +439,10 @@ namespace talvozo
                     }
                     else
                     {
-                        string payItemCodes = this.db.getPayItemCodes(this.bsw, 0);
-                        string payItemCounts = this.db.getPayItemCounts(this.bsw, 0);
-                        string payItemPrices = this.db.getPayItemPrices(this.bsw, 0);
-                        string payItemOffs = this.db.getPayItemOffs(this.bsw, 0);
+                        string payItemCodes = db.getPayItemCodes(this.bsw, 0);
+                        string payItemCounts = db.getPayItemCounts(this.bsw, 0);
+                        string payItemPrices = db.getPayItemPrices(this.bsw, 0);
+                        string payItemOffs = db.getPayItemOffs(this.bsw, 0);
                         if (payItemCodes.Length > 2 && payItemCounts.Length > 2 && payItemPrices.Length > 2 && payItemOffs.Length > 2)
                         {
                             string[] array11 = payItemCodes.Substring(1, payItemCodes.Length - 2).Split(new char[]
@@ -473,7 +473,7 @@ namespace talvozo
                                 bool res     = num14 == 0m;
                                 if (!res)
                                 {
-                                    string menuItemName = this.db.getMenuItemName(array11[m], false);
+                                    string menuItemName = db.getMenuItemName(array11[m], false);
                                     int    num15 = Convert.ToInt32(array14[m]);
                                     decimal d4   = num14 * (decimal)quantity4 * (decimal)(100 - num15) / new decimal(100);
                                     num7 += d4;
@@ -485,11 +485,11 @@ namespace talvozo
                                     }
                                     SizeF sizeF2 = c.MeasureString(menuItemName, font, 80);
                                     c.DrawString(menuItemName, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 80, 48));
-                                    c.DrawString(num14.ToString(this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
+                                    c.DrawString(num14.ToString(a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
                                     string text15 = this.bvm;
                                     font = new Font(text15, 6f, GraphicsUnit.Point);
-                                    c.DrawString(quantity4.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 10), (float)(0 + num5 + 1), stringFormat);
-                                    c.DrawString(d4.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
+                                    c.DrawString(quantity4.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 10), (float)(0 + num5 + 1), stringFormat);
+                                    c.DrawString(d4.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
                                     font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
                                     if (CulName2 != "")
                                     {
@@ -518,7 +518,7 @@ namespace talvozo
                 }
                 else
                 {
-                    num18 = this.db.getPayTimemoney(this.bsw);
+                    num18 = db.getPayTimemoney(this.bsw);
                 }
                 int service2 = 0;
                 int discount2 = 0;
@@ -544,20 +544,20 @@ namespace talvozo
                 }
                 else
                 {
-                    int payRawmoney = this.db.getPayRawmoney(this.bsw);
+                    int payRawmoney = db.getPayRawmoney(this.bsw);
                     // When the stored raw amount differs from the recomputed subtotal, the stored
                     // value is shown in brackets.
-                    string arg = (payRawmoney == (int)num7) ? "" : (" (" + payRawmoney.ToString("#,0", this.a.p.vnCulture) + ")");
+                    string arg = (payRawmoney == (int)num7) ? "" : (" (" + payRawmoney.ToString("#,0", a.p.vnCulture) + ")");
                     text18 = arg;
                 }
                 int    rawMoney = (int)num7;
-                c.DrawString(rawMoney.ToString("#,0", this.a.p.vnCulture) + text18, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                c.DrawString(rawMoney.ToString("#,0", a.p.vnCulture) + text18, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 num5++;
                 if (umodeCon.timecal)
                 {
                     num5 = 0 + num5 + 13;
                     c.DrawString(SpecCal.sLang("TIỀN GIỜ") + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(num18.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(num18.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 font = new Font(this.bvm, 8.5f, FontStyle.Italic, GraphicsUnit.Point);
                 if (service > 0)
@@ -566,7 +566,7 @@ namespace talvozo
                     c.DrawString(SpecCal.sLang("Phụ thu") + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                     // Values above 100 are fixed amounts. Values of 100 or less are percents,
                     // shown with the amount computed from them.
-                    string text19 = (service > 100) ? service.ToString("#,0", this.a.p.vnCulture) : (service.ToString() + "%    " + service2.ToString("#,0", this.a.p.vnCulture));
+                    string text19 = (service > 100) ? service.ToString("#,0", a.p.vnCulture) : (service.ToString() + "%    " + service2.ToString("#,0", a.p.vnCulture));
                     c.DrawString(text19, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 if (discount > 0)
@@ -574,16 +574,16 @@ namespace talvozo
                     num5 = 0 + num5 + 13;
                     // When the discount equals the configured value for the customer's level, it
                     // is labelled as a member discount.
-                    string arg2 = (this.db.getConfigInt("Customer_" + num6) == discount) ? SpecCal.sLang("Ưu đãi thành viên") : SpecCal.sLang("Giảm giá");
+                    string arg2 = (db.getConfigInt("Customer_" + num6) == discount) ? SpecCal.sLang("Ưu đãi thành viên") : SpecCal.sLang("Giảm giá");
                     c.DrawString(arg2 + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    string text20 = (discount > 100) ? discount.ToString("#,0", this.a.p.vnCulture) : (discount.ToString() + "%    " + discount2.ToString("#,0", this.a.p.vnCulture));
+                    string text20 = (discount > 100) ? discount.ToString("#,0", a.p.vnCulture) : (discount.ToString() + "%    " + discount2.ToString("#,0", a.p.vnCulture));
                     c.DrawString(text20, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 if (vat > 0)
                 {
                     num5 = 0 + num5 + 13;
                     c.DrawString("VAT:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(vat.ToString() + "%    " + vat2.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(vat.ToString() + "%    " + vat2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
             }
             num5 += 20;
@@ -594,13 +594,13 @@ namespace talvozo
             }
             else
             {
-                int payMoney = this.db.getPayMoney(this.bsw);
-                string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", this.a.p.vnCulture) + ")");
+                int payMoney = db.getPayMoney(this.bsw);
+                string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", a.p.vnCulture) + ")");
                 text17 = arg3;
             }
             font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
-            c.DrawString(SpecCal.sLang(this.a.p.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-            c.DrawString(num19.ToString("#,0", this.a.p.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+            c.DrawString(SpecCal.sLang(a.p.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
+            c.DrawString(num19.ToString("#,0", a.p.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
             // Change is shown only when the amount received bsh exceeds the amount due. For pay
             // type 4, bsh is instead subtracted as a deduction.
             if (this.bsh > num19)
@@ -610,12 +610,12 @@ namespace talvozo
                 string[] array15 = new string[7];
                 array15[0] = SpecCal.sLang("Nhận");
                 array15[1] = ": ";
-                array15[2] = this.bsh.ToString("#,0", this.a.p.vnCulture);
+                array15[2] = this.bsh.ToString("#,0", a.p.vnCulture);
                 array15[3] = "   ";
                 array15[4] = SpecCal.sLang("Thừa");
                 array15[5] = ": ";
                 int change = this.bsh - num19;
-                array15[6] = change.ToString("#,0", this.a.p.vnCulture);
+                array15[6] = change.ToString("#,0", a.p.vnCulture);
                 c.DrawString(string.Concat(array15), font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
             }
             else
@@ -625,11 +625,11 @@ namespace talvozo
                     num5 = 0 + num5 + 16;
                     font = new Font(this.bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
                     c.DrawString("Tiền giảm trừ:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(this.bsh.ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(this.bsh.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                     num5 += 14;
                     font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
                     c.DrawString("TIỀN MẶT (đ):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString((num19 - this.bsh).ToString("#,0", this.a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString((num19 - this.bsh).ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
             }
             num5 += 29;
@@ -645,7 +645,7 @@ namespace talvozo
                     c.DrawString("Bạn được +" + this.cao.Text.Trim() + " điểm tích lũy vào thẻ!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
                     num5 += 12;
                 }
-                int num9 = this.db.getCustomerKey(text3, "point");
+                int num9 = db.getCustomerKey(text3, "point");
                 bool flag7 = num9 > 0 || dis || coffee || this.bsv == 3;
                 if (flag7)
                 {
@@ -656,7 +656,7 @@ namespace talvozo
             }
             if (this.bsu == 0)
             {
-                int num20 = this.db.getConfigInt("PrevBillCust");
+                int num20 = db.getConfigInt("PrevBillCust");
                 if (num20 == 1)
                 {
                     c.DrawString("Phiếu tạm tính, không có giá trị thanh toán!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
@@ -677,7 +677,7 @@ namespace talvozo
             }
             else
             {
-                string text23 = this.db.getConfigString("saleoff");
+                string text23 = db.getConfigString("saleoff");
                 if (text23 != "")
                 {
                     sizeF = c.MeasureString(text23, font, 180);

@@ -1,5 +1,3 @@
-using Helper;
-using WindowsFormsApplication1;
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -132,12 +130,15 @@ namespace talvozo
             string thoigiangui = thoigianhientai.ToString("yyyy-MM-dd hh:mm:ss");
 
             string result = string.Empty;
+            // The failure text is set first, so it stays on the label if the send or the reading
+            // of the response throws.
+            byu.Text = "Báo cáo lần cuối thất bại.";
             try
             {
                 // The machine id and send time are appended as extra form fields after the report
                 // fields.
                 byte[] postData = Encoding.UTF8.GetBytes(jsontext + "&mamay="+ a.e.getHarddriveId()+ "&time="+thoigiangui);
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://report.example/API_Report2020/API_report_desktop.php");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(db.getConfigString("reportserver") + "/API_Report2020/API_report_desktop.php");
 
                 request.KeepAlive = false;
                 // Timeout is 30 000 ms, which means 30 seconds.
@@ -158,9 +159,6 @@ namespace talvozo
                 StreamReader myreader = new StreamReader(request.GetResponse().GetResponseStream());
                 try
                 {
-                    // The failure text is set first, so it stays on the label if reading the
-                    // response throws.
-                    byu.Text = "Báo cáo lần cuối thất bại.";
                     result = myreader.ReadToEnd();
 
                     string resultStr = result.ToString();
@@ -181,8 +179,8 @@ namespace talvozo
 
         /// <summary>
         /// Sends pending payments one at a time. A record counts as sent only when the server
-        /// replies with exactly its id. Otherwise the same record is posted again at once, with no
-        /// delay and no limit on attempts.
+        /// replies with exactly its id. Otherwise the same record is posted again after a pause,
+        /// and the run stops after 5 failed attempts.
         /// </summary>
         public void sendpaysync_server()
         {
@@ -191,10 +189,12 @@ namespace talvozo
             if (pay_sync == null)
                 return;
             string pay_sync_json;
+            int failures = 0;
             while (true)
             {
                 pay_sync_json = JsonConvert.SerializeObject(pay_sync);
                 string result = string.Empty;
+                bool sent = false;
                 try
                 {
                     Encoding encoding = Encoding.UTF8;
@@ -202,7 +202,7 @@ namespace talvozo
                     byte[] postData = encoding.GetBytes("action=paysync&id=" + pay_sync.id + "&value=" + pay_sync_json+ "&mamay="+ a.e.getHarddriveId());
 
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(
-                        "http://report.example/sync_pay.php");
+                        db.getConfigString("reportserver") + "/sync_pay.php");
 
                     request.KeepAlive = false;
                     request.Timeout = 30000;
@@ -237,6 +237,7 @@ namespace talvozo
                             // record is not returned again.
                             db.setflagPaysync(pay_sync.id);
                             pay_sync = db.getPaysync_json();
+                            sent = true;
                             // This runs on a worker thread, so the UI update is marshalled through
                             // Invoke.
                             byu.Invoke(bvh, null);
@@ -255,6 +256,14 @@ namespace talvozo
                 if (pay_sync == null)
                 {
                     break;
+                }
+                if (!sent)
+                {
+                    if (++failures == 5)
+                    {
+                        break;
+                    }
+                    Thread.Sleep(3000);
                 }
             }
         }
@@ -325,11 +334,11 @@ namespace talvozo
             int unpaidMoney = 0;
             db.getTableMoneyNum(ref unpaidBills, ref unpaidMoney);
 
-            int debtBought = db.getMoneySumMoney(condition, db.getMoneySubTypeId(1, "Khx00e1ch mua n?"));
-            int debtPaid = db.getMoneySumMoney(condition, db.getMoneySubTypeId(0, "Khx00e1ch tr? n?"));
+            int debtBought = db.getMoneySumMoney(condition, db.getMoneySubTypeId(1, "Khách mua nợ"));
+            int debtPaid = db.getMoneySumMoney(condition, db.getMoneySubTypeId(0, "Khách trả nợ"));
 
             // The start line is shown only when the day does not begin at midnight.
-            string text = (startHour > 0) ? "Tính t? th?i di?m:  " + fromTime.ToString("dd/MM/yyyy hh:mm tt") + "\n" : "";
+            string text = (startHour > 0) ? "Tính từ thời điểm:  " + fromTime.ToString("dd/MM/yyyy hh:mm tt") + "\n" : "";
             text = text + "</br>Tính tới thời điểm:</br> " + now.ToString("dd/MM/yyyy hh:mm tt") + "</br></br></br>Tổng hóa đơn:  " + totalBills + "</br>Tổng số tiền:  " + string.Format(a.p.vnCulture, "{0:#,0} d", totalMoney);
 
             if (debtBought > 0 || debtPaid > 0)
@@ -359,7 +368,7 @@ namespace talvozo
             try
             {
                 byte[] postData = Encoding.UTF8.GetBytes("action=status_table&value=" + value + "&mamay=" + a.e.getHarddriveId());
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://report.example/sync_pay.php");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(db.getConfigString("reportserver") + "/sync_pay.php");
 
                 request.KeepAlive = false;
                 request.Timeout = 30000;
@@ -509,6 +518,7 @@ namespace talvozo
                 // The state flag is set last, after the panels and click have been applied.
                 this.bsp = true;
             }
+            this.bsp = is_huy;
         }
 
         /// <summary>

@@ -256,7 +256,7 @@ namespace talvozo
 			this.menuStripMain.RenderMode = ToolStripRenderMode.System;
 			this.menuStripMain.Size = new Size(502, 42);
 			this.menuStripMain.TabIndex = 0;
-			this.menuStripMain.ItemClicked += this.menuClicked;
+			this.menuStripMain.ItemClicked += this.ToolStrip_ItemClicked;
 			// 
 			// reportToolStripMenuItem
 			// 
@@ -290,7 +290,7 @@ namespace talvozo
 			this.reportTodayToolStripMenuItem.Name = "hoạtĐộngTrongNgàyToolStripMenuItem";
 			this.reportTodayToolStripMenuItem.Size = new Size(254, 24);
 			this.reportTodayToolStripMenuItem.Text = "Hoạt động trong ngày";
-			this.reportTodayToolStripMenuItem.Click += this.reportTodayToolStripMenuItem_Click;
+			this.reportTodayToolStripMenuItem.Click += this.ButtonBill_Click;
 			// 
 			// toolStripMenuItemReports_ReportBill
 			// 
@@ -375,7 +375,7 @@ namespace talvozo
 			this.toolStripMenuItemReports_ReportCustomer.Size = new Size(254, 28);
 			this.toolStripMenuItemReports_ReportCustomer.Text = "Lượng khách hôm nay";
 			this.toolStripMenuItemReports_ReportCustomer.Visible = false;
-			this.toolStripMenuItemReports_ReportCustomer.Click += this.toolStripMenuItemReports_ReportCustomer_Click;
+			this.toolStripMenuItemReports_ReportCustomer.Click += this.menuMainGuestCount_Click;
 			// 
 			// addtionReportToolStripMenuItem
 			// 
@@ -490,7 +490,7 @@ namespace talvozo
 			this.toolStripMenuItemManagement_BookDaily.Size = new Size(169, 24);
 			this.toolStripMenuItemManagement_BookDaily.Text = "Sổ kết ca";
 			this.toolStripMenuItemManagement_BookDaily.Visible = false;
-			this.toolStripMenuItemManagement_BookDaily.Click += this.toolStripMenuItemManagement_BookDaily_Click;
+			this.toolStripMenuItemManagement_BookDaily.Click += this.menuMainSession_Click;
 			// 
 			// settingsToolStripMenuItem
 			// 
@@ -537,7 +537,7 @@ namespace talvozo
 			this.toolStripMenuItemSettings_SetMenu.Name = "càiĐặtThựcĐơnToolStripMenuItem";
 			this.toolStripMenuItemSettings_SetMenu.Size = new Size(209, 24);
 			this.toolStripMenuItemSettings_SetMenu.Text = "Thực đơn";
-			this.toolStripMenuItemSettings_SetMenu.Click += this.toolStripMenuItemSettings_SetMenu_Click;
+			this.toolStripMenuItemSettings_SetMenu.Click += this.menuMainItem_Click;
 			// 
 			// toolStripMenuItemSettings_SetProduct
 			// 
@@ -568,7 +568,7 @@ namespace talvozo
 			this.toolStripMenuItemSettings_SetPrice.Name = "càiĐặtGiảmGiáToolStripMenuItem";
 			this.toolStripMenuItemSettings_SetPrice.Size = new Size(209, 24);
 			this.toolStripMenuItemSettings_SetPrice.Text = "Thiết lập giá bán";
-			this.toolStripMenuItemSettings_SetPrice.Click += this.toolStripMenuItemSettings_SetPrice_Click;
+			this.toolStripMenuItemSettings_SetPrice.Click += this.menuMainCoupon_Click;
 			// 
 			// toolStripMenuItemSettings_SetOptions
 			// 
@@ -605,7 +605,7 @@ namespace talvozo
 			this.systemToolStripMenuItem.Text = " HỆ THỐNG  ";
 			this.systemToolStripMenuItem.TextAlign = ContentAlignment.MiddleLeft;
 			this.systemToolStripMenuItem.TextImageRelation = TextImageRelation.Overlay;
-			this.systemToolStripMenuItem.DropDownOpening += this.systemToolStripMenuItem_DropDownOpening;
+			this.systemToolStripMenuItem.DropDownOpening += this.menuMain_Click;
 			this.systemToolStripMenuItem.MouseLeave += this.toolStripMenuItemSettings_MouseLeave;
 			this.systemToolStripMenuItem.MouseHover += this.toolStripMenuItemSettings_MouseHover;
 			// 
@@ -616,7 +616,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_Login.Name = "ngườiDùngToolStripMenuItem";
 			this.toolStripMenuItemSystem_Login.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_Login.Text = "Đăng nhập - Vào ca";
-			this.toolStripMenuItemSystem_Login.Click += this.toolStripMenuItemSystem_Login_Click;
+			this.toolStripMenuItemSystem_Login.Click += this.button_logwork_Click;
 			// 
 			// toolStripMenuItemSystem_LogoutCashoutPay
 			// 
@@ -625,7 +625,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Text = "Kết ca - Giao tiền";
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Visible = false;
-			this.toolStripMenuItemSystem_LogoutCashoutPay.Click += this.toolStripMenuItemSystem_LogoutCashoutPay_Click;
+			this.toolStripMenuItemSystem_LogoutCashoutPay.Click += this.autoEndSessionCommand;
 			// 
 			// toolStripMenuItemSystem_UserSwitchPassword
 			// 
@@ -633,7 +633,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_UserSwitchPassword.Name = "đổiMậtKhẩuToolStripMenuItem";
 			this.toolStripMenuItemSystem_UserSwitchPassword.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_UserSwitchPassword.Text = "Đổi mật khẩu";
-			this.toolStripMenuItemSystem_UserSwitchPassword.Click += this.toolStripMenuItemSystem_UserSwitchPassword_Click;
+			this.toolStripMenuItemSystem_UserSwitchPassword.Click += this.subMenuAccountPass_Click;
 			// 
 			// toolStripSeparator3
 			// 
@@ -648,7 +648,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_MoneyPayCustomer.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_MoneyPayCustomer.Text = "Nạp tiền cho khách";
 			this.toolStripMenuItemSystem_MoneyPayCustomer.Visible = false;
-			this.toolStripMenuItemSystem_MoneyPayCustomer.Click += this.toolStripMenuItemSystem_MoneyPayCustomer_Click;
+			this.toolStripMenuItemSystem_MoneyPayCustomer.Click += this.button_payment_Click;
 			// 
 			// toolStripMenuItemSystem_BoxOpen
 			// 
@@ -657,7 +657,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_BoxOpen.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_BoxOpen.Text = "Mở két đựng tiền";
 			this.toolStripMenuItemSystem_BoxOpen.Visible = false;
-			this.toolStripMenuItemSystem_BoxOpen.Click += this.toolStripMenuItemSystem_BoxOpen_Click;
+			this.toolStripMenuItemSystem_BoxOpen.Click += this.hỗTrợHủyBillKhỏiDầnhDầnhThanhToánToolStripMenuItem_Click;
 			// 
 			// toolStripMenuItemSystem_PrinterSetting
 			// 
@@ -665,7 +665,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_PrinterSetting.Name = "thiếtLậpMáyInToolStripMenuItem";
 			this.toolStripMenuItemSystem_PrinterSetting.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_PrinterSetting.Text = "Thiết lập máy in";
-			this.toolStripMenuItemSystem_PrinterSetting.Click += this.toolStripMenuItemSystem_PrinterSetting_Click;
+			this.toolStripMenuItemSystem_PrinterSetting.Click += this.button_printer_Click;
 			// 
 			// toolStripSeparator12
 			// 
@@ -680,7 +680,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_MaintenanceData.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_MaintenanceData.Tag = "3";
 			this.toolStripMenuItemSystem_MaintenanceData.Text = "Bảo trì dữ liệu";
-			this.toolStripMenuItemSystem_MaintenanceData.Click += this.toolStripMenuItemSystem_MaintenanceData_Click;
+			this.toolStripMenuItemSystem_MaintenanceData.Click += this.menuMainDataFile_Click;
 			// 
 			// toolStripMenuItemSystem_AuthorizationUse
 			// 
@@ -712,7 +712,7 @@ namespace talvozo
 			this.toolStripMenuItemSystem_Close.Name = "thoátToolStripMenuItem";
 			this.toolStripMenuItemSystem_Close.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_Close.Text = "Thoát";
-			this.toolStripMenuItemSystem_Close.Click += this.toolStripMenuItemSystem_Close_Click;
+			this.toolStripMenuItemSystem_Close.Click += this.button_exit_Click;
 			// 
 			// helpToolStripMenuItem
 			// 
@@ -744,7 +744,7 @@ namespace talvozo
 			this.toolStripMenuItemHelper_SoftwareActivation.Name = "kíchHoạtPhầnMềmToolStripMenuItem";
 			this.toolStripMenuItemHelper_SoftwareActivation.Size = new Size(268, 24);
 			this.toolStripMenuItemHelper_SoftwareActivation.Text = "Kích hoạt phần mềm";
-			this.toolStripMenuItemHelper_SoftwareActivation.Click += this.toolStripMenuItemHelper_SoftwareActivation_Click;
+			this.toolStripMenuItemHelper_SoftwareActivation.Click += this.menuMainRegis_Click;
 			// 
 			// toolStripMenuItemHelper_NetworkActivation
 			// 
@@ -784,14 +784,14 @@ namespace talvozo
 			this.toolStripMenuItemHelper_UserInfo.Name = "giớiThiệuToolStripMenuItem";
 			this.toolStripMenuItemHelper_UserInfo.Size = new Size(268, 24);
 			this.toolStripMenuItemHelper_UserInfo.Text = "Thông tin người dùng";
-			this.toolStripMenuItemHelper_UserInfo.Click += this.toolStripMenuItemHelper_UserInfo_Click;
+			this.toolStripMenuItemHelper_UserInfo.Click += this.menuMainAbout_Click;
 			// 
 			// toolStripMenuItemHelper_Information
 			// 
 			this.toolStripMenuItemHelper_Information.Name = "thoToolStripMenuItem";
 			this.toolStripMenuItemHelper_Information.Size = new Size(268, 24);
 			this.toolStripMenuItemHelper_Information.Text = "Thông tin hệ thống";
-			this.toolStripMenuItemHelper_Information.Click += this.toolStripMenuItemHelper_Information_Click;
+			this.toolStripMenuItemHelper_Information.Click += this.SystemInfo_Click;
 			// 
 			// naToolStripMenuItem
 			// 
@@ -812,28 +812,28 @@ namespace talvozo
 			this.hdeallToolStripMenuItem.Name = "hdeallToolStripMenuItem";
 			this.hdeallToolStripMenuItem.Size = new Size(259, 24);
 			this.hdeallToolStripMenuItem.Text = "Hde_all";
-			this.hdeallToolStripMenuItem.Click += this.hdeallToolStripMenuItem_Click;
+			this.hdeallToolStripMenuItem.Click += this.ButtonHome_Click;
 			// 
 			// showAfterHideAllToolStripMenuItem
 			// 
 			this.showAfterHideAllToolStripMenuItem.Name = "showAfterHideAllToolStripMenuItem";
 			this.showAfterHideAllToolStripMenuItem.Size = new Size(259, 24);
 			this.showAfterHideAllToolStripMenuItem.Text = "Show after hide all";
-			this.showAfterHideAllToolStripMenuItem.Click += this.showAfterHideAllToolStripMenuItem_Click;
+			this.showAfterHideAllToolStripMenuItem.Click += this.ButtonMoveTable_Click;
 			// 
 			// showHisToolStripMenuItem
 			// 
 			this.showHisToolStripMenuItem.Name = "showHisToolStripMenuItem";
 			this.showHisToolStripMenuItem.Size = new Size(259, 24);
 			this.showHisToolStripMenuItem.Text = "Show his";
-			this.showHisToolStripMenuItem.Click += this.showHisToolStripMenuItem_Click;
+			this.showHisToolStripMenuItem.Click += this.ButtonBill_Click;
 			// 
 			// showMenuWhenMniClickToolStripMenuItem
 			// 
 			this.showMenuWhenMniClickToolStripMenuItem.Name = "showMenuWhenMónClickToolStripMenuItem";
 			this.showMenuWhenMniClickToolStripMenuItem.Size = new Size(259, 24);
 			this.showMenuWhenMniClickToolStripMenuItem.Text = "show menu when món click";
-			this.showMenuWhenMniClickToolStripMenuItem.Click += this.showMenuWhenMniClickToolStripMenuItem_Click;
+			this.showMenuWhenMniClickToolStripMenuItem.Click += this.ButtonReserveMenu_Click;
 			// 
 			// statusStrip
 			// 
@@ -920,12 +920,12 @@ namespace talvozo
 			this.toolStripStatusLabelWarn.Spring = true;
 			this.toolStripStatusLabelWarn.Text = "Bình thường";
 			this.toolStripStatusLabelWarn.TextAlign = ContentAlignment.MiddleRight;
-			this.toolStripStatusLabelWarn.Click += this.toolStripStatusLabelWarn_Click;
+			this.toolStripStatusLabelWarn.Click += this.button_lic_Click;
 			// 
 			// printDocument
 			// 
 			this.printDocument.DocumentName = "hoadon";
-			this.printDocument.PrintPage += this.hoadonPrintPage;
+			this.printDocument.PrintPage += this.printDocumentEx_PrintPage;
 
 			// 
 			// panelMenuContent
@@ -971,7 +971,7 @@ namespace talvozo
 			this.panelMenuCategory.Name = "panelMenuCategory";
 			this.panelMenuCategory.Size = new Size(97, 553);
 			this.panelMenuCategory.TabIndex = 13;
-			this.panelMenuCategory.Paint += this.panelMenuCategory_Paint;
+			this.panelMenuCategory.Paint += this.Panel_Paint;
 			// 
 			// buttonPage8
 			// 
@@ -990,7 +990,7 @@ namespace talvozo
 			this.buttonPage8.Text = "9";
 			this.buttonPage8.UseMnemonic = false;
 			this.buttonPage8.UseVisualStyleBackColor = false;
-			this.buttonPage8.Click += this.areaButtonHandler_Click;
+			this.buttonPage8.Click += this.FilterButton_Click;
 			// 
 			// buttonPage7
 			// 
@@ -1009,7 +1009,7 @@ namespace talvozo
 			this.buttonPage7.Text = "8";
 			this.buttonPage7.UseMnemonic = false;
 			this.buttonPage7.UseVisualStyleBackColor = false;
-			this.buttonPage7.Click += this.areaButtonHandler_Click;
+			this.buttonPage7.Click += this.FilterButton_Click;
 			// 
 			// buttonPage6
 			// 
@@ -1028,7 +1028,7 @@ namespace talvozo
 			this.buttonPage6.Text = "7";
 			this.buttonPage6.UseMnemonic = false;
 			this.buttonPage6.UseVisualStyleBackColor = false;
-			this.buttonPage6.Click += this.areaButtonHandler_Click;
+			this.buttonPage6.Click += this.FilterButton_Click;
 			// 
 			// buttonPage5
 			// 
@@ -1047,7 +1047,7 @@ namespace talvozo
 			this.buttonPage5.Text = "6";
 			this.buttonPage5.UseMnemonic = false;
 			this.buttonPage5.UseVisualStyleBackColor = false;
-			this.buttonPage5.Click += this.areaButtonHandler_Click;
+			this.buttonPage5.Click += this.FilterButton_Click;
 			// 
 			// buttonPage4
 			// 
@@ -1066,7 +1066,7 @@ namespace talvozo
 			this.buttonPage4.Text = "5";
 			this.buttonPage4.UseMnemonic = false;
 			this.buttonPage4.UseVisualStyleBackColor = false;
-			this.buttonPage4.Click += this.areaButtonHandler_Click;
+			this.buttonPage4.Click += this.FilterButton_Click;
 			// 
 			// buttonPage3
 			// 
@@ -1085,7 +1085,7 @@ namespace talvozo
 			this.buttonPage3.Text = "4";
 			this.buttonPage3.UseMnemonic = false;
 			this.buttonPage3.UseVisualStyleBackColor = false;
-			this.buttonPage3.Click += this.areaButtonHandler_Click;
+			this.buttonPage3.Click += this.FilterButton_Click;
 			// 
 			// buttonPage2
 			// 
@@ -1104,7 +1104,7 @@ namespace talvozo
 			this.buttonPage2.Text = "3";
 			this.buttonPage2.UseMnemonic = false;
 			this.buttonPage2.UseVisualStyleBackColor = false;
-			this.buttonPage2.Click += this.areaButtonHandler_Click;
+			this.buttonPage2.Click += this.FilterButton_Click;
 			// 
 			// buttonPage
 			// 
@@ -1124,7 +1124,7 @@ namespace talvozo
 			this.buttonPage.Text = "2";
 			this.buttonPage.UseMnemonic = false;
 			this.buttonPage.UseVisualStyleBackColor = false;
-			this.buttonPage.Click += this.areaButtonHandler_Click;
+			this.buttonPage.Click += this.FilterButton_Click;
 			// 
 			// buttonPage1
 			// 
@@ -1144,7 +1144,7 @@ namespace talvozo
 			this.buttonPage1.Text = "1";
 			this.buttonPage1.UseMnemonic = false;
 			this.buttonPage1.UseVisualStyleBackColor = false;
-			this.buttonPage1.Click += this.areaButtonHandler_Click;
+			this.buttonPage1.Click += this.FilterButton_Click;
 			// 
 			// buttonPage9
 			// 
@@ -1197,7 +1197,7 @@ namespace talvozo
 			this.tableLayoutPanelBillMain.Size = new Size(289, 190);
 			this.tableLayoutPanelBillMain.TabIndex = 11;
 			this.tableLayoutPanelBillMain.Visible = false;
-			this.tableLayoutPanelBillMain.VisibleChanged += this.tableLayoutPanelBillMain_VisibleChanged;
+			this.tableLayoutPanelBillMain.VisibleChanged += this.ShowLeftMenuBtn_Click;
 			// 
 			// panelHeader
 			// 
@@ -1478,7 +1478,7 @@ namespace talvozo
 			this.button_Yes1.Size = new Size(237, 50);
 			this.button_Yes1.TabIndex = 8;
 			this.button_Yes1.UseVisualStyleBackColor = false;
-			this.button_Yes1.Click += this.reportTodayToolStripMenuItem_Click;
+			this.button_Yes1.Click += this.ButtonBill_Click;
 			// 
 			// buttonNewFoods
 			// 
@@ -1513,7 +1513,7 @@ namespace talvozo
 			this.buttonMergeOrder.Text = "Đặt chỗ";
 			this.buttonMergeOrder.UseVisualStyleBackColor = false;
 			this.buttonMergeOrder.Visible = false;
-			this.buttonMergeOrder.Click += this.buttonMergeOrder_Click;
+			this.buttonMergeOrder.Click += this.ButtonReserveToggle_Click;
 			// 
 			// buttonDoneFood
 			// 
@@ -1528,7 +1528,7 @@ namespace talvozo
 			this.buttonDoneFood.Text = "Báo xong";
 			this.buttonDoneFood.UseVisualStyleBackColor = false;
 			this.buttonDoneFood.Visible = false;
-			this.buttonDoneFood.Click += this.readyFoodToolStripMenuItem_Click;
+			this.buttonDoneFood.Click += this.CapNhatBtn_Click;
 			// 
 			// buttonMerge
 			// 
@@ -1546,7 +1546,7 @@ namespace talvozo
 			this.buttonMerge.Text = "Ghep";
 			this.buttonMerge.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonMerge.UseVisualStyleBackColor = false;
-			this.buttonMerge.Click += this.buttonMerge_Click;
+			this.buttonMerge.Click += this.SelectTableForAction_Click;
 			// 
 			// buttonJoin
 			// 
@@ -1564,7 +1564,7 @@ namespace talvozo
 			this.buttonJoin.Text = "Nhap";
 			this.buttonJoin.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonJoin.UseVisualStyleBackColor = false;
-			this.buttonJoin.Click += this.buttonJoin_Click;
+			this.buttonJoin.Click += this.EmptyAction_Click;
 			// 
 			// splitContainerHistory
 			// 
@@ -1613,7 +1613,7 @@ namespace talvozo
 			this.listViewPays.TabIndex = 1;
 			this.listViewPays.UseCompatibleStateImageBehavior = false;
 			this.listViewPays.View = View.Details;
-			this.listViewPays.Click += this.verPayTab_Click;
+			this.listViewPays.Click += this.MenuList_SelectedIndexChanged;
 			this.listViewPays.DoubleClick += this.listViewPay_DoubleClick;
 			// 
 			// tTime
@@ -1837,7 +1837,7 @@ namespace talvozo
 			// printDocumentTemp
 			// 
 			this.printDocumentTemp.DocumentName = "chebien";
-			this.printDocumentTemp.PrintPage += this.chebienPrintPage;
+			this.printDocumentTemp.PrintPage += this.drawTestPageBack;
 			// 
 			// labelReports_Last
 			// 
@@ -1981,7 +1981,7 @@ namespace talvozo
 			this.textBoxFind.Size = new Size(188, 24);
 			this.textBoxFind.TabIndex = 0;
 			this.textBoxFind.TextChanged += this.textBoxFind_TextChanged;
-			this.textBoxFind.KeyUp += this.textBoxFind_KeyUp;
+			this.textBoxFind.KeyUp += this.textBoxFind_EnterKeyUp;
 			// 
 			// labelCategory
 			// 
@@ -2000,7 +2000,7 @@ namespace talvozo
 			this.labelCategory.Text = "Menu";
 			this.labelCategory.TextAlign = ContentAlignment.BottomLeft;
 			this.labelCategory.UseMnemonic = false;
-			this.labelCategory.Click += this.labelCategory_Click;
+			this.labelCategory.Click += this.EmptyHandler1;
 			// 
 			// checkBoxFastOrder_Scan
 			// 
@@ -2052,9 +2052,9 @@ namespace talvozo
 			this.tabControl1.Size = new Size(723, 562);
 			this.tabControl1.SizeMode = TabSizeMode.Fixed;
 			this.tabControl1.TabIndex = 20;
-			this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
-			this.tabControl1.TabIndexChanged += this.tabControl1_TabIndexChanged;
-			this.tabControl1.KeyUp += this.tabControl1_KeyUp;
+			this.tabControl1.SelectedIndexChanged += this.bzb_Selected;
+			this.tabControl1.TabIndexChanged += this.EmptyHandler2;
+			this.tabControl1.KeyUp += this.textBoxFind_KeyUp;
 			// 
 			// tabPage1
 			// 
@@ -2068,7 +2068,7 @@ namespace talvozo
 			this.tabPage1.Size = new Size(715, 553);
 			this.tabPage1.TabIndex = 0;
 			this.tabPage1.Text = "bàn";
-			this.tabPage1.Click += this.tabPage1_Click;
+			this.tabPage1.Click += this.EmptyHandler3;
 			// 
 			// tabControl2
 			// 
@@ -2097,7 +2097,7 @@ namespace talvozo
 			this.tabPage7.Size = new Size(610, 544);
 			this.tabPage7.TabIndex = 1;
 			this.tabPage7.Text = ".3";
-			this.tabPage7.Click += this.tabArea_Click;
+			this.tabPage7.Click += this.EmptyHandler4;
 			// 
 			// panel4
 			// 
@@ -2109,7 +2109,7 @@ namespace talvozo
 			this.panel4.Padding = new Padding(3, 4, 0, 3);
 			this.panel4.Size = new Size(97, 553);
 			this.panel4.TabIndex = databaseVersion;
-			this.panel4.Paint += this.panel4_Paint;
+			this.panel4.Paint += this.Panel_Paint;
 			// 
 			// PanelAreaTable
 			// 
@@ -2184,7 +2184,7 @@ namespace talvozo
 			this.buttonOpenDrawer.TabIndex = 24;
 			this.buttonOpenDrawer.Text = "Mở két";
 			this.buttonOpenDrawer.UseVisualStyleBackColor = false;
-			this.buttonOpenDrawer.Click += this.toolStripMenuItemSystem_BoxOpen_Click;
+			this.buttonOpenDrawer.Click += this.hỗTrợHủyBillKhỏiDầnhDầnhThanhToánToolStripMenuItem_Click;
 			// 
 			// panel8
 			// 
@@ -2272,7 +2272,7 @@ namespace talvozo
 			this.buttonTempBill.Text = "TẠM TÍNH";
 			this.buttonTempBill.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonTempBill.UseVisualStyleBackColor = false;
-			this.buttonTempBill.Click += this.buttonTempBill_Click;
+			this.buttonTempBill.Click += this.PrePrintBtn_Click;
 			// 
 			// buttonCancelTable
 			// 
@@ -2291,7 +2291,7 @@ namespace talvozo
 			this.buttonCancelTable.Text = "HỦY";
 			this.buttonCancelTable.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonCancelTable.UseVisualStyleBackColor = false;
-			this.buttonCancelTable.Click += this.buttonCancelTable_Click;
+			this.buttonCancelTable.Click += this.OrderTableBtn_Click;
 			// 
 			// buttonAction
 			// 
@@ -2310,7 +2310,7 @@ namespace talvozo
 			this.buttonAction.Text = "THANH TOÁN";
 			this.buttonAction.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonAction.UseVisualStyleBackColor = false;
-			this.buttonAction.EnabledChanged += this.buttonAction_EnabledChanged;
+			this.buttonAction.EnabledChanged += this.SuaPhieuBtn_EnabledChanged;
 			this.buttonAction.Click += this.buttonAction_Click;
 			// 
 			// buttonSplit
@@ -2371,7 +2371,7 @@ namespace talvozo
 			this.buttonMove.Text = "CHUYỂN/GỘP";
 			this.buttonMove.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonMove.UseVisualStyleBackColor = false;
-			this.buttonMove.Click += this.buttonMove_Click;
+			this.buttonMove.Click += this.TransferOrder_Click;
 			// 
 			// buttonPrintKitchen
 			// 
@@ -2390,7 +2390,7 @@ namespace talvozo
 			this.buttonPrintKitchen.Text = "In bếp";
 			this.buttonPrintKitchen.TextAlign = ContentAlignment.BottomCenter;
 			this.buttonPrintKitchen.UseVisualStyleBackColor = false;
-			this.buttonPrintKitchen.EnabledChanged += this.buttonPrintKitchen_EnabledChanged;
+			this.buttonPrintKitchen.EnabledChanged += this.ChuyenBanPhieuBtn_EnabledChanged;
 			this.buttonPrintKitchen.Click += this.buttonPrintKitchen_Click;
 			// 
 			// panel_history_action
@@ -2426,7 +2426,7 @@ namespace talvozo
 			this.button_closeHis.TabIndex = 31;
 			this.button_closeHis.Text = "QUAY VỀ";
 			this.button_closeHis.UseVisualStyleBackColor = false;
-			this.button_closeHis.Click += this.button3_Click;
+			this.button_closeHis.Click += this.BackBtn_Click;
 			// 
 			// buttonbill_ChiSummary
 			// 
@@ -2444,7 +2444,7 @@ namespace talvozo
 			this.buttonbill_ChiSummary.Text = "TỔNG HỢP";
 			this.buttonbill_ChiSummary.UseVisualStyleBackColor = false;
 			this.buttonbill_ChiSummary.Visible = false;
-			this.buttonbill_ChiSummary.Click += this.buttonbill_ChiSummary_Click;
+			this.buttonbill_ChiSummary.Click += this.button_bill_list_Click;
 			// 
 			// buttonbill_Edit
 			// 
@@ -2461,7 +2461,7 @@ namespace talvozo
 			this.buttonbill_Edit.TabIndex = 6;
 			this.buttonbill_Edit.Text = "SỬA";
 			this.buttonbill_Edit.UseVisualStyleBackColor = false;
-			this.buttonbill_Edit.Click += this.button_billSua_Click;
+			this.buttonbill_Edit.Click += this.bookTableToolStripMenuItem_Click;
 			// 
 			// buttonbill_Remove
 			// 
@@ -2479,7 +2479,7 @@ namespace talvozo
 			this.buttonbill_Remove.TabIndex = 7;
 			this.buttonbill_Remove.Text = "XÓA BILL";
 			this.buttonbill_Remove.UseVisualStyleBackColor = false;
-			this.buttonbill_Remove.Click += this.button_billXoa_Click;
+			this.buttonbill_Remove.Click += this.cancelBillToolStripMenuItem_Click;
 			// 
 			// buttonbill_Undo
 			// 
@@ -2496,7 +2496,7 @@ namespace talvozo
 			this.buttonbill_Undo.TabIndex = 10;
 			this.buttonbill_Undo.Text = "HOÀN TÁC";
 			this.buttonbill_Undo.UseVisualStyleBackColor = false;
-			this.buttonbill_Undo.Click += this.button_billUndo_Click;
+			this.buttonbill_Undo.Click += this.hỗTrợMởLạiBillToolStripMenuItem_Click;
 			// 
 			// buttonbill_Reprint
 			// 
@@ -2513,7 +2513,7 @@ namespace talvozo
 			this.buttonbill_Reprint.TabIndex = 8;
 			this.buttonbill_Reprint.Text = "IN LẠI";
 			this.buttonbill_Reprint.UseVisualStyleBackColor = false;
-			this.buttonbill_Reprint.Click += this.button_billPrint_Click;
+			this.buttonbill_Reprint.Click += this.daReprintToolStripMenuItem_Click;
 			// 
 			// buttonbill_View
 			// 
@@ -2530,7 +2530,7 @@ namespace talvozo
 			this.buttonbill_View.TabIndex = 9;
 			this.buttonbill_View.Text = "XEM";
 			this.buttonbill_View.UseVisualStyleBackColor = false;
-			this.buttonbill_View.Click += this.button_billView_Click;
+			this.buttonbill_View.Click += this.showBillDetail_Click;
 			// 
 			// imageList1
 			// 
@@ -2567,10 +2567,10 @@ namespace talvozo
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "Lordevio V302T";
 			this.WindowState = FormWindowState.Maximized;
-			this.FormClosing += this.MainForm_FormClosing;
+			this.FormClosing += this.FormMain_FormClosing;
 			this.FormClosed += this.MainForm_FormClosed;
 			this.Load += this.MainForm_Load;
-			this.KeyDown += this.MainForm_KeyDown;
+			this.KeyDown += this.FormMain_KeyDown;
 			this.KeyUp += this.MainForm_KeyUp;
 			this.Resize += this.MainForm_Resize;
 			this.menuStripMain.ResumeLayout(false);
@@ -2615,5 +2615,174 @@ namespace talvozo
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
+
+		private MenuStrip menuStripMain;
+		private ToolStripMenuItem reportToolStripMenuItem;
+		private ToolStripMenuItem reportTodayToolStripMenuItem;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportBill;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportRevenueByTime;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportSaleStats;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportImportStats;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportStockInventory;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportPayMoney;
+		private ToolStripMenuItem toolStripMenuItemReports_ReportCustomer;
+		private ToolStripMenuItem addtionReportToolStripMenuItem;
+		private ToolStripMenuItem managementToolStripMenuItem;
+		private ToolStripMenuItem toolStripMenuItemManagement_UserManagement;
+		private ToolStripMenuItem toolStripMenuItemManagement_CustomersManagement;
+		private ToolStripMenuItem toolStripMenuItemManagement_SuppliersManagement;
+		private ToolStripSeparator toolStripSeparator22;
+		private ToolStripMenuItem toolStripMenuItemManagement_WarehouseManagement;
+		private ToolStripMenuItem toolStripMenuItemManagement_CashBook;
+		private ToolStripMenuItem toolStripMenuItemManagement_InvoicesManagement;
+		private ToolStripMenuItem toolStripMenuItemManagement_ImportsManagement;
+		private ToolStripMenuItem toolStripMenuItemManagement_BookDaily;
+		private ToolStripMenuItem settingsToolStripMenuItem;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetGroupTable;
+		private ToolStripSeparator toolStripSeparator23;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetMenu;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetProduct;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetQuantity;
+		private ToolStripSeparator toolStripSeparator2;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetPrice;
+		private ToolStripMenuItem toolStripMenuItemSettings_SetOptions;
+		private ToolStripMenuItem systemToolStripMenuItem;
+		private ToolStripMenuItem toolStripMenuItemSystem_Login;
+		private ToolStripMenuItem toolStripMenuItemSystem_LogoutCashoutPay;
+		private ToolStripMenuItem toolStripMenuItemSystem_UserSwitchPassword;
+		private ToolStripSeparator toolStripSeparator3;
+		private ToolStripMenuItem toolStripMenuItemSystem_MoneyPayCustomer;
+		private ToolStripMenuItem toolStripMenuItemSystem_BoxOpen;
+		private ToolStripMenuItem toolStripMenuItemSystem_PrinterSetting;
+		private ToolStripSeparator toolStripSeparator12;
+		private ToolStripMenuItem toolStripMenuItemSystem_MaintenanceData;
+		private ToolStripMenuItem toolStripMenuItemSystem_AuthorizationUse;
+		private ToolStripMenuItem toolStripMenuItemSystem_HistoryActivity;
+		private ToolStripSeparator toolStripSeparator5;
+		private ToolStripMenuItem toolStripMenuItemSystem_Close;
+		private ToolStripMenuItem helpToolStripMenuItem;
+		private ToolStripMenuItem toolStripMenuItemHelper_SoftwareActivation;
+		private ToolStripMenuItem toolStripMenuItemHelper_NetworkActivation;
+		private ToolStripMenuItem toolStripMenuItemHelper_ActivateToReportByEmail;
+		private ToolStripMenuItem toolStripMenuItemHelper_ActivatedSendingSMS;
+		private ToolStripSeparator toolStripSeparator14;
+		private ToolStripMenuItem toolStripMenuItemHelper_UserInfo;
+		private ToolStripMenuItem toolStripMenuItemHelper_Information;
+		private ToolStripMenuItem naToolStripMenuItem;
+		private ToolStripMenuItem hdeallToolStripMenuItem;
+		private ToolStripMenuItem showAfterHideAllToolStripMenuItem;
+		private ToolStripMenuItem showHisToolStripMenuItem;
+		private ToolStripMenuItem showMenuWhenMniClickToolStripMenuItem;
+		private ToolStripStatusLabel toolStripStatusLabelIP;
+		private ToolStripStatusLabel label_trangthai_ketnoi_dienthoai;
+		private ToolStripStatusLabel toolStripStatusLabelSync;
+		private ToolStripStatusLabel toolStripStatusLabelPrinter;
+		private ToolStripStatusLabel toolStripStatusLabelUser;
+		private ToolStripStatusLabel toolStripStatusLabelClock;
+		private ToolStripStatusLabel toolStripStatusLabelWarn;
+		private PrintDocument printDocument;
+		private Panel panelMenuContent;
+		private FlowLayoutPanel flowLayoutPanelMenu;
+		private Panel panelMenuCategory;
+		private Button buttonPage8;
+		private Button buttonPage7;
+		private Button buttonPage6;
+		private Button buttonPage5;
+		private Button buttonPage4;
+		private Button buttonPage3;
+		private Button buttonPage2;
+		private Button buttonPage;
+		private Button buttonPage1;
+		private Button buttonPage9;
+		private Panel panelBill;
+		private TableLayoutPanel tableLayoutPanelBillMain;
+		private Panel panelHeader;
+		private Label labelHeader;
+		private Panel panelFooter;
+		private PictureBox pictureBoxRewardPoint;
+		private Label labelVtRewardPoint_Value;
+		private Label labelITMoney;
+		private Label labelVTMoney;
+		private Label labelSOPrice_Value;
+		private Panel panelCommonInfo;
+		private Label labelRequest;
+		private Label labelRequest_Value;
+		private Label labelCustomer;
+		private Label labelCustomer_Value;
+		private Label labelState;
+		private Label labelState_Value;
+		private Label labelTime1_Value;
+		private PictureBox pictureBoxUpdateCommonInfo;
+		private FlowLayoutPanel flowLayoutPanelOrderItem;
+		private Label labelEmpty;
+		private Button button_Yes1;
+		private Button buttonNewFoods;
+		private Button buttonMergeOrder;
+		private Button buttonDoneFood;
+		private Button buttonMerge;
+		private Button buttonJoin;
+		private SplitContainer splitContainerHistory;
+		private ListView listViewPays;
+		private ColumnHeader tTime;
+		private ColumnHeader tTime1;
+		private ColumnHeader tStaffK;
+		private ColumnHeader tITMoney;
+		private ColumnHeader tDeliveryMonney;
+		private ColumnHeader tSOPrice;
+		private ColumnHeader tDiscount;
+		private ColumnHeader tVAT;
+		private ColumnHeader tVTmoney;
+		private ColumnHeader tIdBill;
+		private ColumnHeader tState;
+		private ColumnHeader tAccBill;
+		private ColumnHeader tItems_Note;
+		private ContextMenuStrip contextMenuStripPay;
+		private ToolStripMenuItem printBillsToolStripMenuItem;
+		private ToolStripMenuItem computedChangeMoneyToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator18;
+		private ToolStripMenuItem reTableOrderAddSplItemToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator7;
+		private ToolStripMenuItem updatePayToolStripMenuItem;
+		private ToolStripMenuItem deletePayToolStripMenuItem;
+		private ToolStripSeparator toolStripSeparator6;
+		private ToolStripMenuItem sumByStaffToolStripMenuItem;
+		private ListView listViewLogs;
+		private ColumnHeader logCreated;
+		private ColumnHeader logAction;
+		private ColumnHeader logMenu;
+		private ColumnHeader logStaff;
+		private System.Windows.Forms.Timer timer1;
+		private Label labelResInfo;
+		private PrintDocument printDocumentTemp;
+		private Label labelReports_Last;
+		private Panel panelMenu;
+		private TabPage tabPage8;
+		private Panel panelMenuHeader;
+		private Panel panel;
+		private CheckBox checkBoxBarcode;
+		private Label labelCategory;
+		private CheckBox checkBoxFastOrder_Scan;
+		private Button buttonCloseMenu;
+		private TabControl tabControl1;
+		private FlowLayoutPanel PanelAreaTable;
+		private Button buttonOpenDrawer;
+		private Button buttonPrintTicket;
+		private Button buttonCustomer;
+		private Button buttonTempBill;
+		private Button buttonCancelTable;
+		private Button buttonAction;
+		private Button buttonSplit;
+		private Button buttonCheckBill;
+		private Button buttonMove;
+		private Button buttonPrintKitchen;
+		private Panel panel_history_action;
+		private Button button_closeHis;
+		private Button buttonbill_ChiSummary;
+		private Button buttonbill_Edit;
+		private Button buttonbill_Remove;
+		private Button buttonbill_Undo;
+		private Button buttonbill_Reprint;
+		private Button buttonbill_View;
+		private ImageList imageList1;
 	}
 }

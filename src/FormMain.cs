@@ -88,7 +88,7 @@ namespace talvozo
             // Runs first in the constructor, before any field it sets up is read, so every control
             // used below already exists; the fields assigned above are set before it and can be
             // overwritten by it.
-            cim();
+            InitializeComponent();
             // The static reference is set once here; code that reaches the main window through
             // this field sees null until the constructor has run this far.
             fm = this;
@@ -635,7 +635,7 @@ namespace talvozo
                 ControlTable.activeTable = curTableSelect;
                 ControlTable.activeMode = curTableUnit.umode;
                 ControlTable.tableAction = 0;
-                tabControlMain.SelectedIndex = 0;
+                bzb.SelectedIndex = 0;
             }
             else
             {
@@ -681,13 +681,13 @@ namespace talvozo
         private Label label6;
         private Label label7;
         private Label label8;
-        private Label labelShopInfo;
+        private Label labelShopInfo => labelResInfo;
         private Label label9;
         private Label label10;
         private ListView listView1;
         private ToolStripMenuItem menuItem28;
         private ToolStripMenuItem menuItem29;
-        private MenuStrip mainMenu;
+        private MenuStrip mainMenu => menuStripMain;
         private ToolStripMenuItem menuItem30;
         private ToolStripMenuItem menuItem31;
         private ToolStripMenuItem menuItem32;
@@ -731,7 +731,7 @@ namespace talvozo
         private ToolStripSeparator separator10;
         private ToolStripStatusLabel statusLabel1;
         private ToolStripStatusLabel statusLabel2;
-        private ToolStripStatusLabel statusLabelConnect;
+        private ToolStripStatusLabel statusLabelConnect => toolStripStatusLabelSync;
         private ToolStripStatusLabel statusLabel3;
         private ToolStripStatusLabel statusLabel4;
         private ToolStripMenuItem menuItem47;
@@ -739,7 +739,7 @@ namespace talvozo
         private CheckBox checkBox1;
         private PrintDocument printDocument3;
         private PrintDocument printDocument4;
-        private Label labelDoneTime;
+        private Label labelDoneTime => labelReports_Last;
         private Panel panel8;
         private ToolStripMenuItem menuItem49;
         private ToolStripMenuItem menuItem50;
@@ -756,7 +756,7 @@ namespace talvozo
         private Panel panel9;
         private ToolStripMenuItem menuItem54;
         private ToolStripStatusLabel statusLabel5;
-        private ToolStripStatusLabel statusLabelIP;
+        private ToolStripStatusLabel statusLabelIP => toolStripStatusLabelIP;
         private TabPage tabPage5;
         private TabControl tabControl2;
         private TabPage tabPage6;
@@ -812,7 +812,7 @@ namespace talvozo
         private ColumnHeader columnHeader17;
         private Button button34;
         private CheckBox checkBox2;
-        private EventHandler eventHandler1;
+        private EventHandler cbp;
         private System.AsyncCallback asyncCallback1;
         private System.AsyncCallback asyncCallback2;
         private g uiCallback1;
@@ -850,7 +850,7 @@ namespace talvozo
         private string stringField3;
         private Boolean flag9;
         private Boolean flag10;
-        private DateTime dateValue1;
+        private DateTime btd;
         private String stringField4, stringField5;
         public static int startHour1;
         public static int startHour2;
@@ -858,7 +858,7 @@ namespace talvozo
         public static int startTime1;
         public static int startTime2;
         private String stringField6;
-        private List<String> stringList;
+        private List<String> bth;
         private String stringField7, stringField8, stringField9, licenseField5, adminVerify;
         private int intField14;
         private String stringField10, shopNameAscii, licenseField6;
@@ -877,11 +877,11 @@ namespace talvozo
         private int intField16;
         private String stringField11;
         private String[] stringArray3;
-        private OMItem[] omItems;
+        private OMItem[] btw;
         private string stringField12;
 
         private int intField17;
-        private ControlOItem[] orderItemControls;
+        private ControlOItem[] btz;
         private ControlMItem menuItemControl;
         public string image_name;
         

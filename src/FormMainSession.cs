@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using talvozo.Common;
-using LordevioBase;
 
 namespace talvozo
 {
@@ -50,20 +48,20 @@ namespace talvozo
             // The out arguments are bound by position to the method's parameters. p7Bill is passed
             // before p6Bill here, so reordering them changes which total lands in which row of the
             // dialog.
-            db.getPaySessionNum(condition, out itemMoney,
-                out p1Bill, out p2Bill, out p3Bill, out p4Bill, out p5Bill,
-                out pPromoBill, out pDebitBill, out p7Bill, out p6Bill,
-                out pDiscountBill, out pGiftBill, out pBillNum);
+            db.getPaySessionNum(condition, ref itemMoney,
+                ref p1Bill, ref p2Bill, ref p3Bill, ref p4Bill, ref p5Bill,
+                ref pPromoBill, ref pDebitBill, ref p7Bill, ref p6Bill,
+                ref pDiscountBill, ref pGiftBill, ref pBillNum);
             int p1Money = 0, p2Money = 0, p3Money = 0, p4Money = 0, p5Money = 0, p6Money = 0, pPromoMoney = 0, pDebitMoney = 0, p7Money = 0;
             // As above, p7Money comes before p6Money in the argument list.
-            db.getPaySessionMoney(condition, out p1Money, out p2Money, out p3Money, out p4Money, out p5Money, out pPromoMoney, out pDebitMoney, out p7Money, out p6Money);
+            db.getPaySessionMoney(condition, ref p1Money, ref p2Money, ref p3Money, ref p4Money, ref p5Money, ref pPromoMoney, ref pDebitMoney, ref p7Money, ref p6Money);
             int logChanges = 0;
             int logDeletes = 0;
             // The log table names its staff column "user", so the same filter is reused with the
             // column renamed. This also turns "user_code!=0" into "user!=0".
-            db.getLogSessionNum(condition.Replace("user_code", "user"), out logChanges, out logDeletes);
+            db.getLogSessionNum(condition.Replace("user_code", "user"), ref logChanges, ref logDeletes);
             int tableCount = 0, tableMoney = 0;
-            db.getTableMoneyNum(out tableCount, out tableMoney);
+            db.getTableMoneyNum(ref tableCount, ref tableMoney);
             long adjustamount = db.getPaySumMoney(condition + " and paytype=" + ((int)PayType.AdjustMent));
             // The parse format must match the one used when the time was saved. A stored value in
             // any other format throws here.

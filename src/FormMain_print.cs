@@ -76,6 +76,12 @@ namespace talvozo
 		/// </summary>
 		private void printDocumentEx_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// Mono places DrawString in points but shapes in 1/100 inch with the default
+			// PageUnit, and drops text drawn into layout rectangles: points for everything.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+			}
 			string printerName;
 			switch (bsg)
 			{
@@ -92,6 +98,8 @@ namespace talvozo
 				{
 					drawTestCustomBill(e.Graphics, FormMain.billPaper_width);
 				}
+				// "PHIẾU TẠM TÍNH" holds for the one bill printed after PrePrintBtn_Click only.
+				flag_billpreview = false;
 				break;
 			case 1:
 				drawTestPageAfter1(e.Graphics);
@@ -132,6 +140,10 @@ namespace talvozo
 			int startY = 4;
 			int row = 0;
 			Graphics graphics = e.Graphics;
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				graphics.PageUnit = GraphicsUnit.Point;
+			}
 			Pen pen = new Pen(Color.Black);
 			StringFormat front = new StringFormat
 			{
@@ -446,6 +458,54 @@ namespace talvozo
 					}
 				}
 			}
+			else if (kitchenPrintMode == 3)
+			{
+				btw = db.getOMItems(bss, noStatus, 0);
+				if (btw != null)
+				{
+					bsy = new string[btw.Length];
+					string tableName = db.getTableName(table);
+					// A rule may name two printers ("P1,P2"): the first round prints on the first
+					// ones, the second round on the second ones.
+					for (int round = 0; round < 2; round++)
+					{
+						for (int i = 0; i < btw.Length; i++)
+						{
+							string[] rulePrinters = kitchenRulePrinters(btw[i], tableName).Split(',');
+							bsy[i] = (rulePrinters.Length > round) ? rulePrinters[round].Trim() : "";
+						}
+						foreach (string slot in (string[])bsy.Clone())
+						{
+							if (slot == "" || Array.IndexOf(bsy, slot) < 0)
+							{
+								continue;
+							}
+							btu = slot;
+							if (btu != "KhongIn")
+							{
+								if (btu != "default")
+								{
+									bxk.PrinterSettings.PrinterName = btu;
+								}
+								try
+								{
+									bxk.Print();
+								}
+								catch
+								{
+								}
+							}
+							for (int i = 0; i < bsy.Length; i++)
+							{
+								if (bsy[i] == btu)
+								{
+									bsy[i] = "";
+								}
+							}
+						}
+					}
+				}
+			}
 			// With noStatus set, a customer number ticket (bsr) holding all items is also printed
 			// on the bill printer, using the kitchen document.
 			if (noStatus)
@@ -467,6 +527,33 @@ namespace talvozo
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The printers of the first cps.txt rule "Món|Điểm bán|Máy in" that fits the item and
+		/// the table, or "" when none fits. Món is the item's code or name, a {category}, or
+		/// [Ăn] (order group 1), [Uống] (group 2) or [Khác] (any other group); an empty Điểm bán
+		/// fits every table.
+		/// </summary>
+		private string kitchenRulePrinters(OMItem item, string tableName)
+		{
+			foreach (string rule in customKPrinters)
+			{
+				string[] parts = rule.Split('|');
+				if (parts.Length != 3)
+				{
+					continue;
+				}
+				string what = parts[0];
+				bool itemFits = what == item.mcode || what == item.name
+					|| (item.category > 0 && item.category <= sqlCs.Length && what == "{" + sqlCs[item.category - 1] + "}")
+					|| (what == "[Ăn]" && item.kind == 1) || (what == "[Uống]" && item.kind == 2) || (what == "[Khác]" && item.kind > 2);
+				if (itemFits && (parts[1] == "" || ("," + parts[1] + ",").Contains("," + tableName + ",")))
+				{
+					return parts[2];
+				}
+			}
+			return "";
 		}
 
 		private void printMergeTable(int printTable, int userid, string title, int optUserid = -1)

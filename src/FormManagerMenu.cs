@@ -1101,7 +1101,7 @@ namespace talvozo
 				// The stored category number is used directly as the combo index, which works
 				// because the combo is built from menucats in the same order.
 				int menuItemCategory = FormMain.db.getMenuItemCategory(this.textBoxCode.Text);
-				this.comboBoxCategory.SelectedIndex = menuItemCategory;
+				this.comboBoxCategory.SelectedIndex = menuItemCategory < this.comboBoxCategory.Items.Count ? menuItemCategory : 0;
 				this.comboBoxCategory.Enabled = true;
 				string text = this.listViewMenu.SelectedItems[0].SubItems[1].Text;
 				this.textBoxTag.Text = text;

@@ -558,6 +558,7 @@ namespace talvozo
         {
             comboBoxBillPrinter.Items.Clear();
             comboBoxBillPrinter.Items.Add("<Máy in mặc định>");
+            comboBoxBillPrinter.Items.Add("<Tự chọn theo điểm bán (cbps.txt)>");
             comboBoxKitchenPrinter.Items.Clear();
             comboBoxKitchenPrinter.Items.Add("<Máy in mặc định>");
             comboBoxKitchen1.Items.Clear();
@@ -1014,7 +1015,8 @@ namespace talvozo
             this.comboBoxKitchenMode.Items.AddRange(new object[] {
             "Không sử dụng máy in bếp",
             "Dùng 1 máy in bếp cho tất cả món",
-            "Dùng nhiều máy in bếp theo nhóm oder"});
+            "Dùng nhiều máy in bếp theo nhóm oder",
+            "Dùng máy in bếp theo món và điểm bán (cps.txt)"});
             this.comboBoxKitchenMode.Location = new System.Drawing.Point(19, 322);
             this.comboBoxKitchenMode.Name = "comboBoxKitchenMode";
             this.comboBoxKitchenMode.Size = new System.Drawing.Size(366, 24);

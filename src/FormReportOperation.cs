@@ -679,6 +679,13 @@ namespace talvozo
         }
         private void excel_Click(object sender, EventArgs e)
         {
+            string title = string.Format("Thống kê bán hàng từ {0} đến {1}", dateTimePickerFrom.Value.ToString("dd/MM/yyyy HH:mm"), dateTimePickerTo.Value.ToString("dd/MM/yyyy HH:mm"));
+            if (labelFilter.Visible)
+                title += " - " + labelFilter.Text;
+            if (ExcelAdapter.ToFormattedExcel(title, new ListView[] { listViewNhanVien, listViewKhuVuc, listViewBan_Phong, listViewMon }, @"Report\ThongKe.xls", false))
+            {
+                MessageBox.Show("Đã xuất dữ liệu ra Excel thành công!\nFile: Report\\ThongKe.xls", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
         private void report_Click(object sender, EventArgs e)
         {

@@ -67,6 +67,7 @@ namespace talvozo
                 this.columnHeaderArea,
                 this.columnHeaderTable,
                 this.columnHeaderItems});
+            this.listViewReport.ContextMenuStrip = this.contextMenuStrip;
             this.listViewReport.FullRowSelect = true;
             this.listViewReport.GridLines = true;
             this.listViewReport.HideSelection = false;

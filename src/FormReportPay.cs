@@ -231,6 +231,16 @@ namespace talvozo
 
         private void inLạiHóaĐơnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            reprintPay(listViewReport.SelectedItems[0]);
+        }
+
+        /// <summary>
+        /// Reprint, delete and edit work on a row of the bill list: Text is the bill number, Tag
+        /// the pay record id, [8] the total, [9] the pay type and [11] the table. FormMain's list
+        /// of today's bills has the same columns and calls these too.
+        /// </summary>
+        internal static void reprintPay(ListViewItem lvItem)
+        {
             // Reads character 1 of the user's privilege string. Reprint allows '1' or '3', while
             // edit and delete allow '1' or '2'.
             int level = 01;
@@ -243,7 +253,6 @@ namespace talvozo
             }
 
             // Reprint the selected bill
-            ListViewItem lvItem = listViewReport.SelectedItems[0];
             // Tag holds the pay record id, and Text holds the zero-padded bill number shown in the
             // first column.
             int payid = Convert.ToInt32(lvItem.Tag);
@@ -258,6 +267,8 @@ namespace talvozo
             int paytype = FormMain.db.getPayType(payid);
             int wasteMoney = FormMain.db.getPayCustGive(payid);
             FormMain.fm.printBill(tablecode, orderid, paytype, payid, wasteMoney);
+            FormMain.fm.WriteImpLogs(14, "In lại hóa đơn số " + orderid.ToString("D5"), FormMain.accessCode);
+            FormMain.fm.showTodayLogs();
         }
 
         /// <summary>
@@ -333,21 +344,26 @@ namespace talvozo
         /// </summary>
         private void xóaHóaĐơnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (removePay(listViewReport.SelectedItems[0]))
+                ReportPaySession();
+        }
+
+        internal static bool removePay(ListViewItem lvItem)
+        {
             int level = 01;
             char privilege = FormMain.UserPrivilege[FormMain.accessType][level];
             if (privilege != '1' && privilege != '2')
             {
                 MessageBox.Show("Chức năng xóa hóa đơn chỉ dành cho người dùng cấp cao hơn!",
                     "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                return false;
             }
 
-            ListViewItem lvItem = listViewReport.SelectedItems[0];
             // Recharge bills cannot be deleted. They also have no table to look up below.
             if (lvItem.SubItems[9].Text == "Nạp tiền")
             {
                 MessageBox.Show("Không xóa được hóa đơn nạp tiền!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                return false;
             }
             int billid, orderid;
             string payprice;
@@ -360,11 +376,24 @@ namespace talvozo
             if (MessageBox.Show("Sẽ xóa hóa đơn số " + orderid.ToString("D5") + " (" +
                 unitandtable + ")" + "\nBạn có xác nhận không?", "Xóa hóa đơn - " + FormMain.accessName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                return;
+                return false;
+            if (!removePayRecord(billid, orderid))
+                return false;
+            FormMain.fm.WriteImpLogs(3, string.Format("Xóa hóa đơn số {0} (thành tiền {1} đ)", orderid.ToString("D5"), payprice), FormMain.accessCode);
+            FormMain.fm.showTodayLogs();
+            FormMain.fm.showTodayPays(-1);
+            return true;
+        }
+
+        /// <summary>
+        /// Marks the pay record deleted, gives its items back to the store and drops its debt.
+        /// </summary>
+        internal static bool removePayRecord(int billid, int orderid)
+        {
             // Stock and debt are changed only after the bill delete succeeds, so a failed delete
             // leaves stock untouched.
             if (FormMain.db.deletePay(billid, orderid, false) == false)
-                return;
+                return false;
 
             // Return the items of the deleted bill to the store
             string codes = FormMain.db.getPayItemCodes(billid, orderid),
@@ -387,10 +416,7 @@ namespace talvozo
             // After the delete, the main window's log and today's pay list are refreshed, and then
             // this report is reloaded.
             FormMain.db.deleteMoneyDebt(billid, true);
-            FormMain.fm.WriteImpLogs(3, string.Format("Xóa hóa đơn số {0} (thành tiền {1} đ)", orderid.ToString("D5"), payprice), FormMain.accessCode);
-            FormMain.fm.showTodayLogs();
-            FormMain.fm.showTodayPays(-1);
-            ReportPaySession();
+            return true;
         }
 
         /// <summary>
@@ -398,35 +424,41 @@ namespace talvozo
         /// </summary>
         private void sửaHóaĐơnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ListViewItem lvItem = listViewReport.SelectedItems[0];
+            // The row index is saved before the reload. Reselecting by index assumes the same
+            // filter returns the rows in the same order.
+            int index = lvItem.Index;
+            if (!editPay(lvItem)) return;
+            ReportPaySession();
+            listViewReport.Items[index].Selected = true;
+            listViewReport.TopItem = listViewReport.Items[index];
+        }
+
+        internal static bool editPay(ListViewItem lvItem)
+        {
             int level = 01;
             char privilege = FormMain.UserPrivilege[FormMain.accessType][level];
             if (privilege != '1' && privilege != '2')
             {
                 MessageBox.Show("Chức năng sửa hóa đơn chỉ dành cho người dùng cấp cao hơn!",
                     "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                return false;
             }
 
-            ListViewItem lvItem = listViewReport.SelectedItems[0];
             if (lvItem.SubItems[9].Text == "Nạp tiền")
             {
                 MessageBox.Show("Không sửa được hóa đơn nạp tiền!",
                     "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                return false;
             }
-            // The row index is saved before the reload. Reselecting by index assumes the same
-            // filter returns the rows in the same order.
-            int index = lvItem.Index;
             int billid = Convert.ToInt32(lvItem.Tag);
             int orderid = Convert.ToInt32(lvItem.Text);
             FormEditPay fEditPay = new FormEditPay(billid, orderid);
             // Only DialogResult.Yes counts as a saved edit. Any other result leaves the report
             // unchanged.
-            if (fEditPay.ShowDialog() != DialogResult.Yes) return;
+            if (fEditPay.ShowDialog() != DialogResult.Yes) return false;
             FormMain.fm.showTodayPays(-1);
-            ReportPaySession();
-            listViewReport.Items[index].Selected = true;
-            listViewReport.TopItem = listViewReport.Items[index];
+            return true;
         }
 
         /// <summary>
@@ -643,7 +675,7 @@ namespace talvozo
             this.curpage = payinfos != null ? 1 : 0;
             // Page controls are shown only when there is more than one page, which never happens
             // while cbxNoPage is checked.
-            buttonFirst.Enabled = buttonPrev.Enabled = buttonNext.Enabled = buttonLast.Enabled
+            buttonFirst.Visible = buttonPrev.Visible = buttonNext.Visible = buttonLast.Visible
                 = labelPage.Visible = (this.pagenum > 1);
 
             // List pay items in ListView

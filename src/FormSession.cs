@@ -282,8 +282,8 @@ namespace talvozo
             string filter = endSessionByTime ? "user_code!=0" : "user_code=" + userCode;
             filter += " and time > '" + lastReset + "'";
 
-            long money = 0; int c1 = 0, c2 = 0, c3 = 0, c4 = 0, c5 = 0, c6 = 0, debtBillCount = 0, c8 = 0, c9 = 0, c10 = 0, c11 = 0, c12 = 0, billCount = 0;
-            FormMain.db.getPaySessionNum(filter, ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref debtBillCount, ref c8, ref c9, ref c10, ref c11, ref c12, ref billCount);
+            long money = 0; int c1 = 0, c2 = 0, c3 = 0, c4 = 0, c5 = 0, c6 = 0, debtBillCount = 0, c8 = 0, c9 = 0, c10 = 0, c11 = 0, billCount = 0;
+            FormMain.db.getPaySessionNum(filter, ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref debtBillCount, ref c8, ref c9, ref c10, ref c11, ref billCount);
             // paytype 7 bills are subtracted only in the log text, e.g. 500,000 đ with 120,000 đ
             // of those bills logs a net of 380,000 đ; the stored number stays the gross amount.
             long debtMoney = FormMain.db.getPaySumMoney(filter + " and paytype=" + 7);

@@ -53,6 +53,10 @@ namespace talvozo
 
         public void addKPrinter(int code, string printer)
         {
+            // Danh sach may in bep da nhan phieu cua ban, luu dang "a,b,c" o configs
+            string printers = getConfigString(code + "_kprinters");
+            if (printers == "") updateConfigString(code + "_kprinters", printer);
+            else if (Array.IndexOf(printers.Split(','), printer) < 0) updateConfigString(code + "_kprinters", printers + "," + printer);
         }
 
         /// <summary>
@@ -202,6 +206,14 @@ namespace talvozo
         {
             bool success = sqlite.ExecuteNonQuery(string.Format("update orderitems set table_code={0} where table_code={1};", to, from)) > 0;
             return success;
+        }
+
+        /// <summary>
+        /// Tao bang combo neu chua co; thu tu cot phai giu nguyen vi updatecombo_detail chen theo vi tri
+        /// </summary>
+        public void checkComboTable()
+        {
+            sqlite.ExecuteNonQuery("create table if not exists combo (menuid TEXT NOT NULL, mamoncon TEXT NOT NULL, tenmoncon TEXT NOT NULL DEFAULT '', soluong INTEGER NOT NULL DEFAULT 1, donvi TEXT NOT NULL DEFAULT '');");
         }
 
         public void checkResetBillPrintNum(bool forceUpdate)
@@ -463,18 +475,73 @@ namespace talvozo
 
         public void delKPrinters(int code)
         {
+            sqlite.ExecuteNonQuery("delete from configs where key=@p0;", code + "_kprinters");
         }
 
-        public DataTable ExecuteGetData(string sql)
+        /// <summary>
+        /// Cac gia tri values gan vao @p0, @p1, ... theo thu tu
+        /// </summary>
+        public DataTable ExecuteGetData(string sql, params object[] values)
         {
-            DataTable data = sqlite.ExecuteGetData(sql);
+            DataTable data = sqlite.ExecuteGetData(sql, values);
             return data;
+        }
+
+        public int ExecuteGetInt(string sql, int defaultValue = 0)
+        {
+            return ReadInt(sql, defaultValue);
+        }
+
+        /// <summary>
+        /// Tra ve "" khi khong co dong hoac gia tri null
+        /// </summary>
+        public string ExecuteGetString(string sql)
+        {
+            return ReadString(sql);
+        }
+
+        /// <summary>
+        /// O dau tien cua dong dau tien; null khi khong co dong hoac gia tri null
+        /// </summary>
+        private object ReadValue(string sql, object[] values)
+        {
+            DataTable data = sqlite.ExecuteGetData(sql, values);
+            if (data.Rows.Count == 0 || data.Columns.Count == 0 || data.Rows[0][0] is DBNull) return null;
+            return data.Rows[0][0];
+        }
+
+        private int ReadInt(string sql, int defaultValue, params object[] values)
+        {
+            object value = ReadValue(sql, values);
+            if (value == null) return defaultValue;
+            try
+            {
+                return Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            }
+            catch
+            {
+                return defaultValue;
+            }
+        }
+
+        private string ReadString(string sql, params object[] values)
+        {
+            object value = ReadValue(sql, values);
+            return value == null ? "" : value.ToString();
         }
 
         public bool ExecuteNonQuery(string sql)
         {
             bool success = sqlite.ExecuteNonQuery(sql) > 0;
             return success;
+        }
+
+        /// <summary>
+        /// Cac gia tri values gan vao @p0, @p1, ... theo thu tu; tra ve so dong thay doi
+        /// </summary>
+        public int ExecuteNonQuery(string sql, params object[] values)
+        {
+            return sqlite.ExecuteNonQuery(sql, values);
         }
 
         public bool existCustomerSeri(string seri)
@@ -600,6 +667,26 @@ namespace talvozo
         {
             int mode = ExecuteGetInt("select unitmode from areas where code=" + code + ";");
             return mode;
+        }
+
+        public Combo_detail[] getCombo_details(string comboCode)
+        {
+            DataTable dtbl = sqlite.ExecuteGetData("select menuid,mamoncon,tenmoncon,soluong,donvi from combo where menuid=@p0;", comboCode);
+            if (dtbl.Rows.Count == 0) return null;
+            Combo_detail[] details = new Combo_detail[dtbl.Rows.Count];
+            int n = 0;
+            foreach (DataRow row in dtbl.Rows)
+            {
+                details[n++] = new Combo_detail()
+                {
+                    combo_code = row[0].ToString(),
+                    combo_child_code = row[1].ToString(),
+                    combo_child_nam = row[2].ToString(),
+                    combo_child_num = Convert.ToInt32(row[3]),
+                    combo_unit = row[4].ToString()
+                };
+            }
+            return details;
         }
 
         public int getConfigInt(string key)

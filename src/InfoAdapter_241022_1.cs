@@ -5,14 +5,6 @@ namespace talvozo
     public partial class InfoAdapter
     {
         /// <summary>
-        /// Doubles single quotes so a value can sit inside a single-quoted SQL literal; null passes
-        /// through as null.
-        /// </summary>
-        private static string escapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-        /// <summary>
         /// Adds one item to a combo: a new row starts at quantity 1, an existing row gets +1.
         /// Returns 1 on insert, 2 on increment, -1 or -2 when the write touched no row (or, for the
         /// update, not exactly one).
@@ -21,13 +13,13 @@ namespace talvozo
         {
             // Counts rows for this combo and item pair; the insert branch relies on this being
             // zero so the pair stays unique.
-            int check_mathang_in_menu = ExecuteGetInt("select count() from combo where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "'", 0);
+            int check_mathang_in_menu = ExecuteGetInt("select count() from combo where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "'", 0);
             if (check_mathang_in_menu == 0)
             {
                 // Positional insert, so the column order of the combo table must match these five
                 // values; the fourth column is written as the literal 1 whatever is passed.
                 String sql2 = "insert into combo  values ('{0}','{1}','{2}',1,'{3}');";
-                if (sx.ExecuteNonQuery(String.Format(sql2, escapeSql(menuid_combo), escapeSql(mamon_in_combo), escapeSql(soluong), escapeSql(gia_muattaicombo))) <= 0) return -1;
+                if (sqlite.ExecuteNonQuery(String.Format(sql2, EscapeSql(menuid_combo), EscapeSql(mamon_in_combo), EscapeSql(soluong), EscapeSql(gia_muattaicombo))) <= 0) return -1;
 
                 return 1;
             }
@@ -37,7 +29,7 @@ namespace talvozo
                 {
                     // Requires exactly one matching row; a duplicate pair would make this return
                     // -2 even though every row was incremented.
-                    if (sx.ExecuteNonQuery("update combo set soluong = soluong +1 where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "'") != 1) return -2;
+                    if (sqlite.ExecuteNonQuery("update combo set soluong = soluong +1 where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "'") != 1) return -2;
                     return 2;
                 }
                 else
@@ -53,21 +45,21 @@ namespace talvozo
         /// </summary>
         public int deletecombo_detail(string menuid_combo, string mamon_in_combo, string soluong, string gia_muattaicombo)
         {
-            int check_ton_tai_combo_detail = ExecuteGetInt("select count() from combo where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "'", 0);
+            int check_ton_tai_combo_detail = ExecuteGetInt("select count() from combo where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "'", 0);
             if (check_ton_tai_combo_detail != 0)
             {
                 // Checked before the decrement so quantity never drops to 0; the row goes away
                 // instead.
-                if (ExecuteGetInt("select count() from combo where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "' and soluong =1", 0) != 0)
+                if (ExecuteGetInt("select count() from combo where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "' and soluong =1", 0) != 0)
                 {
-                    string sql2 = "delete from combo where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "'";
-                    if (sx.ExecuteNonQuery(sql2) <= 0) return -3;
+                    string sql2 = "delete from combo where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "'";
+                    if (sqlite.ExecuteNonQuery(sql2) <= 0) return -3;
 
                     return 2;
                 }
                 else
                 {
-                    if (sx.ExecuteNonQuery("update combo set soluong = soluong -1 where menuid = '" + escapeSql(menuid_combo) + "' and mamoncon='" + escapeSql(mamon_in_combo) + "'") != 1) return -2;
+                    if (sqlite.ExecuteNonQuery("update combo set soluong = soluong -1 where menuid = '" + EscapeSql(menuid_combo) + "' and mamoncon='" + EscapeSql(mamon_in_combo) + "'") != 1) return -2;
                     return 1;
                 }
             }
@@ -83,7 +75,7 @@ namespace talvozo
         public bool insert_configs20()
         {
             String sql = "insert into configs (key, number) values ('{0}',{1});";
-            bool done = sx.ExecuteNonQuery(String.Format(sql, "intem_checked", 0)) > 0;
+            bool done = sqlite.ExecuteNonQuery(String.Format(sql, "intem_checked", 0)) > 0;
 
             return done;
         }
@@ -92,7 +84,7 @@ namespace talvozo
         /// </summary>
         public bool existprintcheck()
         {
-            if (sx.ExecuteGetData("select * from configs where key= 'intem_checked'").Rows.Count < 1)
+            if (sqlite.ExecuteGetData("select * from configs where key= 'intem_checked'").Rows.Count < 1)
             {
                 return false;
             }

@@ -355,6 +355,7 @@ namespace talvozo
                 switch (str)
                 {
                     case "PHIẾU TÍNH TIỀN":
+                    case "PHIẾU THANH TOÁN":
                         result = "RECEIPT";
                         break;
 

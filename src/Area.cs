@@ -1,0 +1,11 @@
+namespace talvozo
+{
+    public class Area
+    {
+        public int code;
+        public string name = "";
+        public int menuprice;
+        public int hourprice;
+        public int unitmode;
+    }
+}

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Threading;
+using talvozo;
+using Xunit;
+
+public class CoreTests
+{
+	// FormMain.db on a fresh copy of start.db in a temporary data folder (also FormMain.DataPath)
+	private static string NewDataFolder()
+	{
+		string bin = AppDomain.CurrentDomain.BaseDirectory;
+		if (!File.Exists(Path.Combine(bin, "data.db")))
+			File.Copy(Path.Combine(bin, "start.db"), Path.Combine(bin, "data.db"));
+		string dir = Path.Combine(Path.GetTempPath(), "dcms_core_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		File.Copy(Path.Combine(bin, "start.db"), Path.Combine(dir, "data.db"));
+		FormMain.AppPath = dir;
+		FormMain.DataPath = dir + Path.DirectorySeparatorChar;
+		FormMain.db = new InfoAdapter();
+		return dir;
+	}
+
+	[Fact]
+	public void OldDatabaseIsUpgradedOnce()
+	{
+		NewDataFolder();
+		InfoAdapter db = FormMain.db;
+		db.ExecuteNonQuery("pragma user_version=12;");
+		db.ExecuteNonQuery("insert into pays (pay_id,time,money,user_code,paytype) values (5,@p0,30000,1,7);", new DateTime(2024, 1, 2, 10, 0, 0));
+		db.ExecuteNonQuery("insert into storeitems (name,shave) values ('Sữa',3);");
+		FormMain.upgradeDatabase();
+		FormMain.upgradeDatabase();
+		Assert.Equal(FormMain.databaseVersion, db.ExecuteGetInt("pragma user_version;"));
+		Assert.Equal(1, db.ExecuteGetInt("select count() from moneys where money=30000;"));
+		Assert.Equal(1, db.ExecuteGetInt("select count() from storetrans where shave=3;"));
+	}
+
+	[Fact]
+	public void ActivityLogAndTimeWindowsOfTheMainWindow()
+	{
+		NewDataFolder();
+		FormMain form = new FormMain();
+		FormMain.bUpdateLog = false;
+		form.WriteImpLogs(4, "Cập nhật thực đơn", 1);
+		Assert.True(FormMain.bUpdateLog);
+		Assert.Equal(1, FormMain.db.ExecuteGetInt("select count() from logs where type=4 and user=1 and content='Cập nhật thực đơn';"));
+
+		// gold hour 22:00-02:00 at price level 2 runs past midnight
+		FormMain.db.updateConfigInt("GoldHour_1", 2);
+		FormMain.startHour1 = 2200;
+		FormMain.endHour1 = 200;
+		FormMain.startHour2 = FormMain.endHour2 = 0;
+		form.updateTimeStatus(new DateTime(2024, 1, 2, 23, 30, 0));
+		Assert.Equal(2, FormMain.goldStatus);
+		form.updateTimeStatus(new DateTime(2024, 1, 3, 1, 59, 0));
+		Assert.Equal(2, FormMain.goldStatus);
+		form.updateTimeStatus(new DateTime(2024, 1, 3, 12, 0, 0));
+		Assert.Equal(0, FormMain.goldStatus);
+
+		// a daily event frame compares the time of day only
+		FormMain.startTime = new DateTime(2024, 1, 1, 8, 0, 0);
+		FormMain.endTime = new DateTime(2024, 1, 1, 10, 0, 0);
+		FormMain.frameTime = true;
+		form.updateTimeStatus(new DateTime(2024, 3, 5, 9, 0, 0));
+		Assert.True(FormMain.eventStatus);
+		FormMain.frameTime = false;
+		form.updateTimeStatus(new DateTime(2024, 3, 5, 9, 0, 0));
+		Assert.False(FormMain.eventStatus);
+		form.Dispose();
+	}
+
+	[Fact]
+	public void ShopNameLosesItsMarks()
+	{
+		Assert.Equal("Quan Ca Phe Duc Anh", FormMain.getASCIIOnly("Quán Cà Phê Đức Ảnh"));
+		Assert.Equal("", FormMain.getASCIIOnly(null));
+	}
+
+	[Fact]
+	public void AutomaticBackupCopiesDataIntoASlot()
+	{
+		string dir = NewDataFolder();
+		string backup = Path.Combine(dir, "bk");
+		File.WriteAllText(Path.Combine(dir, "drsm.dat"), backup + "\n1\n");
+		FormMain.ID_wan = "SHOP";
+		FileAdapter.CheckDoBackup();
+		string slot = Path.Combine(backup, "SHOP_autobackup_1.dat");
+		for (int i = 0; i < 50 && !(File.Exists(slot) && File.GetLastWriteTime(slot) == File.GetLastWriteTime(Path.Combine(dir, "data.db"))); i++)
+			Thread.Sleep(100);
+		Assert.Equal(File.GetLastWriteTime(Path.Combine(dir, "data.db")), File.GetLastWriteTime(slot));
+	}
+}
