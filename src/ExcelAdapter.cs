@@ -104,7 +104,7 @@ namespace talvozo
 		{
 			try
 			{
-				string file = Path.Combine(FormMain.AppPath, path.Replace('\\', Path.DirectorySeparatorChar));
+				string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path.Replace('\\', Path.DirectorySeparatorChar));
 				Directory.CreateDirectory(Path.GetDirectoryName(file));
 				using (FileStream stream = new FileStream(file, FileMode.Create, FileAccess.Write))
 				{

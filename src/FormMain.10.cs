@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace talvozo
@@ -104,12 +105,13 @@ namespace talvozo
 		{
 			int source = ControlTable.activeTable;
 			int action = ControlTable.tableAction;
+			int mode = ControlTable.activeMode;
 			ccd();
 			if (target == source)
 			{
 				return;
 			}
-			if (a.p.unitConfig[unitMode].umode != ControlTable.activeMode && action == 0)
+			if (a.p.unitConfig[unitMode].umode != mode && action == 0)
 			{
 				MessageBox.Show("Không thể chuyển sang " + a.p.unitConfig[unitMode].uname + " khác loại!", "Chuyển/gộp oder", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -128,18 +130,29 @@ namespace talvozo
 			{
 				return;
 			}
+			moveOrder(source, target);
+			showTableStatusBallonNoti(target, ((targetStatus > 1) ? "Đã gộp " : "Đã chuyển ") + sourceName, null, BoolUseTabArea);
+		}
+
+		/// <summary>
+		/// Moves the order lines of source into target and frees source. A free target is opened
+		/// first and takes over source's time-in, money settings, users and customer.
+		/// </summary>
+		private void moveOrder(int source, int target)
+		{
+			string sourceName = db.getTableName(source);
+			int targetStatus = db.getTableStatus(target);
 			if (targetStatus <= 1)
 			{
 				MoBan(target, db.getTableTimein(source));
 				db.ExecuteNonQuery("update tables set servicemoney=(select servicemoney from tables where code=@p0),offprice=(select offprice from tables where code=@p0),vatprice=(select vatprice from tables where code=@p0),users=(select users from tables where code=@p0),customer=(select customer from tables where code=@p0) where code=@p1;", source, target);
 			}
 			db.changeOrderItemsTable(source, target);
+			curTableSelect = target;
 			HuyBan(source);
 			UpdateTableStatus(target, -1, null, false);
-			WriteImpLogs((targetStatus > 1) ? 10 : 9, ((targetStatus > 1) ? "Gộp " : "Chuyển ") + sourceName + " vào " + targetName, loginCode);
-			curTableSelect = target;
-			ShowTableInfoAndMore(source, null, "");
-			ShowTableInfoAndMore(target, ((targetStatus > 1) ? "Đã gộp " : "Đã chuyển ") + sourceName, null);
+			WriteImpLogs((targetStatus > 1) ? 10 : 9, ((targetStatus > 1) ? "Gộp " : "Chuyển ") + sourceName + " vào " + db.getTableName(target), loginCode);
+			ShowTableInfoAndMore(target, null, null);
 			showTodayLogs();
 		}
 
@@ -155,7 +168,7 @@ namespace talvozo
 			}
 			DataTable area = db.ExecuteGetData("select _serviceprice from areas where code=(select area_code from tables where code=@p0);", table);
 			int hourTier = (area.Rows.Count > 0) ? Convert.ToInt32(area.Rows[0][0]) : 0;
-			object time = timein ?? DateTime.Now;
+			object time = (timein is DateTime) ? timein : DateTime.Now;
 			UpdateTableInfo(table, ((DateTime)time).ToString("yyyy-MM-dd HH:mm:ss"), DBNull.Value, db.getConfigInt("servicemoney"), db.getConfigInt("offprice"), db.getConfigInt("vatprice"), db.getConfigInt("hourprice" + (hourTier + 1)), loginCode + ";0;", "");
 			UpdateTableStatus(table, 3, null, false);
 			ShowTableInfoAndMore(table, null, "");
@@ -376,6 +389,8 @@ namespace talvozo
 		private void cgg(Button button)
 		{
 			labelCategory.Text = button.Text;
+			buttonCloseMenu.SetBounds(textBoxFind.Right + 1, textBoxFind.Top, panelMenuHeader.ClientSize.Width - textBoxFind.Right - 1, textBoxFind.Height);
+			buttonCloseMenu.BringToFront();
 			showMenuItems(db.getMenuItems(Convert.ToInt32(button.Tag)));
 		}
 
@@ -506,6 +521,15 @@ namespace talvozo
 		}
 
 		/// <summary>
+		/// The number typed in a NumericUpDown, also when it has not been validated yet.
+		/// </summary>
+		private static int dialogInt(NumericUpDown input)
+		{
+			decimal value;
+			return decimal.TryParse(input.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? (int)Math.Max(input.Minimum, Math.Min(input.Maximum, value)) : (int)input.Value;
+		}
+
+		/// <summary>
 		/// Surcharge, discount, VAT and menu price tier of the selected open table. Values up to
 		/// 100 are percents, larger ones amounts.
 		/// </summary>
@@ -530,7 +554,7 @@ namespace talvozo
 					return;
 				}
 			}
-			UpdateTableInfo(curTableSelect, null, null, (int)service.Value, (int)off.Value, (int)vat.Value, -1, "-1", "-1");
+			UpdateTableInfo(curTableSelect, null, null, dialogInt(service), dialogInt(off), dialogInt(vat), -1, "-1", "-1");
 			if (tier.SelectedIndex != oldTier)
 			{
 				db.applyTableMenuPrice(curTableSelect, tier.SelectedIndex);
@@ -577,7 +601,7 @@ namespace talvozo
 					return;
 				}
 			}
-			string users = user + ";" + (int)guests.Value + ";" + note.Text.Replace(";", ",").Trim() + flags;
+			string users = user + ";" + dialogInt(guests) + ";" + note.Text.Replace(";", ",").Trim() + flags;
 			UpdateTableInfo(curTableSelect, timein.Value.ToString("yyyy-MM-dd HH:mm:ss"), null, -1, -1, -1, -1, users, uids[customer.SelectedIndex]);
 			ShowTableInfoAndMore(curTableSelect, null, null);
 		}
@@ -635,7 +659,7 @@ namespace talvozo
 				return;
 			}
 			target.SelectedIndex = 0;
-			FlowLayoutPanel lines = new FlowLayoutPanel { Location = new Point(12, 12), Size = new Size(440, 350), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+			FlowLayoutPanel lines = new FlowLayoutPanel { Location = new Point(12, 12), Size = new Size(640, 350), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
 			List<ControlOderSplit> splits = new List<ControlOderSplit>();
 			for (int i = 0; i < orderItems.Length; i++)
 			{
@@ -657,7 +681,7 @@ namespace talvozo
 				lines.Controls.Add(split);
 			}
 			form.Controls.Add(lines);
-			form.ClientSize = new Size(464, form.ClientSize.Height);
+			form.ClientSize = new Size(664, form.ClientSize.Height);
 			DialogResult result = form.ShowDialog(this);
 			int to = codes[target.SelectedIndex];
 			form.Dispose();

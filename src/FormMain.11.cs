@@ -24,8 +24,10 @@ namespace talvozo
 
 		private void buttonPrintTicket_Click(object sender, EventArgs e)
 		{
-			// The ticket is the full order with the customer's number slip on the bill printer.
-			printKitchenAndBill(curTableSelect, loginCode, true);
+			// The order slip of the new items goes to the kitchen. A numbered ticket (unit mode 6)
+			// prints the whole order and the customer's number slip on the bill printer.
+			printKitchenAndBill(curTableSelect, loginCode, curTableUnit.umode == 6);
+			NhanYeuCauTatCa(curTableSelect, loginCode);
 		}
 
 		private void buttonPrintKitchen_Click(object sender, EventArgs e)

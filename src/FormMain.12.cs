@@ -65,8 +65,6 @@ namespace talvozo
                     itm.Tag = p.id;
                     caz.Items.Add(itm);
                 }
-                if (caz.Items.Count > 0)
-                    caz.TopItem = caz.Items[caz.Items.Count - 1];
             }
             caz.EndUpdate();
         }
@@ -155,9 +153,23 @@ namespace talvozo
             if (MessageBox.Show("Hoàn tác thanh toán hóa đơn số " + itm.Text + ": các món trở lại " + tableName + ".\nBạn có xác nhận không?", "Hoàn tác thanh toán - " + accessName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return true;
+            if (!reopenPay(payId, billNo, table))
+                return true;
+            WriteImpLogs((int)LogType.EditBill, "Hoàn tác thanh toán hóa đơn số " + itm.Text + " (" + tableName + ", thành tiền " + itm.SubItems[8].Text + " đ)", accessCode);
+            ShowTableInfoAndMore(table, null, null);
+            showTodayLogs();
+            showTodayPays(-1);
+            return true;
+        }
+
+        /// <summary>
+        /// Deletes pay record payId and gives its items, time and prices back to its table.
+        /// </summary>
+        private bool reopenPay(int payId, int billNo, int table)
+        {
             DataRow pay = db.ExecuteGetData("select timein,servicemoney,offprice,vatprice,hourprice,customer,user_code,guestnum,note,del,item_codes,item_counts,item_prices,item_offs from pays where id=@p0;", payId).Rows[0];
             if (!FormReportPay.removePayRecord(payId, billNo))
-                return true;
+                return false;
             string codes = pay["item_codes"].ToString(), counts = pay["item_counts"].ToString(), prices = pay["item_prices"].ToString(), offs = pay["item_offs"].ToString();
             if (codes.Length > 2 && counts.Length > 2)
             {
@@ -180,11 +192,7 @@ namespace talvozo
             string users = pay["user_code"] + ";" + pay["guestnum"] + ";" + pay["note"] + (Convert.ToInt32(pay["del"]) == -1 ? ";@TK" : "");
             UpdateTableInfo(table, Convert.ToDateTime(pay["timein"]).ToString("yyyy-MM-dd HH:mm:ss"), DBNull.Value, Convert.ToInt32(pay["servicemoney"]), Convert.ToInt32(pay["offprice"]),
                 Convert.ToInt32(pay["vatprice"]), Convert.ToInt32(pay["hourprice"]), users, pay["customer"].ToString());
-            WriteImpLogs((int)LogType.EditBill, "Hoàn tác thanh toán hóa đơn số " + itm.Text + " (" + tableName + ", thành tiền " + itm.SubItems[8].Text + " đ)", accessCode);
             UpdateTableStatus(table, db.calTableStatus(table), null, false);
-            ShowTableInfoAndMore(table, null, null);
-            showTodayLogs();
-            showTodayPays(-1);
             return true;
         }
 
@@ -266,6 +274,9 @@ namespace talvozo
 
         private void reportPrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono places text in points but lines in 1/100 inch; points for both keep them together.
+            if (Type.GetType("Mono.Runtime") != null)
+                e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
             cff(e.Graphics);
         }
     }

@@ -58,6 +58,16 @@ namespace talvozo
             }
         }
 
+        /// <summary>
+        /// Shows a form modally and disposes it at once: a dialog left to the finalizer brings
+        /// the program down under Mono (its Dispose then re-lays out the owner on the GC thread).
+        /// </summary>
+        public static void showForm(Form form)
+        {
+            using (form)
+                form.ShowDialog();
+        }
+
         private void showConnectform(int code, object sender)
         {
             UIAction(code, sender);
@@ -70,28 +80,28 @@ namespace talvozo
             switch (code)
             {
                 case 1:
-                    new FormOption().ShowDialog();
+                    showForm(new FormOption());
                     CreateTableAndArea(BoolUseTabArea);
                     break;
                 case 3:
-                    new FormBackupRestore().ShowDialog();
+                    showForm(new FormBackupRestore());
                     CreateTableAndArea(BoolUseTabArea);
                     LoadMenuCategorys();
                     showTodayPays(-1);
                     showTodayLogs();
                     break;
                 case 6:
-                    new FormSession().ShowDialog();
+                    showForm(new FormSession());
                     break;
                 case 8:
-                    new FormManagerMenu().ShowDialog();
+                    showForm(new FormManagerMenu());
                     LoadMenuCategorys();
                     break;
                 case 10:
-                    new FormPrint().ShowDialog();
+                    showForm(new FormPrint());
                     break;
                 case 15:
-                    new FormManagerSaleOff().ShowDialog();
+                    showForm(new FormManagerSaleOff());
                     CheckLoadScript();
                     CreateTableAndArea(BoolUseTabArea);
                     break;
@@ -110,7 +120,7 @@ namespace talvozo
                     MessageBox.Show("Người dùng [" + accessName + "] không có quyền xem báo cáo bán hàng!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            new FormReportOperation().ShowDialog();
+            showForm(new FormReportOperation());
             return true;
         }
 
@@ -126,13 +136,13 @@ namespace talvozo
         private void toolStripMenuItemReports_ReportBill_Click(object sender, EventArgs e)
         {
             if (checkAccess(sender))
-                new FormReportPay().ShowDialog();
+                showForm(new FormReportPay());
         }
 
         private void toolStripMenuItemReports_ReportRevenueByTime_Click(object sender, EventArgs e)
         {
             if (checkAccess(sender))
-                new FormReportRevenue().ShowDialog();
+                showForm(new FormReportRevenue());
         }
 
         private void toolStripMenuItemReports_ReportSaleStats_Click(object sender, EventArgs e)
@@ -143,7 +153,7 @@ namespace talvozo
         private void toolStripMenuItemReports_ReportImportStats_Click(object sender, EventArgs e)
         {
             if (checkAccess(sender))
-                new FormReportStorehave().ShowDialog();
+                showForm(new FormReportStorehave());
         }
 
         private void toolStripMenuItemReports_ReportStockInventory_Click(object sender, EventArgs e)
@@ -162,14 +172,14 @@ namespace talvozo
         private void toolStripMenuItemManagement_StaffsManagement_Click(object sender, EventArgs e)
         {
             if (checkAccess(sender))
-                new FormManagerUser().ShowDialog();
+                showForm(new FormManagerUser());
         }
 
         private void toolStripMenuItemManagement_WarehouseManagement_Click(object sender, EventArgs e)
         {
             if (!checkAccess(sender))
                 return;
-            new FormReportStore().ShowDialog();
+            showForm(new FormReportStore());
             checkStoreWarn();
         }
 
@@ -186,7 +196,7 @@ namespace talvozo
         {
             if (!checkAccess(sender))
                 return;
-            new FormManagerAreaTable().ShowDialog();
+            showForm(new FormManagerAreaTable());
             CreateTableAndArea(BoolUseTabArea);
         }
 
@@ -194,7 +204,7 @@ namespace talvozo
         {
             if (!checkAccess(sender))
                 return;
-            new FormManagerStore().ShowDialog();
+            showForm(new FormManagerStore());
             checkStoreWarn();
         }
 
@@ -214,7 +224,7 @@ namespace talvozo
         private void toolStripMenuItemSystem_AuthorizationUse_Click(object sender, EventArgs e)
         {
             if (checkAccess(sender))
-                new FormPrivilege().ShowDialog();
+                showForm(new FormPrivilege());
         }
     }
 }

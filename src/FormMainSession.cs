@@ -141,7 +141,7 @@ namespace talvozo
                 loginCode = -1;
                 loginType = -1;
                 loginName = "";
-                byn.Text = "Đã đăng nhập";
+                byn.Text = "Chưa đăng nhập";
                 buttonReflesh(true, true);
                 databaseMenu(false);
                 bvc.Enabled = false;

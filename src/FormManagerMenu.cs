@@ -1740,7 +1740,7 @@ namespace talvozo
 			Formcombo formcombo = new Formcombo();
 			formcombo.ComboCode = this.oldName;
 			formcombo.ComboName = this.newName;
-			formcombo.ShowDialog();
+			FormMain.showForm(formcombo);
 		}
 
 		public void Copy_Luu(string code_sp)

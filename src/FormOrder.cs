@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace talvozo
@@ -67,7 +68,7 @@ namespace talvozo
 				Close();
 				return;
 			}
-			decimal newCount = numericCount.Value;
+			decimal newCount = inputValue(numericCount);
 			if (newCount < item.count)
 			{
 				// Taking back a quantity the kitchen has not received is "Trả món", otherwise "Hủy món".
@@ -97,13 +98,22 @@ namespace talvozo
 					diff += take;
 					item.service += diff;
 				}
-				FormMain.db.ExecuteNonQuery("update orderitems set count=@p0,new=@p1,accept=@p2,service=@p3,extrainfo=@p4,price=@p5,offprice=@p6 where code=@p7;", newCount, item._new, item.accept, item.service, textBoxExtra.Text.Trim(), (int)numericPrice.Value, (int)numericOff.Value, code);
+				FormMain.db.ExecuteNonQuery("update orderitems set count=@p0,new=@p1,accept=@p2,service=@p3,extrainfo=@p4,price=@p5,offprice=@p6 where code=@p7;", newCount, item._new, item.accept, item.service, textBoxExtra.Text.Trim(), (int)inputValue(numericPrice), (int)inputValue(numericOff), code);
 			}
 			FormMain.fm.UpdateTableStatus(tableCode, -1, null, false);
 			FormMain.fm.ShowTableInfoAndMore(tableCode, null, null);
 			FormMain.fm.showTodayLogs();
 			DialogResult = DialogResult.OK;
 			Close();
+		}
+
+		/// <summary>
+		/// The number typed in a NumericUpDown, also when it has not been validated yet.
+		/// </summary>
+		private static decimal inputValue(NumericUpDown input)
+		{
+			decimal value;
+			return decimal.TryParse(input.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value) ? Math.Max(input.Minimum, Math.Min(input.Maximum, value)) : input.Value;
 		}
 
 		private void buttonCancel_Click(object sender, EventArgs e)

@@ -1,0 +1,222 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using talvozo;
+using Xunit;
+
+public class NetTests
+{
+	private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+	private static T Get<T>(object o, string field)
+	{
+		return (T)o.GetType().GetField(field, Private).GetValue(o);
+	}
+
+	private static void Call(object o, string method)
+	{
+		o.GetType().GetMethod(method, Private).Invoke(o, new object[] { null, EventArgs.Empty });
+	}
+
+	// A customer with one bill paid on debt ("Ghi nợ", paytype 7) and its "Khách mua nợ" entry.
+	private static void DebtBill()
+	{
+		TestData.NewDataFolder();
+		FormMain.accessCode = 1;
+		FormMain.db.ExecuteNonQuery("insert into customers (uid,name,phone) values ('KH1','Lan','0901');");
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,paytype,customer) values (3,@p0,1,50000,7,'KH1');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		FormMain.db.insertMoney(1, FormMain.db.getMoneySubTypeId(1, "Khách mua nợ"), 50000, "Khách [Lan] mua nợ hóa đơn số 3", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), 1, 1);
+	}
+
+	// Answers each post with answer(body) on a loopback port and keeps the bodies.
+	private static string Serve(Func<string, string> answer, StringBuilder bodies)
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		string prefix = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		HttpListener listener = new HttpListener();
+		listener.Prefixes.Add(prefix + "/");
+		listener.Start();
+		new Thread(() =>
+		{
+			while (true)
+			{
+				HttpListenerContext c = listener.GetContext();
+				string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
+				lock (bodies) bodies.AppendLine(c.Request.Url.AbsolutePath + " " + body);
+				byte[] data = Encoding.UTF8.GetBytes(answer(body));
+				c.Response.OutputStream.Write(data, 0, data.Length);
+				c.Response.Close();
+			}
+		}) { IsBackground = true }.Start();
+		return prefix;
+	}
+
+	[Fact]
+	public void CustomersAreAddedAndDeleted()
+	{
+		TestData.NewDataFolder();
+		FormManagerCustomer form = new FormManagerCustomer();
+		Get<TextBox>(form, "textBoxName").Text = "Nguyễn Lan";
+		Get<TextBox>(form, "textBoxPhone").Text = "0901";
+		Call(form, "btnAdd_Click");
+		ListView list = Get<ListView>(form, "listViewCustomer");
+		Assert.Equal("Nguyễn Lan", list.Items[0].Text);
+		Assert.True(FormMain.db.getCustomerExist("0901", "") > 0);
+		FormMain.db.deleteCustomer(list.Items[0].Tag.ToString());
+		Get<CheckBox>(form, "checkBoxDeleted").Checked = true;
+		Assert.Equal(Color.Gray, list.Items[0].ForeColor);
+	}
+
+	[Fact]
+	public void DebtBillIsListedAndItsRepaymentGoesToTheCashBook()
+	{
+		DebtBill();
+		FormManagerDebt debt = new FormManagerDebt();
+		debt.Show();
+		ListView customers = Get<ListView>(debt, "listViewCustomer");
+		Assert.Equal("Lan", customers.Items[0].Text);
+		customers.Items[0].Selected = true;
+		ListView pays = Get<ListView>(debt, "listViewPay");
+		Assert.Equal("00003", pays.Items[0].Text);
+		Assert.True(FormMain.db.clearPayDebt((int)pays.Items[0].Tag, "KH1", 1));
+		Assert.Null(FormMain.db.getDebtCustomers());
+
+		FormCashBook book = new FormCashBook();
+		ListView moneys = Get<ListView>(book, "listViewMoney");
+		Assert.Equal(2, moneys.Items.Count);
+		Assert.Equal("Khách trả nợ", moneys.Items[1].SubItems[2].Text);
+		Assert.EndsWith("(Đã trả)", moneys.Items[0].SubItems[4].Text);
+	}
+
+	[Fact]
+	public void CashBookAddsDeletesAndSums()
+	{
+		TestData.NewDataFolder();
+		FormCashBook book = new FormCashBook();
+		Get<ComboBox>(book, "comboBoxType").SelectedIndex = 1;
+		Get<TextBox>(book, "textBoxMoney").Text = "20.000";
+		Call(book, "btnAdd_Click");
+		ListView moneys = Get<ListView>(book, "listViewMoney");
+		Assert.Equal("Chi", moneys.Items[0].SubItems[1].Text);
+		Assert.Contains("Tổng chi: 20.000", Get<Label>(book, "labelSum").Text);
+		FormMain.db.deleteMoney((int)moneys.Items[0].Tag);
+		Call(book, "btnView_Click");
+		Assert.Empty(moneys.Items);
+	}
+
+	[Fact]
+	public void IngredientQuantitySetsTheDishCost()
+	{
+		TestData.NewDataFolder();
+		FormMain.db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1) values ('CF','Cà phê','ly',20000);");
+		FormMain.db.ExecuteNonQuery("insert into storeitems (name,unit,price) values ('Cà phê bột','g',200);");
+		FormIngredient form = new FormIngredient();
+		form.Show();
+		Get<ListView>(form, "listViewMenu").Items[0].Selected = true;
+		Get<ComboBox>(form, "comboBoxStore").SelectedIndex = 0;
+		Get<TextBox>(form, "textBoxAmount").Text = "20,5";
+		Call(form, "btnAdd_Click");
+		Assert.Equal("Giá vốn: 4.100 đ", Get<Label>(form, "labelCost").Text);
+		Get<CheckBox>(form, "checkBoxStore").Checked = true;
+		Assert.Equal(1, FormMain.db.getMenuItemStore("CF"));
+	}
+
+	[Fact]
+	public void ActivityLogListsTodaysEntries()
+	{
+		TestData.NewDataFolder();
+		FormMain.db.ExecuteNonQuery("insert into logs (time,type,content,user) values (@p0,4,'Sửa thực đơn',1);", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		ListView list = Get<ListView>(new FormReportLog(), "listViewLog");
+		Assert.Equal("Sửa thực đơn", list.Items[0].SubItems[2].Text);
+	}
+
+	[Fact]
+	public void LowStockShowsOnTheStatusStrip()
+	{
+		TestData.NewDataFolder();
+		FormMain form = new FormMain();
+		FormMain.db.ExecuteNonQuery("insert into storeitems (name,unit,shave,warnhave) values ('Sữa','hộp',2,5);");
+		form.checkStoreWarn();
+		ToolStripStatusLabel warn = Get<ToolStripStatusLabel>(form, "toolStripStatusLabelWarn");
+		Assert.Equal("Sắp hết 1 mặt hàng", warn.Text);
+		Assert.Equal(Color.DarkRed, warn.ForeColor);
+	}
+
+	[Fact]
+	public void DayReportIsSentAndTheAnswerShown()
+	{
+		TestData.NewDataFolder();
+		FormMain form = new FormMain();
+		Label label = Get<Label>(form, "labelReports_Last");
+		StringBuilder bodies = new StringBuilder();
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", Serve(b => "10:30:00", bodies));
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,rawmoney,paytype,item_codes,item_counts) values (1,@p0,1,45000,45000,0,'[]','[]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		form.sendreport_server();
+		Assert.Equal("Báo cáo lần cuối: 10:30:00", label.Text);
+		Assert.Contains("/API_Report2020/API_report_desktop.php report=", bodies.ToString());
+		Assert.Contains("&tongbill=1&tongtien=45.000&mamay=", bodies.ToString());
+
+		FormMain.db.ExecuteNonQuery("update configs set string='http://127.0.0.1:1' where key='reportserver';");
+		form.sendreport_server();
+		Assert.Equal("Báo cáo lần cuối thất bại.", label.Text);
+	}
+
+	[Fact]
+	public void PaySyncSendsEachRecordUntilItsIdComesBack()
+	{
+		TestData.NewDataFolder();
+		FormMain form = new FormMain();
+		IntPtr handle = form.Handle;
+		StringBuilder bodies = new StringBuilder();
+		string server = Serve(b => b.Substring(b.IndexOf("&id=") + 4, b.IndexOf("&value=") - b.IndexOf("&id=") - 4), bodies);
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", server);
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,money) values (1,@p0,1000),(2,@p0,2000);", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		Thread sync = new Thread(form.sendpaysync_server);
+		sync.Start();
+		while (sync.IsAlive)
+			Application.DoEvents();
+		Assert.Equal(0, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
+		Assert.Contains("/sync_pay.php action=paysync&id=2&value={", bodies.ToString());
+	}
+
+	[Fact]
+	public void DebtFiguresAppearInTheTableStatusSummary()
+	{
+		DebtBill();
+		FormMain form = new FormMain();
+		Assert.Contains("Số tiền thực thu: 0 d", form.sync_tongquan_table());
+	}
+
+	[Fact]
+	public void DeviceReceivesNmcAfterAChange()
+	{
+		TestData.NewDataFolder();
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('deviceport',@p0,'');", port);
+		FormMain form = new FormMain();
+		IntPtr handle = form.Handle;
+		form.StartDeviceListener();
+		using (TcpClient client = new TcpClient("127.0.0.1", port))
+		{
+			while (Get<System.Collections.Generic.List<DoiTuong_Socket>>(form, "DSDT").Count == 0)
+				Application.DoEvents();
+			form.SendMessage(null, "NMC");
+			byte[] buffer = new byte[16];
+			client.ReceiveTimeout = 5000;
+			int n = client.GetStream().Read(buffer, 0, buffer.Length);
+			Assert.Equal("NMC", Encoding.UTF8.GetString(buffer, 0, n));
+		}
+	}
+}

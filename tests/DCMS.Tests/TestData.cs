@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using talvozo;
+using Xunit;
+
+// The tests share FormMain's static state (FormMain.db, AppPath, loginCode …), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public static class TestData
+{
+	// Points FormMain.AppPath/DataPath at a new temporary data folder holding a fresh copy of start.db,
+	// and opens FormMain.db on it. Returns the folder.
+	public static string NewDataFolder()
+	{
+		string bin = AppDomain.CurrentDomain.BaseDirectory;
+		// FormMain's static initializer opens data.db next to the exe; having it there keeps the
+		// first-run message box from showing.
+		if (!File.Exists(Path.Combine(bin, "data.db")))
+			File.Copy(Path.Combine(bin, "start.db"), Path.Combine(bin, "data.db"));
+		string dir = Path.Combine(Path.GetTempPath(), "dcms_test_" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		File.Copy(Path.Combine(bin, "start.db"), Path.Combine(dir, "data.db"));
+		FormMain.AppPath = dir;
+		FormMain.DataPath = dir + Path.DirectorySeparatorChar;
+		FormMain.db = new InfoAdapter();
+		return dir;
+	}
+}
