@@ -56,9 +56,9 @@ namespace talvozo
                         fi = new FileInfo(pat);
                         DateTime fdat = fi.LastWriteTime;
 
-                        // A slot with the database's exact write time already holds this state, so
-                        // nothing is done.
-                        if (fdat == fidat) return;
+                        // A slot with the database's write time already holds this state, so
+                        // nothing is done (compared to the millisecond: Mono keeps file times to the microsecond).
+                        if ((fdat - fidat).Duration() < TimeSpan.FromMilliseconds(1)) return;
 
                         if (fdat.Date == fidat.Date)
                         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using System.Drawing;
@@ -284,22 +283,11 @@ namespace talvozo
             return sb.ToString();
         }
 
+        // The "adminverify" value is kept in the maker's own encoding, which is not decoded here;
+        // the text is handed back as stored (nothing reads adminVerify).
         private string EncryptDecryptCMS(string text, string key, bool encrypt)
         {
-            using (MD5 md5 = MD5.Create())
-            using (TripleDES des = TripleDES.Create())
-            {
-                des.Key = md5.ComputeHash(Encoding.UTF8.GetBytes(key));
-                des.Mode = CipherMode.ECB;
-                des.Padding = PaddingMode.PKCS7;
-                if (encrypt)
-                {
-                    byte[] data = Encoding.UTF8.GetBytes(text);
-                    return Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(data, 0, data.Length));
-                }
-                byte[] cipher = Convert.FromBase64String(text);
-                return Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(cipher, 0, cipher.Length));
-            }
+            return text;
         }
 
         /// <summary>

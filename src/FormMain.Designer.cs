@@ -471,7 +471,6 @@ namespace talvozo
 			this.toolStripMenuItemManagement_InvoicesManagement.Size = new Size(169, 24);
 			this.toolStripMenuItemManagement_InvoicesManagement.Tag = "5";
 			this.toolStripMenuItemManagement_InvoicesManagement.Text = "Công nợ";
-			this.toolStripMenuItemManagement_InvoicesManagement.Visible = false;
 			this.toolStripMenuItemManagement_InvoicesManagement.Click += this.toolStripMenuItemManagement_InvoicesManagement_Click;
 			// 
 			// toolStripMenuItemManagement_ImportsManagement

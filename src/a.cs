@@ -17,24 +17,26 @@ namespace talvozo
 			// Indexed by areas.unitmode: 4 is delivery, 6 is numbered tickets.
 			public static string[] areaMode = new string[] { "Bàn", "Phòng", "Bàn tính giờ", "Phòng tính giờ", "Giao hàng", "Quầy", "Gọi số" };
 			public static string[] areaMode2 = areaMode;
+			// Indexed by areas.unitmode; umode groups the units: 6 tables and rooms with full service
+			// (reserve, customer, split, move), 4 goods/delivery, 5 counter and numbered tickets.
 			public static UnitInfo[] unitConfig = new UnitInfo[]
 			{
-				new UnitInfo { umode = 0, uicon = 0, uName = "Bàn", uname = "bàn", timecal = false },
-				new UnitInfo { umode = 1, uicon = 1, uName = "Phòng", uname = "phòng", timecal = false },
-				new UnitInfo { umode = 2, uicon = 0, uName = "Bàn", uname = "bàn", timecal = true },
-				new UnitInfo { umode = 3, uicon = 1, uName = "Phòng", uname = "phòng", timecal = true },
+				new UnitInfo { umode = 6, uicon = 0, uName = "Bàn", uname = "bàn", timecal = false },
+				new UnitInfo { umode = 6, uicon = 1, uName = "Phòng", uname = "phòng", timecal = false },
+				new UnitInfo { umode = 6, uicon = 0, uName = "Bàn", uname = "bàn", timecal = true },
+				new UnitInfo { umode = 6, uicon = 1, uName = "Phòng", uname = "phòng", timecal = true },
 				new UnitInfo { umode = 4, uicon = 2, uName = "Đơn", uname = "đơn", timecal = false },
 				new UnitInfo { umode = 5, uicon = 3, uName = "Quầy", uname = "quầy", timecal = false },
-				new UnitInfo { umode = 6, uicon = 4, uName = "Số", uname = "số", timecal = false }
+				new UnitInfo { umode = 5, uicon = 4, uName = "Số", uname = "số", timecal = false }
 			};
 
 			// Indexed by pays.paytype (see PayType).
 			public static string[] payType = new string[] { "Tiền mặt", "Thẻ ngân hàng", "Thẻ trả trước", "Thẻ tích điểm", "Voucher", "Thẻ VIP", "Tiếp khách", "Ghi nợ", "Nạp tiền" };
 			public static string[] payBill = new string[] { "TIỀN MẶT", "TIỀN THẺ", "TIỀN THẺ", "TIỀN THẺ", "THÀNH TIỀN", "THÀNH TIỀN", "TIẾP KHÁCH", "GHI NỢ", "THÀNH TIỀN" };
 
-			// Indexed by tables.status: 0 free, 1 reserved, 3 open, 4 new items, 5 waiting service, 6 served.
-			public static string[] tableStatus = new string[] { "Trống", "Đặt trước", "Đang mở", "Có khách", "Có món mới", "Chờ phục vụ", "Đã phục vụ" };
-			public static Color[] tableStatusColor = new Color[] { Color.DimGray, Color.DarkOrange, Color.SteelBlue, Color.Blue, Color.Red, Color.DarkViolet, Color.Green };
+			// Indexed by tables.status (InfoAdapter.calTableStatus): 0 free, 1 reserved, 3 open, 4 new items, 5 served, 6 accepted, waiting service.
+			public static string[] tableStatus = new string[] { "Trống", "Đặt trước", "Đang mở", "Có khách", "Có món mới", "Đã phục vụ", "Chờ phục vụ" };
+			public static Color[] tableStatusColor = new Color[] { Color.DimGray, Color.DarkOrange, Color.SteelBlue, Color.Blue, Color.Red, Color.Green, Color.DarkViolet };
 
 			// Indexed by logs.type (see LogType).
 			public static string[] logType = new string[] { "Trả món", "Hủy món", "Sửa hóa đơn", "Xóa hóa đơn", "Thực đơn", "Khu vực", "Người dùng", "Phân quyền", "Tùy chọn", "Chuyển bàn", "Gộp bàn", "Tách bàn", "Đăng nhập", "Kho hàng", "Máy in", "Kết ca", "Xem báo cáo" };

@@ -6,25 +6,10 @@ using Xunit;
 
 public class CoreTests
 {
-	// FormMain.db on a fresh copy of start.db in a temporary data folder (also FormMain.DataPath)
-	private static string NewDataFolder()
-	{
-		string bin = AppDomain.CurrentDomain.BaseDirectory;
-		if (!File.Exists(Path.Combine(bin, "data.db")))
-			File.Copy(Path.Combine(bin, "start.db"), Path.Combine(bin, "data.db"));
-		string dir = Path.Combine(Path.GetTempPath(), "dcms_core_" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		File.Copy(Path.Combine(bin, "start.db"), Path.Combine(dir, "data.db"));
-		FormMain.AppPath = dir;
-		FormMain.DataPath = dir + Path.DirectorySeparatorChar;
-		FormMain.db = new InfoAdapter();
-		return dir;
-	}
-
 	[Fact]
 	public void OldDatabaseIsUpgradedOnce()
 	{
-		NewDataFolder();
+		TestData.NewDataFolder();
 		InfoAdapter db = FormMain.db;
 		db.ExecuteNonQuery("pragma user_version=12;");
 		db.ExecuteNonQuery("insert into pays (pay_id,time,money,user_code,paytype) values (5,@p0,30000,1,7);", new DateTime(2024, 1, 2, 10, 0, 0));
@@ -39,7 +24,7 @@ public class CoreTests
 	[Fact]
 	public void ActivityLogAndTimeWindowsOfTheMainWindow()
 	{
-		NewDataFolder();
+		TestData.NewDataFolder();
 		FormMain form = new FormMain();
 		FormMain.bUpdateLog = false;
 		form.WriteImpLogs(4, "Cập nhật thực đơn", 1);
@@ -80,14 +65,15 @@ public class CoreTests
 	[Fact]
 	public void AutomaticBackupCopiesDataIntoASlot()
 	{
-		string dir = NewDataFolder();
+		string dir = TestData.NewDataFolder();
 		string backup = Path.Combine(dir, "bk");
 		File.WriteAllText(Path.Combine(dir, "drsm.dat"), backup + "\n1\n");
 		FormMain.ID_wan = "SHOP";
 		FileAdapter.CheckDoBackup();
 		string slot = Path.Combine(backup, "SHOP_autobackup_1.dat");
-		for (int i = 0; i < 50 && !(File.Exists(slot) && File.GetLastWriteTime(slot) == File.GetLastWriteTime(Path.Combine(dir, "data.db"))); i++)
+		for (int i = 0; i < 50 && !File.Exists(slot); i++)
 			Thread.Sleep(100);
-		Assert.Equal(File.GetLastWriteTime(Path.Combine(dir, "data.db")), File.GetLastWriteTime(slot));
+		Thread.Sleep(300);
+		Assert.True((File.GetLastWriteTime(Path.Combine(dir, "data.db")) - File.GetLastWriteTime(slot)).Duration() < TimeSpan.FromMilliseconds(1));
 	}
 }

@@ -13,10 +13,6 @@ public static class TestData
 	public static string NewDataFolder()
 	{
 		string bin = AppDomain.CurrentDomain.BaseDirectory;
-		// FormMain's static initializer opens data.db next to the exe; having it there keeps the
-		// first-run message box from showing.
-		if (!File.Exists(Path.Combine(bin, "data.db")))
-			File.Copy(Path.Combine(bin, "start.db"), Path.Combine(bin, "data.db"));
 		string dir = Path.Combine(Path.GetTempPath(), "dcms_test_" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		File.Copy(Path.Combine(bin, "start.db"), Path.Combine(dir, "data.db"));
