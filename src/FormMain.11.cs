@@ -26,7 +26,7 @@ namespace talvozo
 		{
 			// The order slip of the new items goes to the kitchen. A numbered ticket (unit mode 6)
 			// prints the whole order and the customer's number slip on the bill printer.
-			printKitchenAndBill(curTableSelect, loginCode, curTableUnit.umode == 6);
+			printKitchenAndBill(curTableSelect, loginCode, db.getTableUnitMode(curTableSelect) == 6);
 			NhanYeuCauTatCa(curTableSelect, loginCode);
 		}
 
@@ -75,6 +75,8 @@ namespace talvozo
 				bte = loginName;
 				printBill(table, fPay.billNo, fPay.payType, 0, fPay.given);
 			}
+			WriteImpLogs(17, db.getTableName(table) + ", HĐ " + fPay.billNo.ToString("D5") + ", Số tiền: " + fPay.money.ToString("#,0", a.p.vnCulture), loginCode);
+			showTodayLogs();
 			db.deleteOrderItems(table);
 			db.ExecuteNonQuery("update tables set timein=null,users=@p0,servicemoney=0,timemoney=0,offprice=0,vatprice=0,customer='',devices='' where code=@p1;", " - " + loginName, table);
 			UpdateTableStatus(table, 0, null, false);

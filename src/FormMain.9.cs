@@ -143,7 +143,7 @@ namespace talvozo
         private Button cbn => buttonCancelTable;
         private Button cax => buttonAction;
         private Button cau => buttonPrintKitchen;
-        private Button cav => buttonDoneFood;
+        private Button cav => buttonPrintTicket;
         private Button caw => buttonJoin;
         private Button caa => buttonCustomer;
         private Button cab => buttonTempBill;

@@ -348,6 +348,11 @@ public class FormPay : Form
 			"[" + codes.TrimStart(',') + "]", "[" + counts.TrimStart(',') + "]", "[" + prices.TrimStart(',') + "]", "[" + offs.TrimStart(',') + "]",
 			guests, note, t.customer, adiff, pdiff, del, t.hourprice, given);
 		payId = FormMain.db.ExecuteGetInt("select max(id) from pays;", 0);
+		// A bill on debt goes into the cash book as "Khách mua nợ", as fixDataForV13 does for older bills.
+		if (payType == 7 && t.customer != "")
+		{
+			FormMain.db.insertMoney(1, FormMain.db.getMoneySubTypeId(1, "Khách mua nợ"), money, "Khách [" + FormMain.db.getCustomerName(t.customer) + "] mua nợ hóa đơn số " + billNo, now.ToString("yyyy-MM-dd HH:mm:ss"), FormMain.loginCode, payId);
+		}
 		if (adiff != 0 || pdiff != 0)
 		{
 			FormMain.db.ExecuteNonQuery("update customers set amount=amount+@p0,point=point+@p1,sync=0 where uid=@p2;", adiff, pdiff, t.customer);

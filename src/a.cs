@@ -39,8 +39,8 @@ namespace talvozo
 			public static Color[] tableStatusColor = new Color[] { Color.DimGray, Color.DarkOrange, Color.SteelBlue, Color.Blue, Color.Red, Color.Green, Color.DarkViolet };
 
 			// Indexed by logs.type (see LogType).
-			public static string[] logType = new string[] { "Trả món", "Hủy món", "Sửa hóa đơn", "Xóa hóa đơn", "Thực đơn", "Khu vực", "Người dùng", "Phân quyền", "Tùy chọn", "Chuyển bàn", "Gộp bàn", "Tách bàn", "Đăng nhập", "Kho hàng", "Máy in", "Kết ca", "Xem báo cáo" };
-			public static Color[] logColor = new Color[] { Color.DarkOrange, Color.Red, Color.DarkOrange, Color.Red, Color.Blue, Color.Blue, Color.Blue, Color.Blue, Color.Blue, Color.Black, Color.Black, Color.Black, Color.Gray, Color.DarkGreen, Color.Purple, Color.Green, Color.Gray };
+			public static string[] logType = new string[] { "Trả món", "Hủy món", "Sửa hóa đơn", "Xóa hóa đơn", "Thực đơn", "Khu vực", "Người dùng", "Phân quyền", "Tùy chọn", "Chuyển bàn", "Gộp bàn", "Tách bàn", "Đăng nhập", "Kho hàng", "Máy in", "Kết ca", "Xem báo cáo", "Thanh toán" };
+			public static Color[] logColor = new Color[] { Color.DarkOrange, Color.Red, Color.DarkOrange, Color.Red, Color.Blue, Color.Blue, Color.Blue, Color.Blue, Color.Blue, Color.Black, Color.Black, Color.Black, Color.Gray, Color.DarkGreen, Color.Purple, Color.Green, Color.Gray, Color.Green };
 
 			// Indexed by users.type; FormManagerUser shows types above 4 as 4.
 			public static string[] userType = new string[] { "Nhân viên", "Quản trị", "Quản lý", "Kế toán", "Thu ngân" };
