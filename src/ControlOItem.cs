@@ -223,7 +223,7 @@ namespace talvozo
 			if (((MouseEventArgs)e).Button == MouseButtons.Right)
 			{
 				decimal amount = (FormMain.UserPrivilege[FormMain.loginType][0] == '0') ? (Service + Accept) : 0m;
-				new FormOrder(Code, tableCode, MenuItemCode, Name, Unit, ExtraInfo, Count, amount, Price, Off).ShowDialog();
+				FormMain.showForm(new FormOrder(Code, tableCode, MenuItemCode, Name, Unit, ExtraInfo, Count, amount, Price, Off));
 				return;
 			}
 			// Receiving and finishing are allowed only in status mode 2.

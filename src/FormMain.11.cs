@@ -53,7 +53,9 @@ namespace talvozo
 				return;
 			}
 			fPay = new FormPay(table, "Tiền " + a.p.unitConfig[db.getTableUnitMode(table)].uname + " " + db.getTableName(table), amount, bsa);
-			if (fPay.ShowDialog() != DialogResult.OK)
+			DialogResult result = fPay.ShowDialog();
+			fPay.Dispose();
+			if (result != DialogResult.OK)
 			{
 				return;
 			}

@@ -252,7 +252,7 @@ namespace talvozo
                     MessageBox.Show("Người dùng [" + accessName + "] không có quyền quản lý nhân viên!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
-            new FormSession().ShowDialog();
+            showForm(new FormSession());
             return true;
         }
 

@@ -87,27 +87,32 @@ namespace talvozo
 
         private void toolStripMenuItemManagement_CustomersManagement_Click(object sender, EventArgs e)
         {
-            new FormManagerCustomer().ShowDialog();
+            if (!checkAccess(sender)) return;
+            showForm(new FormManagerCustomer());
         }
 
         private void toolStripMenuItemManagement_InvoicesManagement_Click(object sender, EventArgs e)
         {
-            new FormManagerDebt().ShowDialog();
+            if (!checkAccess(sender)) return;
+            showForm(new FormManagerDebt());
         }
 
         private void toolStripMenuItemManagement_CashBook_Click(object sender, EventArgs e)
         {
-            new FormCashBook().ShowDialog();
+            if (!checkAccess(sender)) return;
+            showForm(new FormCashBook());
         }
 
         private void toolStripMenuItemSettings_SetQuantity_Click(object sender, EventArgs e)
         {
-            new FormIngredient().ShowDialog();
+            if (!checkAccess(sender)) return;
+            showForm(new FormIngredient());
         }
 
         private void toolStripMenuItemSystem_HistoryActivity_Click(object sender, EventArgs e)
         {
-            new FormReportLog().ShowDialog();
+            if (!checkAccess(sender)) return;
+            showForm(new FormReportLog());
         }
 
         private void toolStripMenuItemHelper_ActivateManageTheInternet_Click(object sender, EventArgs e)

@@ -640,7 +640,7 @@ namespace talvozo
             form.thongtin_tablet = bzk.Text;
             form.thongtin_mayin = byl.Text;
             form.thongtin_ngaygio = byk.Text;
-            form.ShowDialog();
+            showForm(form);
         }
 
         private void EmptyHandler3(object sender, EventArgs e)

@@ -374,7 +374,6 @@ namespace talvozo
 			this.toolStripMenuItemReports_ReportCustomer.Padding = new Padding(0, 3, 0, 3);
 			this.toolStripMenuItemReports_ReportCustomer.Size = new Size(254, 28);
 			this.toolStripMenuItemReports_ReportCustomer.Text = "Lượng khách hôm nay";
-			this.toolStripMenuItemReports_ReportCustomer.Visible = false;
 			this.toolStripMenuItemReports_ReportCustomer.Click += this.menuMainGuestCount_Click;
 			// 
 			// addtionReportToolStripMenuItem
@@ -488,7 +487,6 @@ namespace talvozo
 			this.toolStripMenuItemManagement_BookDaily.Name = "kếtCaKiểmTiềnToolStripMenuItem";
 			this.toolStripMenuItemManagement_BookDaily.Size = new Size(169, 24);
 			this.toolStripMenuItemManagement_BookDaily.Text = "Sổ kết ca";
-			this.toolStripMenuItemManagement_BookDaily.Visible = false;
 			this.toolStripMenuItemManagement_BookDaily.Click += this.menuMainSession_Click;
 			// 
 			// settingsToolStripMenuItem
@@ -623,7 +621,6 @@ namespace talvozo
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Name = "kếtCaGiaoTiềnToolStripMenuItem";
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Size = new Size(211, 24);
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Text = "Kết ca - Giao tiền";
-			this.toolStripMenuItemSystem_LogoutCashoutPay.Visible = false;
 			this.toolStripMenuItemSystem_LogoutCashoutPay.Click += this.autoEndSessionCommand;
 			// 
 			// toolStripMenuItemSystem_UserSwitchPassword

@@ -179,7 +179,7 @@ namespace talvozo
             Form fm = new FormRegister();
             buttonReflesh(true, true);
             databaseMenu(false);
-            fm.ShowDialog();
+            showForm(fm);
             buttonReflesh(true, true);
             databaseMenu(true);
         }
@@ -225,12 +225,12 @@ namespace talvozo
 
         private void subMenuAccountPass_Click(object sender, EventArgs e)
         {
-            new FormChangePass().ShowDialog();
+            showForm(new FormChangePass());
         }
 
         private void menuMainAbout_Click(object sender, EventArgs e)
         {
-            new FormAbout().ShowDialog();
+            showForm(new FormAbout());
         }
 
         private void menuMain_Click(object sender, EventArgs e)
@@ -367,8 +367,8 @@ namespace talvozo
             // throws.
             var itm = caz.SelectedItems[0];
             int pay_code = Convert.ToInt32(itm.Tag);
-            new FormPay(-1, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(db.getPayTableCode(pay_code))].uname
-                + " " + itm.SubItems[11].Text + " (HĐ " + itm.Text + ")", db.getPayMoney(pay_code), bsa).ShowDialog();
+            showForm(new FormPay(-1, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(db.getPayTableCode(pay_code))].uname
+                + " " + itm.SubItems[11].Text + " (HĐ " + itm.Text + ")", db.getPayMoney(pay_code), bsa));
         }
 
         private void showTodaySummarization()

@@ -456,7 +456,9 @@ namespace talvozo
             FormEditPay fEditPay = new FormEditPay(billid, orderid);
             // Only DialogResult.Yes counts as a saved edit. Any other result leaves the report
             // unchanged.
-            if (fEditPay.ShowDialog() != DialogResult.Yes) return false;
+            bool saved = fEditPay.ShowDialog() == DialogResult.Yes;
+            fEditPay.Dispose();
+            if (!saved) return false;
             FormMain.fm.showTodayPays(-1);
             return true;
         }
