@@ -819,7 +819,7 @@ namespace talvozo
 			// quotes doubled, because both values are later placed inside quoted SQL text.
 			string text = this.textBoxCode.Text.Trim().ToUpper().Replace("'", "").Replace(",", "");
 			string text2 = this.textBoxName.Text.Trim();
-			string text3 = text2.Replace("'", "''");
+			string text3 = text2;
 			string text4 = this.textBoxUnit.Text.Trim();
 			string text5 = this.textBoxTag.Text.Trim();
 			// With no tag, the item code is used as the picture base name.
@@ -1269,7 +1269,7 @@ namespace talvozo
 							string text3 = array4[0];
 							string text4 = array4[1];
 							string text5 = array4[2].Trim().ToUpper().Replace("'", "").Replace(",", "");
-							string text6 = array4[3].Replace("'", "''");
+							string text6 = array4[3];
 							string text7 = array4[4];
 							string text8 = array4[8];
 							int price;

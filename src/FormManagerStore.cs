@@ -89,7 +89,7 @@ namespace talvozo
 		private void buttonAccept_Click(object sender, EventArgs e)
 		{
 			string text = textBoxName.Text.Trim();
-			string text2 = text.Replace("'", "''");
+			string text2 = text;
 			string text3 = textBoxUnit.Text.Trim();
 			bool flag = text2 != "";
 			if (flag && text3 != "")
@@ -315,7 +315,6 @@ namespace talvozo
 						if (flag)
 						{
 							string text3 = array3[0];
-							text3 = text3.Replace("'", "''");
 							string text4 = array3[1];
 							int price;
 							try

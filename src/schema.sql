@@ -60,6 +60,8 @@ CREATE INDEX idx_moneys_org ON moneys(orgid, subtype);
 
 BEGIN;
 INSERT INTO users (code,user,pass,name,phone,type,areas) VALUES (1,'admin','admin','Admin','',1,'ALL');
+INSERT INTO areas (code,name,unitmode) VALUES (1,'Khu A',0);
+INSERT INTO tables (area_code,name) VALUES (1,'1'),(1,'2'),(1,'3'),(1,'4'),(1,'5'),(1,'6'),(1,'7'),(1,'8');
 INSERT INTO moneytypes (id,type,name) VALUES (1,1,'Khách mua nợ');
 INSERT INTO moneytypes (id,type,name) VALUES (4,0,'Khách trả nợ');
 INSERT INTO moneytypes (id,type,name) VALUES (7,0,'Quán mua nợ');

@@ -1,28 +1,13 @@
 using System;
-using System.IO;
 using talvozo;
 using Xunit;
 
 public class DataTests
 {
-	// FormMain's statics open data.db beside the test dll; it must be there before FormMain is
-	// touched, or the first-run message box waits for a click.
-	static DataTests()
-	{
-		string bin = AppDomain.CurrentDomain.BaseDirectory;
-		if (!File.Exists(Path.Combine(bin, "data.db")))
-			File.Copy(Path.Combine(bin, "start.db"), Path.Combine(bin, "data.db"));
-	}
-
 	// FormMain.db on a fresh copy of start.db in a temporary data folder
 	private static InfoAdapter NewDb()
 	{
-		string bin = AppDomain.CurrentDomain.BaseDirectory;
-		string dir = Path.Combine(Path.GetTempPath(), "dcms_data_" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		File.Copy(Path.Combine(bin, "start.db"), Path.Combine(dir, "data.db"));
-		FormMain.AppPath = dir;
-		FormMain.db = new InfoAdapter();
+		TestData.NewDataFolder();
 		return FormMain.db;
 	}
 

@@ -19,6 +19,8 @@ public static class TestData
 		FormMain.AppPath = dir;
 		FormMain.DataPath = dir + Path.DirectorySeparatorChar;
 		FormMain.db = new InfoAdapter();
+		// The tests lay out their own areas and tables.
+		FormMain.db.ExecuteNonQuery("delete from tables; delete from areas; delete from sqlite_sequence where name in ('tables','areas');");
 		return dir;
 	}
 }
