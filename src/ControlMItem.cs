@@ -56,6 +56,7 @@ namespace talvozo
 			labelName.Click += ControlMItem_Click;
 			labelPrice.BackColor = Color.Transparent;
 			labelPrice.Dock = DockStyle.Bottom;
+			labelPrice.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 163);
 			labelPrice.ForeColor = Color.DarkRed;
 			labelPrice.Name = "labelPrice";
 			labelPrice.Size = new Size(110, 16);

@@ -1077,7 +1077,7 @@ namespace talvozo
       foreach (DataRow row in this.sqlite.ExecuteGetData("select count,price,offprice from orderitems where table_code=@p0;", c).Rows)
         total += (int) (Convert.ToDecimal(row[0], CultureInfo.InvariantCulture) * Convert.ToInt32(row[1]) * (100 - Convert.ToInt32(row[2])) / 100);
       object timein = this.getTableTimein(c);
-      if (timein is DateTime)
+      if (timein is DateTime && a.p.unitConfig[this.getTableUnitMode(c)].timecal)
         total += (int) ((int) (now - (DateTime) timein).TotalMinutes * ((Decimal) this.getTableHourprice(c) / 60m));
       return SpecCal.efMoney(total, this.getTableServicemoney(c), this.getTableOffprice(c), this.getTableVatprice(c));
     }
