@@ -610,11 +610,6 @@ namespace talvozo
       cash = nums[0]; bank = nums[1]; prepaid = nums[2]; points = nums[3]; voucher = nums[4]; vip = nums[5]; debt = nums[6]; recharge = nums[7]; guest = nums[8]; discount = nums[9]; gift = nums[10]; total = nums[11];
     }
 
-    public void getPaySessionNum(string c, ref long money, ref int cash, ref int bank, ref int prepaid, ref int points, ref int voucher, ref int vip, ref int debt, ref int recharge, ref int guest, ref int discount, ref int gift, ref int other, ref int total)
-    {
-      this.getPaySessionNum(c, ref money, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest, ref discount, ref gift, ref total);
-    }
-
     public long getPaySumMoney(string c)
     {
       object value = this.ReadValue("select sum(money) from pays where del=0 and " + c + ";", null);
@@ -1333,33 +1328,4 @@ namespace talvozo
     }
   }
 
-  /// <summary>
-  /// Ban out cua cac ham dem phien (FormMainSession goi voi out)
-  /// </summary>
-  public static class InfoAdapterOutExtensions
-  {
-    public static void getPaySessionNum(this InfoAdapter db, string c, out long money, out int cash, out int bank, out int prepaid, out int points, out int voucher, out int vip, out int debt, out int recharge, out int guest, out int discount, out int gift, out int total)
-    {
-      money = 0; cash = bank = prepaid = points = voucher = vip = debt = recharge = guest = discount = gift = total = 0;
-      db.getPaySessionNum(c, ref money, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest, ref discount, ref gift, ref total);
-    }
-
-    public static void getPaySessionMoney(this InfoAdapter db, string c, out int cash, out int bank, out int prepaid, out int points, out int voucher, out int vip, out int debt, out int recharge, out int guest)
-    {
-      cash = bank = prepaid = points = voucher = vip = debt = recharge = guest = 0;
-      db.getPaySessionMoney(c, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest);
-    }
-
-    public static void getLogSessionNum(this InfoAdapter db, string c, out int n, out int s)
-    {
-      n = s = 0;
-      db.getLogSessionNum(c, ref n, ref s);
-    }
-
-    public static void getTableMoneyNum(this InfoAdapter db, out int count, out int money)
-    {
-      count = money = 0;
-      db.getTableMoneyNum(ref count, ref money);
-    }
-  }
 }
