@@ -1327,5 +1327,4 @@ namespace talvozo
       return users;
     }
   }
-
 }
