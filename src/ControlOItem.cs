@@ -349,7 +349,7 @@ namespace talvozo
 			labelExtra.BackColor = Color.Transparent;
 			labelExtra.Location = new System.Drawing.Point(4, 31);
 			labelExtra.Name = "labelExtra";
-			labelExtra.Size = new Size(178, 13);
+			labelExtra.Size = new Size(178, 14);
 			labelExtra.TabIndex = 1;
 			labelExtra.Text = "Ghi chú thêm";
 			labelExtra.Click += labelExtra_Click;

@@ -480,7 +480,6 @@ namespace talvozo
 		private void buttonCloseMenu_Click(object sender, EventArgs e)
 		{
 			SwitchMenu(false);
-			bsp = false;
 			bzb.SelectedIndex = 0;
 		}
 

@@ -172,6 +172,9 @@ namespace talvozo
             printlogo = db.getConfigInt("logoPrint") == 1;
             StartNetwork();
             KeyPreview = true;
+            // Without a window manager (Mono, Xvfb) Maximized is not applied: take the screen's working area.
+            if (WindowState == FormWindowState.Maximized && Width < Screen.FromControl(this).WorkingArea.Width)
+                Bounds = Screen.FromControl(this).WorkingArea;
             statusStrip.Visible = true;
             // The menu stays disabled until start-up has finished.
             mainMenu.Enabled = true;

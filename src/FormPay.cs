@@ -144,7 +144,7 @@ public class FormPay : Form
 		label2.Text = "Khách hàng";
 		labelCustomer.Location = new System.Drawing.Point(116, 192);
 		labelCustomer.Name = "labelCustomer";
-		labelCustomer.Size = new System.Drawing.Size(230, 13);
+		labelCustomer.Size = new System.Drawing.Size(230, 17);
 		labelCustomer.TabIndex = 6;
 		labelCustomer.Text = "Khách thường";
 		label3.AutoSize = true;

@@ -929,7 +929,7 @@ namespace talvozo
             this.buttonBPS.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonBPS.Location = new System.Drawing.Point(105, 109);
             this.buttonBPS.Name = "buttonBPS";
-            this.buttonBPS.Size = new System.Drawing.Size(280, 23);
+            this.buttonBPS.Size = new System.Drawing.Size(280, 26);
             this.buttonBPS.TabIndex = 47;
             this.buttonBPS.Text = "Khổ giấy 80mm";
             this.buttonBPS.UseVisualStyleBackColor = true;
@@ -940,7 +940,7 @@ namespace talvozo
             this.buttonNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonNum.Location = new System.Drawing.Point(105, 138);
             this.buttonNum.Name = "buttonNum";
-            this.buttonNum.Size = new System.Drawing.Size(280, 23);
+            this.buttonNum.Size = new System.Drawing.Size(280, 26);
             this.buttonNum.TabIndex = 48;
             this.buttonNum.Text = "In 1 liên";
             this.buttonNum.UseVisualStyleBackColor = true;
@@ -951,7 +951,7 @@ namespace talvozo
             this.buttonRType.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.buttonRType.Location = new System.Drawing.Point(105, 167);
             this.buttonRType.Name = "buttonRType";
-            this.buttonRType.Size = new System.Drawing.Size(280, 23);
+            this.buttonRType.Size = new System.Drawing.Size(280, 26);
             this.buttonRType.TabIndex = 49;
             this.buttonRType.Text = "Số HĐ reset tháng";
             this.buttonRType.UseVisualStyleBackColor = true;

@@ -873,7 +873,6 @@ namespace talvozo
         timeout = row[5],
         servicemoney = Convert.ToInt32(row[6]),
         hourprice = Convert.ToInt32(row[7]),
-        timemoney = Convert.ToInt32(row[7]),
         offprice = Convert.ToInt32(row[8]),
         vatprice = Convert.ToInt32(row[9]),
         users = row[10].ToString(),

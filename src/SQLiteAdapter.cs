@@ -13,11 +13,9 @@ namespace talvozo
         private SQLiteConnection connection;
         private readonly object locker = new object();
 
-        public bool BypassSync { get; private set; }
-
         public SQLiteAdapter(bool bypassSync)
         {
-            BypassSync = bypassSync;
+            // bypassSync ("bypass" on the command line): nothing that runs through here depends on it
             connection = new SQLiteConnection("Data Source=" + Path.Combine(FormMain.AppPath, "data.db") + ";Version=3;Pooling=False;");
             connection.Open();
         }

@@ -17,7 +17,6 @@ namespace talvozo
         public string customer = "";
         public int hourprice;
         public int servicemoney;
-        public int timemoney;
         public int offprice;
         public int vatprice;
     }

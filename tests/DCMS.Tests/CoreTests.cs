@@ -1,11 +1,100 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using talvozo;
 using Xunit;
 
 public class CoreTests
 {
+	private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+	private static T Get<T>(object o, string field)
+	{
+		return (T)o.GetType().GetField(field, Private).GetValue(o);
+	}
+
+	private static int CountTiles(Control parent)
+	{
+		return parent.Controls.Cast<Control>().Sum(c => (c is ControlTable ? 1 : 0) + CountTiles(c));
+	}
+
+	[Fact]
+	public void MainWindowOpensWithTheShopLineAndTheTables()
+	{
+		string dir = TestData.NewDataFolder();
+		File.WriteAllLines(Path.Combine(dir, "dcms.lic"), new[] { "Quán Gió", "12 Lê Lợi" });
+		int area = FormMain.db.insertAreaGetCode("Sân", 0);
+		FormMain.db.insertTableGetCode(area, "1");
+		FormMain.db.insertTableGetCode(area, "2");
+		using (FormMain form = new FormMain())
+		{
+			form.Show();
+			Assert.Equal("Quán Gió  -  12 Lê Lợi", Get<Label>(form, "labelResInfo").Text);
+			Assert.Equal(2, CountTiles(Get<FlowLayoutPanel>(form, "PanelAreaTable")));
+			Assert.True(Get<MenuStrip>(form, "menuStripMain").Enabled);
+			Assert.Equal("Chưa đăng nhập", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+		}
+	}
+
+	[Fact]
+	public void LoginShowsTheUserAndLogoutClearsIt()
+	{
+		TestData.NewDataFolder();
+		using (FormMain form = new FormMain())
+		{
+			form.Show();
+			MethodInfo logwork = typeof(FormMain).GetMethod("button_logwork_Click", Private);
+			int logins = 0;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					FormLogin login = f as FormLogin;
+					if (login != null && login.Visible && login.DialogResult == DialogResult.None)
+					{
+						// The first login dialog logs admin in; the one logout opens again is cancelled.
+						if (logins++ > 0)
+						{
+							login.DialogResult = DialogResult.Cancel;
+							break;
+						}
+						Get<TextBox>(login, "textBoxUser").Text = "admin";
+						Get<TextBox>(login, "textBoxPass").Text = "admin";
+						login.GetType().GetMethod("buttonLogin_Click", Private).Invoke(login, new object[] { null, EventArgs.Empty });
+						break;
+					}
+					if (f.GetType().FullName.Contains("MessageBox"))
+					{
+						f.DialogResult = DialogResult.Yes;
+						break;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				logwork.Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.Equal(1, FormMain.loginCode);
+				Assert.Equal("Admin (Quản trị)", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+				Assert.True(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
+
+				logwork.Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.Equal(-1, FormMain.loginCode);
+				Assert.Equal(2, logins);
+				Assert.Equal("Chưa đăng nhập", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+				Assert.False(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+		}
+	}
+
 	[Fact]
 	public void OldDatabaseIsUpgradedOnce()
 	{

@@ -11,9 +11,9 @@ public class DataTests
 		return FormMain.db;
 	}
 
-	private static int NewTable(InfoAdapter db, string users = null)
+	private static int NewTable(InfoAdapter db, string users = null, int unitmode = 0)
 	{
-		int table = db.insertTableGetCode(db.insertAreaGetCode("Khu A", 0), "1");
+		int table = db.insertTableGetCode(db.insertAreaGetCode("Khu A", unitmode), "1");
 		db.ExecuteNonQuery("update tables set status=4,users=@p0 where code=@p1;", users, table);
 		return table;
 	}
@@ -117,16 +117,21 @@ public class DataTests
 	public void TableTotalAddsItemsTimeAndSurcharge()
 	{
 		InfoAdapter db = NewDb();
-		int table = NewTable(db);
 		DateTime now = DateTime.Now;
-		db.ExecuteNonQuery("update tables set timein=@p0,timemoney=60000,servicemoney=10 where code=@p1;", now.AddMinutes(-30).ToString("yyyy-MM-dd HH:mm:ss"), table);
-		db.ExecuteNonQuery("insert into orderitems (table_code,menuitem_code,price,offprice,count) values (@p0,'A',20000,10,2),(@p0,'B',10000,0,0.5);", table);
+		// unitmode 2 ("Bàn tính giờ") charges time, unitmode 0 ("Bàn") does not
+		int timed = NewTable(db, null, 2), plain = NewTable(db);
+		foreach (int table in new[] { timed, plain })
+		{
+			db.ExecuteNonQuery("update tables set timein=@p0,timemoney=60000,servicemoney=10 where code=@p1;", now.AddMinutes(-30).ToString("yyyy-MM-dd HH:mm:ss"), table);
+			db.ExecuteNonQuery("insert into orderitems (table_code,menuitem_code,price,offprice,count) values (@p0,'A',20000,10,2),(@p0,'B',10000,0,0.5);", table);
+		}
 		// (36000 + 5000 + 30 minutes of 60000/h) + 10%
-		Assert.Equal(78100, db.getTotalPay(table, now));
+		Assert.Equal(78100, db.getTotalPay(timed, now));
+		Assert.Equal(45100, db.getTotalPay(plain, now));
 		int count = 0, money = 0;
 		db.getTableMoneyNum(ref count, ref money);
-		Assert.Equal(1, count);
-		Assert.True(money >= 78100);
+		Assert.Equal(2, count);
+		Assert.True(money >= 78100 + 45100);
 	}
 
 	[Fact]
@@ -167,12 +172,23 @@ public class DataTests
 			"('2024-01-01 12:00:00',9000,0,0,'[0]',-1),('2024-01-01 13:00:00',7000,0,0,'[0]',1),('2024-01-02 10:00:00',1000,1,0,'[0]',0);");
 		string day = "date(time)='2024-01-01'";
 		long money = 0;
-		int cash = 0, bank = 0, prepaid = 0, points = 0, voucher = 0, vip = 0, debt = 0, recharge = 0, guest = 0, discount = 0, gift = 0, other = 0, total = 0;
-		db.getPaySessionNum(day, ref money, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest, ref discount, ref gift, ref other, ref total);
+		int cash = 0, bank = 0, prepaid = 0, points = 0, voucher = 0, vip = 0, debt = 0, recharge = 0, guest = 0, discount = 0, gift = 0, total = 0;
+		db.getPaySessionNum(day, ref money, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest, ref discount, ref gift, ref total);
 		Assert.Equal(new long[] { 80000, 1, 0, 1, 1, 1, 1, 3 }, new long[] { money, cash, bank, debt, guest, discount, gift, total });
-		db.getPaySessionMoney(day, out cash, out bank, out prepaid, out points, out voucher, out vip, out debt, out recharge, out guest);
+		db.getPaySessionMoney(day, ref cash, ref bank, ref prepaid, ref points, ref voucher, ref vip, ref debt, ref recharge, ref guest);
 		Assert.Equal(new[] { 50000, 0, 30000, 9000 }, new[] { cash, bank, debt, guest });
 		Assert.Equal(30000L, db.getPaySumMoney(day + " and paytype=7"));
+	}
+
+	[Fact]
+	public void TodayPaysStartAtTheBusinessDayAndFilterByUser()
+	{
+		InfoAdapter db = NewDb();
+		string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), yesterday = DateTime.Today.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss");
+		db.ExecuteNonQuery("insert into pays (time,user_code,del) values (@p0,1,0),(@p0,2,-1),(@p0,1,1),(@p1,1,0);", now, yesterday);
+		Assert.Equal(2, db.getTodayPays(0, -1).Length);
+		Assert.Single(db.getTodayPays(0, 1));
+		Assert.Empty(db.getTodayPays(0, 3));
 	}
 
 	[Fact]

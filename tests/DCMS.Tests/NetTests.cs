@@ -152,18 +152,26 @@ public class NetTests
 	}
 
 	[Fact]
-	public void DayReportIsSentAndTheAnswerShown()
+	public void PaymentSendsThePayRecordsAndTheDayReport()
 	{
 		TestData.NewDataFolder();
 		FormMain form = new FormMain();
+		IntPtr handle = form.Handle;
 		Label label = Get<Label>(form, "labelReports_Last");
 		StringBuilder bodies = new StringBuilder();
-		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", Serve(b => "10:30:00", bodies));
-		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,rawmoney,paytype,item_codes,item_counts) values (1,@p0,1,45000,45000,0,'[]','[]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-		form.sendreport_server();
+		string server = Serve(b => b.StartsWith("action=paysync") ? b.Substring(b.IndexOf("&id=") + 4, b.IndexOf("&value=") - b.IndexOf("&id=") - 4) : "10:30:00", bodies);
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", server);
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,rawmoney,paytype,item_codes,item_counts) values (1,@p0,1,45000,45000,0,'[]','[]'),(2,@p0,1,5000,5000,0,'[]','[]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		form.GetType().GetMethod("SendReportAuto", Private).Invoke(form, null);
+		DateTime end = DateTime.Now.AddSeconds(20);
+		while (label.Text != "Báo cáo lần cuối: 10:30:00" && DateTime.Now < end)
+			Application.DoEvents();
 		Assert.Equal("Báo cáo lần cuối: 10:30:00", label.Text);
-		Assert.Contains("/API_Report2020/API_report_desktop.php report=", bodies.ToString());
-		Assert.Contains("&tongbill=1&tongtien=45.000&mamay=", bodies.ToString());
+		Assert.Equal(0, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
+		Assert.Contains("/sync_pay.php action=paysync&id=2&value={", bodies.ToString());
+		Assert.Contains("&tongbill=2&tongtien=50.000&mamay=", bodies.ToString());
+		Call(form, "ButtonResetSync_Click");
+		Assert.Equal(2, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
 
 		FormMain.db.ExecuteNonQuery("update configs set string='http://127.0.0.1:1' where key='reportserver';");
 		form.sendreport_server();
@@ -171,29 +179,29 @@ public class NetTests
 	}
 
 	[Fact]
-	public void PaySyncSendsEachRecordUntilItsIdComesBack()
+	public void PaySyncGivesUpAfterFiveWrongAnswers()
 	{
 		TestData.NewDataFolder();
 		FormMain form = new FormMain();
-		IntPtr handle = form.Handle;
 		StringBuilder bodies = new StringBuilder();
-		string server = Serve(b => b.Substring(b.IndexOf("&id=") + 4, b.IndexOf("&value=") - b.IndexOf("&id=") - 4), bodies);
-		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", server);
-		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,money) values (1,@p0,1000),(2,@p0,2000);", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-		Thread sync = new Thread(form.sendpaysync_server);
-		sync.Start();
-		while (sync.IsAlive)
-			Application.DoEvents();
-		Assert.Equal(0, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
-		Assert.Contains("/sync_pay.php action=paysync&id=2&value={", bodies.ToString());
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", Serve(b => "ERR", bodies));
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,money) values (1,@p0,1000);", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		form.sendpaysync_server();
+		Assert.Equal(5, bodies.ToString().Split('\n').Length - 1);
+		Assert.Equal(1, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
 	}
 
 	[Fact]
-	public void DebtFiguresAppearInTheTableStatusSummary()
+	public void TableStatusIsSentWithTheDebtFigures()
 	{
 		DebtBill();
 		FormMain form = new FormMain();
-		Assert.Contains("Số tiền thực thu: 0 d", form.sync_tongquan_table());
+		IntPtr handle = form.Handle;
+		StringBuilder bodies = new StringBuilder();
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", Serve(b => "OK", bodies));
+		form.sendstatus_sync_server();
+		Assert.StartsWith("/sync_pay.php action=status_table&value=", bodies.ToString());
+		Assert.Contains("Số tiền thực thu: 0 d", bodies.ToString());
 	}
 
 	[Fact]

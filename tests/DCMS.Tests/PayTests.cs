@@ -30,6 +30,8 @@ public class PayTests
 	{
 		TableWithTwoDishes(10, 5000);
 		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,money) values (7,@p0,1000);", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		// A bill from before the last BillPrintReset does not count.
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,money) values (50,'2000-01-01 10:00:00',1000);");
 		FormPay pay = new FormPay(1, "Tiền bàn 1", 0, "");
 		// 80.000 of items, 10% service, 5.000 off
 		Assert.Equal(83000, pay.money);
@@ -38,6 +40,20 @@ public class PayTests
 		Assert.Equal(8, pay.billNo);
 		DataRow row = FormMain.db.ExecuteGetData("select pay_id,rawmoney,servicemoney,offprice,money,paytype,table_code,item_codes,item_counts,item_prices,guestnum,offmoney,del from pays where id=@p0;", pay.payId).Rows[0];
 		Assert.Equal(new object[] { 8L, 80000L, 10L, 5000L, 83000L, 0L, 1L, "[CFD,TD]", "[2,1]", "[25000,30000]", 2L, 100000L, 0L }, row.ItemArray);
+	}
+
+	[Fact]
+	public void ADebtBillGoesIntoTheCashBook()
+	{
+		TableWithTwoDishes(0, 0);
+		FormMain.db.ExecuteNonQuery("insert into customers (uid,name) values ('KH1','Lan');");
+		FormMain.db.ExecuteNonQuery("update tables set customer='KH1' where code=1;");
+		FormPay pay = new FormPay(1, "Tiền bàn 1", 0, "");
+		((System.Windows.Forms.ComboBox)pay.Controls.Find("comboBoxPayType", false)[0]).SelectedIndex = 7; // Ghi nợ
+		pay.savePay();
+		Assert.Equal(7, pay.payType);
+		DataRow row = FormMain.db.ExecuteGetData("select type,subtype,money,orgid from moneys;").Rows[0];
+		Assert.Equal(new object[] { 1L, (long)FormMain.db.getMoneySubTypeId(1, "Khách mua nợ"), 80000L, (long)pay.payId }, row.ItemArray);
 	}
 
 	[Fact]

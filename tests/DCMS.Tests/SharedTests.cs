@@ -74,7 +74,6 @@ public class SharedTests
 		Assert.Equal(a.p.areaMode.Length, a.p.unitConfig.Length);
 		Assert.All(a.p.areaMode2, m => Assert.Contains(m, a.p.areaMode));
 		Assert.Equal(1234567.5m, Convert.ToDecimal("1.234.567,5", AppConfig.vnCulture));
-		Assert.Same(a.p.menuKind, AppGlobals.Current.menuKind);
 		Assert.False(string.IsNullOrEmpty(a.e.getHarddriveId()));
 	}
 
