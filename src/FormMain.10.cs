@@ -62,6 +62,12 @@ namespace talvozo
 		/// </summary>
 		public void selectTable(int table)
 		{
+			// Nobody logged in: the click opens the login instead.
+			if (loginCode == -1)
+			{
+				bwy.PerformClick();
+				return;
+			}
 			int previous = curTableSelect;
 			curTableSelect = table;
 			if (previous != -1 && previous != table)
@@ -658,7 +664,7 @@ namespace talvozo
 				return;
 			}
 			target.SelectedIndex = 0;
-			FlowLayoutPanel lines = new FlowLayoutPanel { Location = new Point(12, 12), Size = new Size(640, 350), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+			FlowLayoutPanel lines = new FlowLayoutPanel { Location = new Point(12, 12), Size = new Size(720, 350), AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
 			List<ControlOderSplit> splits = new List<ControlOderSplit>();
 			for (int i = 0; i < orderItems.Length; i++)
 			{
@@ -680,7 +686,7 @@ namespace talvozo
 				lines.Controls.Add(split);
 			}
 			form.Controls.Add(lines);
-			form.ClientSize = new Size(664, form.ClientSize.Height);
+			form.ClientSize = new Size(744, form.ClientSize.Height);
 			DialogResult result = form.ShowDialog(this);
 			int to = codes[target.SelectedIndex];
 			form.Dispose();

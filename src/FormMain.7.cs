@@ -481,8 +481,8 @@ namespace talvozo
 
         public void SwitchMenu(bool is_huy)
         {
-            // Does nothing when already in the requested state. A false request never changes
-            // anything.
+            // Does nothing when already in the requested state. A false request only resets the
+            // flag.
             if (this.bsp == is_huy)
             {
                 return;

@@ -292,9 +292,9 @@ namespace talvozo
       return storeTran;
     }
 
-    public Log[] getLogs(string c)
+    public Log[] getLogs(string c, params object[] values)
     {
-      DataTable dataTable = this.sqlite.ExecuteGetData("select id,time,type,content,user from logs" + c + ";");
+      DataTable dataTable = this.sqlite.ExecuteGetData("select id,time,type,content,user from logs" + c + ";", values);
       if (dataTable.Rows.Count == 0)
         return null;
       Log[] logArray = new Log[dataTable.Rows.Count];
@@ -661,9 +661,9 @@ namespace talvozo
       return this.ReadInt("select vatprice from pays where id=@p0;", 0, c);
     }
 
-    public Pay[] getPaysOn(string c)
+    public Pay[] getPaysOn(string c, params object[] values)
     {
-      DataTable dataTable = this.sqlite.ExecuteGetData("select id,pay_id,time,user_code,rawmoney,servicemoney,timemoney,offprice,vatprice,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs,note,del from pays" + c + " order by id;");
+      DataTable dataTable = this.sqlite.ExecuteGetData("select id,pay_id,time,user_code,rawmoney,servicemoney,timemoney,offprice,vatprice,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs,note,del from pays" + c + " order by id;", values);
       if (dataTable.Rows.Count == 0)
         return null;
       Pay[] payArray = new Pay[dataTable.Rows.Count];
@@ -1051,7 +1051,7 @@ namespace talvozo
 
     public Log[] getTodayLogs(int startHour)
     {
-      return this.getLogs(" where time >= '" + this.getDayStart(startHour) + "' order by id");
+      return this.getLogs(" where time >= @p0 order by id", this.getDayStart(startHour));
     }
 
     /// <summary>
@@ -1059,7 +1059,7 @@ namespace talvozo
     /// </summary>
     public Pay[] getTodayPays(int startHour, int userCode)
     {
-      return this.getPaysOn(" where del<=0 and time >= '" + this.getDayStart(startHour) + "'" + (userCode == -1 ? "" : " and user_code=" + userCode)) ?? new Pay[0];
+      return this.getPaysOn(" where del<=0 and time >= @p0" + (userCode == -1 ? "" : " and user_code=@p1"), this.getDayStart(startHour), userCode) ?? new Pay[0];
     }
 
     /// <summary>

@@ -157,9 +157,8 @@ public class CoreTests
 		string dir = TestData.NewDataFolder();
 		string backup = Path.Combine(dir, "bk");
 		File.WriteAllText(Path.Combine(dir, "drsm.dat"), backup + "\n1\n");
-		FormMain.ID_wan = "SHOP";
 		FileAdapter.CheckDoBackup();
-		string slot = Path.Combine(backup, "SHOP_autobackup_1.dat");
+		string slot = Path.Combine(backup, FormMain.ID_wan + "_autobackup_1.dat");
 		for (int i = 0; i < 50 && !File.Exists(slot); i++)
 			Thread.Sleep(100);
 		Thread.Sleep(300);
