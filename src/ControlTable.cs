@@ -71,6 +71,7 @@ namespace talvozo
 			BackColor = a.p.tableStatusColor[Status];
 			BorderStyle = (iCode == FormMain.curTableSelect) ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
 			toolTip.SetToolTip(this, unit.uName + " " + strName);
+			PerformLayout();
 			Refresh();
 		}
 

@@ -1729,10 +1729,10 @@ public class FormManagerSaleOff : Form
       if(this.listViewMenu.SelectedItems.Count!=1 || this.comboBoxType.SelectedIndex==-1)
         return;
       String code=this.listViewMenu.SelectedItems[0].Tag.ToString();
-      // Values go through nGetPercent with a default of 0, so unparsable input sets the discount
-      // or points to 0 rather than aborting.
+      // The discount goes through nGetPercent and the points through nGetPosInt, both with a
+      // default of 0, so unparsable input sets them to 0 rather than aborting.
       int off=SpecCal.nGetPercent(this.textBoxOffprice.Text,0);
-      int point=SpecCal.nGetPercent(this.textBox_point.Text,0);
+      int point=SpecCal.nGetPosInt(this.textBox_point.Text,0);
       // Index 3 ("Tất cả các món") updates every menu row, deleted ones included, with no where
       // clause.
       if(this.comboBoxType.SelectedIndex==3)

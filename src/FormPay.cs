@@ -347,7 +347,7 @@ public class FormPay : Form
 			rawMoney, t.servicemoney, timeMoney, t.offprice, t.vatprice, money, payType, t.areacode, table,
 			"[" + codes.TrimStart(',') + "]", "[" + counts.TrimStart(',') + "]", "[" + prices.TrimStart(',') + "]", "[" + offs.TrimStart(',') + "]",
 			guests, note, t.customer, adiff, pdiff, del, t.hourprice, given);
-		payId = FormMain.db.ExecuteGetInt("select max(id) from pays;", 0);
+		payId = FormMain.db.getLastPay().id;
 		// A bill on debt goes into the cash book as "Khách mua nợ", as fixDataForV13 does for older bills.
 		if (payType == 7 && t.customer != "")
 		{
