@@ -36,7 +36,7 @@ namespace talvozo
 
 			// Indexed by tables.status (InfoAdapter.calTableStatus): 0 free, 1 reserved, 3 open, 4 new items, 5 served, 6 accepted, waiting service.
 			public static string[] tableStatus = new string[] { "Trống", "Đặt trước", "Đang mở", "Có khách", "Có món mới", "Đã phục vụ", "Chờ phục vụ" };
-			public static Color[] tableStatusColor = new Color[] { Color.DimGray, Color.DarkOrange, Color.SteelBlue, Color.Blue, Color.Red, Color.Green, Color.DarkViolet };
+			public static Color[] tableStatusColor = new Color[] { Color.DimGray, Color.DarkOrange, Color.SteelBlue, Color.Blue, Color.Red, Color.Green, Color.Gold };
 
 			// Indexed by logs.type (see LogType).
 			public static string[] logType = new string[] { "Trả món", "Hủy món", "Sửa hóa đơn", "Xóa hóa đơn", "Thực đơn", "Khu vực", "Người dùng", "Phân quyền", "Tùy chọn", "Chuyển bàn", "Gộp bàn", "Tách bàn", "Đăng nhập", "Kho hàng", "Máy in", "Kết ca", "Xem báo cáo", "Thanh toán" };

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using talvozo;
@@ -64,6 +65,32 @@ public class TablesTests
 		FormMain.db.applyTableMenuPrice(table1, 0);
 		form.OrderMenuItem("CF", "ít đường");
 		Assert.Equal(15000, Int("select price from orderitems where extrainfo='ít đường';"));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void SearchShowsTheDishesWhoseNameHasTheTextWithoutAccents()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		form.textBoxFind.Text = "dao";
+		FlowLayoutPanel menu = (FlowLayoutPanel)typeof(FormMain).GetField("flowLayoutPanelMenu", Private).GetValue(form);
+		Assert.Equal(new[] { "TD" }, menu.Controls.Cast<ControlMItem>().Select(item => item.Code));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void ReservingAFreeTableAndCancellingTheReservation()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		MethodInfo toggle = typeof(FormMain).GetMethod("ButtonReserveToggle_Click", Private);
+		form.showTableSelected();
+		toggle.Invoke(form, new object[] { null, EventArgs.Empty });
+		Assert.Equal(1, FormMain.db.getTableStatus(table1));
+		form.showTableSelected();
+		toggle.Invoke(form, new object[] { null, EventArgs.Empty });
+		Assert.Equal(0, FormMain.db.getTableStatus(table1));
 		form.Dispose();
 	}
 
