@@ -2337,6 +2337,10 @@ public class FormManagerSaleOff : Form
     private
     void tabPage5_Enter(Object sender,EventArgs e)
     {
+      // Under Mono a click on the list leaves the focus outside the page, so the page is only
+      // entered when a box of the open discount panel is clicked: that must not reset the panel.
+      if(this.panelOffprice.Contains(this.ActiveControl))
+        return;
       ButtonBaseoff_CheckedChanged(this.ButtonBaseoff,e);
     }
 

@@ -397,7 +397,6 @@ namespace talvozo
             this.buttonExcel.TabIndex = 23;
             this.buttonExcel.Text = "Xuất ra Excel";
             this.buttonExcel.UseVisualStyleBackColor = true;
-            this.buttonExcel.Visible = false;
             this.buttonExcel.Click += new EventHandler(excel_Click);
             // 
             // labelSum

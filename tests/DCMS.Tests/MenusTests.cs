@@ -144,6 +144,7 @@ public class MenusTests
 	{
 		TestData.NewDataFolder();
 		int area = FormMain.db.insertAreaGetCode("Lầu", 0);
+		using (new FormMain())
 		using (FormManagerSaleOff form = new FormManagerSaleOff())
 		{
 			form.Show();
@@ -153,6 +154,27 @@ public class MenusTests
 			Call(form, "buttonSet_Click");
 			Assert.Equal(1, FormMain.db.ExecuteGetInt("select _menuprice from areas where code=" + area + ";"));
 		}
+	}
+
+	[Fact]
+	public void ADishGetsADiscountAndMoreThanAHundredPoints()
+	{
+		TestData.NewDataFolder();
+		FormMain.db.insertMenuItem("CF01", "Cà phê đen", "ly", 25000, 25000, 25000, 1, 1, "CF01");
+		using (new FormMain())
+		using (FormManagerSaleOff form = new FormManagerSaleOff())
+		{
+			form.Show();
+			Get<TabControl>(form, "tabControl2").SelectedTab = Get<TabPage>(form, "tabPage5");
+			Call(form, "tabPage5_Enter");
+			Get<ListView>(form, "listViewMenu").Items[0].Selected = true;
+			Call(form, "listViewMenu_Click");
+			Get<TextBox>(form, "textBoxOffprice").Text = "10";
+			Get<TextBox>(form, "textBox_point").Text = "150";
+			Call(form, "buttonEdit_Click");
+		}
+		Assert.Equal(10, FormMain.db.ExecuteGetInt("select _offprice from menuitems where code='CF01';"));
+		Assert.Equal(150, FormMain.db.ExecuteGetInt("select _offgold from menuitems where code='CF01';"));
 	}
 
 	[Fact]
