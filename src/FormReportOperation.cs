@@ -62,13 +62,13 @@ namespace talvozo
             public int voff;
             public int money;
         }
-        private UserCN[] users = null;
+        private UserCN[] users = new UserCN[0];
         private UserCN[] pays = null;
-        private UserCN[] areas = null;
+        private UserCN[] areas = new UserCN[0];
         private int[] sum = null;
-        private Menu[] menus = null;
+        private Menu[] menus = new Menu[0];
         private int[] items = null;
-        private UserCN[] tables = null;
+        private UserCN[] tables = new UserCN[0];
         private IContainer components = null;
         protected override void Dispose(bool disposing)
         {
@@ -873,8 +873,7 @@ namespace talvozo
 
         /// <summary>
         /// Every aggregate array is reset before each run, because the processing only ever adds to
-        /// the counts. This walks users, areas, tables and menus without a null check, and those
-        /// stay null when their query returns no rows.
+        /// the counts. Users, areas, tables and menus stay empty when their query returns no rows.
         /// </summary>
         private void initReport()
         {
