@@ -178,6 +178,15 @@ public class MenusTests
 	}
 
 	[Fact]
+	public void SaleStatisticsOpenBeforeAnyDishOrTableExists()
+	{
+		TestData.NewDataFolder();
+		using (new FormMain())
+		using (FormReportOperation form = new FormReportOperation())
+			Assert.Empty(Get<ListView>(form, "listViewMon").Items);
+	}
+
+	[Fact]
 	public void OptionsAreSaved()
 	{
 		TestData.NewDataFolder();
