@@ -93,24 +93,7 @@ public class HistoryTests
 	{
 		FormMain form = TwoPaidBills();
 		typeof(FormMain).GetMethod("EndSession", Private).Invoke(form, new object[] { false, true, "user_code=1 and time > '" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "'", "Admin", DateTime.Now });
-		Bitmap bitmap = new Bitmap(400, 900);
-		using (Graphics g = Graphics.FromImage(bitmap))
-		{
-			g.Clear(Color.White);
-			typeof(FormMain).GetMethod("reportPrintPage", Private).Invoke(form, new object[] { null, new PrintPageEventArgs(g, new Rectangle(0, 0, 400, 900), new Rectangle(0, 0, 400, 900), null) });
-		}
-		int inkRows = 0;
-		for (int y = 0; y < bitmap.Height; y++)
-		{
-			for (int x = 0; x < bitmap.Width; x++)
-			{
-				if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
-				{
-					inkRows++;
-					break;
-				}
-			}
-		}
+		int inkRows = TestData.InkRows(form, "reportPrintPage", 400, 900);
 		Assert.True(inkRows > 150, "rows with ink: " + inkRows);
 		form.Dispose();
 	}

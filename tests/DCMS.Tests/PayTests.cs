@@ -66,24 +66,7 @@ public class PayTests
 		FormMain form = new FormMain();
 		// printBill keeps the bill job (a stored pay) for the print page; without a printer it prints nothing.
 		form.printBill(1, pay.billNo, 0, pay.payId, pay.given);
-		Bitmap bitmap = new Bitmap(400, 700);
-		using (Graphics g = Graphics.FromImage(bitmap))
-		{
-			g.Clear(Color.White);
-			typeof(FormMain).GetMethod("printDocumentEx_PrintPage", Private).Invoke(form, new object[] { null, new PrintPageEventArgs(g, new Rectangle(0, 0, 400, 700), new Rectangle(0, 0, 400, 700), null) });
-		}
-		int inkRows = 0;
-		for (int y = 0; y < bitmap.Height; y++)
-		{
-			for (int x = 0; x < bitmap.Width; x++)
-			{
-				if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
-				{
-					inkRows++;
-					break;
-				}
-			}
-		}
+		int inkRows = TestData.InkRows(form, "printDocumentEx_PrintPage", 400, 700);
 		Assert.True(inkRows > 100, "rows with ink: " + inkRows);
 	}
 
