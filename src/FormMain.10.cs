@@ -154,6 +154,11 @@ namespace talvozo
 				db.ExecuteNonQuery("update tables set servicemoney=(select servicemoney from tables where code=@p0),offprice=(select offprice from tables where code=@p0),vatprice=(select vatprice from tables where code=@p0),users=(select users from tables where code=@p0),customer=(select customer from tables where code=@p0) where code=@p1;", source, target);
 			}
 			db.changeOrderItemsTable(source, target);
+			// The kitchen printers that had slips of the source table get a move slip, and the target takes over their list.
+			if (db.getConfigString(source + "_kprinters") != "")
+			{
+				printMergeTable(source, target, ((targetStatus > 1) ? "GỘP" : "CHUYỂN") + "," + sourceName + " > " + db.getTableName(target));
+			}
 			curTableSelect = target;
 			HuyBan(source);
 			UpdateTableStatus(target, -1, null, false);
@@ -186,6 +191,7 @@ namespace talvozo
 		public void HuyBan(int table)
 		{
 			db.deleteOrderItems(table);
+			db.delKPrinters(table);
 			db.ExecuteNonQuery("update tables set compo='',timein=null,timeout=@p0,servicemoney=0,timemoney=0,offprice=0,vatprice=0,users='',customer='',devices='',status=0 where code=@p1;", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), table);
 			ShowTableInfoAndMore(table, null, "");
 		}

@@ -80,6 +80,7 @@ namespace talvozo
 			WriteImpLogs(17, db.getTableName(table) + ", HĐ " + fPay.billNo.ToString("D5") + ", Số tiền: " + fPay.money.ToString("#,0", a.p.vnCulture), loginCode);
 			showTodayLogs();
 			db.deleteOrderItems(table);
+			db.delKPrinters(table);
 			db.ExecuteNonQuery("update tables set timein=null,users=@p0,servicemoney=0,timemoney=0,offprice=0,vatprice=0,customer='',devices='' where code=@p1;", " - " + loginName, table);
 			UpdateTableStatus(table, 0, null, false);
 			ShowTableInfoAndMore(table, null, null);

@@ -145,7 +145,13 @@ public class TablesTests
 		FormMain form = NewMainWindow(out table1, out table2);
 		form.OrderMenuItem("CF", "");
 		form.UpdateTableInfo(table1, null, null, -1, 10, 8, -1, "1;3;cửa sổ", "-1");
+		// the kitchen printer that had the table's slip gets the move slip and follows the order
+		FormMain.kitchenPrintMode = 1;
+		FormMain.db.addKPrinter(table1, "default");
 		typeof(FormMain).GetMethod("moveOrder", Private).Invoke(form, new object[] { table1, table2 });
+		FormMain.kitchenPrintMode = 0;
+		Assert.Equal("", FormMain.db.getConfigString(table1 + "_kprinters"));
+		Assert.Equal("default", FormMain.db.getConfigString(table2 + "_kprinters"));
 		Assert.Equal(0, FormMain.db.getTableStatus(table1));
 		Assert.Equal(4, FormMain.db.getTableStatus(table2));
 		Assert.Equal(table2, FormMain.curTableSelect);
