@@ -162,7 +162,7 @@ namespace talvozo
 		/// </summary>
 		private void printLabel()
 		{
-			labelPays = db.getPaysOn(" where del<=0 and id=(select max(id) from pays where pay_id=" + idhoadon_intem + ")");
+			labelPays = db.getPaysOn(" where del<=0 and id=(select max(id) from pays where pay_id=@p0)", idhoadon_intem);
 			if (labelPays == null || kitchenPrinter5 == "KhongIn")
 			{
 				return;

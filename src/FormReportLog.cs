@@ -25,7 +25,7 @@ namespace talvozo
         private void showLogs()
         {
             this.listViewLog.Items.Clear();
-            Log[] logs = FormMain.db.getLogs(" where time >= '" + this.dateFrom.Value.ToString("yyyy-MM-dd") + "' and time < '" + this.dateTo.Value.AddDays(1).ToString("yyyy-MM-dd") + "' order by id desc");
+            Log[] logs = FormMain.db.getLogs(" where time >= @p0 and time < @p1 order by id desc", this.dateFrom.Value.ToString("yyyy-MM-dd"), this.dateTo.Value.AddDays(1).ToString("yyyy-MM-dd"));
             if (logs == null)
             {
                 return;
