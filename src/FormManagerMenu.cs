@@ -1110,7 +1110,7 @@ namespace talvozo
 				{
 					// The picture is optional. A missing or unreadable file leaves the previous
 					// image shown.
-					this.pictureBox_sp.Image = Image.FromFile(FormMain.fm.folder_path + text + ".jpg");
+					this.pictureBox_sp.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(FormMain.fm.folder_path + text + ".jpg")));
 					this.pictureBox_sp.SizeMode = PictureBoxSizeMode.StretchImage;
 				}
 				catch
@@ -1759,7 +1759,8 @@ namespace talvozo
 				}
 				// Writes the chosen picture as folder_path + image_name + ".jpg", creating the
 				// folder if needed, then clears the picture box so the next item starts empty.
-				this.pictureBox_sp.Image.Save(filename);
+				using (FileStream stream = File.Create(filename))
+					this.pictureBox_sp.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
 				this.boIsNewPath = false;
 				this.pictureBox_sp.Image = null;
 			}

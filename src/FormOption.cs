@@ -458,7 +458,7 @@ namespace talvozo
             {
                 try
                 {
-                    this.img_logo = System.Drawing.Image.FromFile(FormMain.AppPath + @"\logo.png");
+                    this.img_logo = System.Drawing.Image.FromFile(System.IO.Path.Combine(FormMain.AppPath, "logo.png"));
                 }
                 catch
                 {
@@ -485,7 +485,7 @@ namespace talvozo
             {
                 try
                 {
-                    this.img_logo = System.Drawing.Image.FromFile(FormMain.AppPath + @"\logo.png");
+                    this.img_logo = System.Drawing.Image.FromFile(System.IO.Path.Combine(FormMain.AppPath, "logo.png"));
                 }
                 catch
                 {

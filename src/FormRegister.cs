@@ -37,7 +37,7 @@ namespace talvozo
                 WebClient client = new WebClient();
                 client.Encoding = Encoding.UTF8;
                 client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
-                result = client.UploadString(FormMain.db.getConfigString("licenseserver") + "/register.php", "mamay=" + Uri.EscapeDataString(this.textBoxMachine.Text) + "&key=" + Uri.EscapeDataString(this.textBoxKey.Text.Trim()));
+                result = client.UploadString(new Uri(new Uri(FormMain.db.getConfigString("licenseserver")), "register.php"), "mamay=" + Uri.EscapeDataString(this.textBoxMachine.Text) + "&key=" + Uri.EscapeDataString(this.textBoxKey.Text.Trim()));
             }
             catch
             {
