@@ -210,7 +210,7 @@ namespace talvozo
             try
             {
                 // A missing or unreadable logo is ignored and sysLogo stays unset.
-                sysLogo = System.Drawing.Image.FromFile(FormMain.AppPath + "\\logo.png");
+                sysLogo = System.Drawing.Image.FromFile(Path.Combine(FormMain.AppPath, "logo.png"));
             }
             catch
             {
