@@ -35,6 +35,7 @@ namespace talvozo
         private void showMoneys()
         {
             this.listViewMoney.Items.Clear();
+            int[] sums = new int[2];
             string from = this.dateFrom.Value.ToString("yyyy-MM-dd");
             string to = this.dateTo.Value.AddDays(1).ToString("yyyy-MM-dd");
             DataTable dt = FormMain.db.ExecuteGetData("select m.id,m.time,m.type,t.name,m.money,m.comment,m.user_code from moneys m left join moneytypes t on m.subtype=t.id where m.del=0 and m.time>=@p0 and m.time<@p1 order by m.time;", from, to);
@@ -49,14 +50,7 @@ namespace talvozo
                 item.ForeColor = Convert.ToInt32(row[2]) == 0 ? Color.Black : Color.DarkRed;
                 item.Tag = Convert.ToInt32(row[0]);
                 this.listViewMoney.Items.Add(item);
-            }
-            // Each money type is summed through getMoneySumMoney over the same period.
-            string condition = "time >= '" + from + "' and time < '" + to + "'";
-            int[] sums = new int[2];
-            DataTable types = FormMain.db.ExecuteGetData("select id,type from moneytypes where del=0;");
-            foreach (DataRow row in types.Rows)
-            {
-                sums[Convert.ToInt32(row[1])] += FormMain.db.getMoneySumMoney(condition, Convert.ToInt32(row[0]));
+                sums[Convert.ToInt32(row[2])] += Convert.ToInt32(row[4]);
             }
             this.labelSum.Text = string.Format(a.p.vnCulture, "Tổng thu: {0:#,0}   Tổng chi: {1:#,0}   Còn lại: {2:#,0}", sums[0], sums[1], sums[0] - sums[1]);
         }

@@ -31,8 +31,9 @@ namespace talvozo
         }
 
         /// <summary>
-        /// Access is the logged-in user when his type has the right of the menu item; otherwise a
-        /// second login (FormLogin(true)) of a user with that right is asked for.
+        /// Access is the logged-in user when his type has the right of the menu item; otherwise, and
+        /// always while nobody is logged in, a second login (FormLogin(true)) of a user with that
+        /// right is asked for.
         /// </summary>
         private bool checkAccess(object sender)
         {
@@ -40,7 +41,7 @@ namespace talvozo
             accessType = loginType;
             accessName = loginName;
             int right = menuPrivilege(sender);
-            if (hasPrivilege(accessType, right))
+            if (loginCode != -1 && hasPrivilege(accessType, right))
                 return true;
             using (var frm = new FormLogin(true))
             {

@@ -176,8 +176,12 @@ namespace talvozo
             if (WindowState == FormWindowState.Maximized && Width < Screen.FromControl(this).WorkingArea.Width)
                 Bounds = Screen.FromControl(this).WorkingArea;
             statusStrip.Visible = true;
-            // The menu stays disabled until start-up has finished.
+            // The menu stays disabled until start-up has finished; nobody is logged in yet, so
+            // BÁO CÁO, QUẢN LÝ and CÀI ĐẶT stay off as after a logout.
             mainMenu.Enabled = true;
+            bvc.Enabled = false;
+            bxq.Enabled = false;
+            buf.Enabled = false;
         }
 
         /// <summary>
@@ -200,7 +204,7 @@ namespace talvozo
             DateTime now = DateTime.Now;
             byk.Text = now.ToString("dd/MM/yyyy hh:mm:ss tt");
             updateTimeStatus(now);
-            if ((now - lastBackupCheck).TotalMinutes >= 1)
+            if ((now - lastBackupCheck).TotalHours >= 1)
             {
                 lastBackupCheck = now;
                 FileAdapter.CheckDoBackup();

@@ -815,8 +815,7 @@ namespace talvozo
 		private void btnAccept_Click(object sender, EventArgs e)
 		{
 			this.confirmClose = true;
-			// The code is upper-cased and stripped of quotes and commas. The name only has its
-			// quotes doubled, because both values are later placed inside quoted SQL text.
+			// The code is upper-cased and stripped of quotes and commas; the name is kept as typed.
 			string text = this.textBoxCode.Text.Trim().ToUpper().Replace("'", "").Replace(",", "");
 			string text2 = this.textBoxName.Text.Trim();
 			string text3 = text2;

@@ -931,7 +931,6 @@ namespace talvozo
         private void buttonX_Click(object sender, EventArgs e)
         {
             string name = textBoxN.Text.Trim();
-            // Single quotes are doubled for the database calls. The list shows the name as typed.
             string nameS = name;
             string unit = textBoxU.Text.Trim();
             // An empty name or unit, or a price that cannot be parsed, ends the click with the

@@ -1293,10 +1293,12 @@ namespace talvozo
     }
 
     /// <summary>
-    /// Tru kho theo cong thuc khi ban count phan mon c; count am la hoan lai kho
+    /// Tru kho theo cong thuc khi ban count phan mon c (chi mon danh dau xuat kho theo dinh luong); count am la hoan lai kho
     /// </summary>
     public void upinStoreTranSell(string c, Decimal count)
     {
+      if (this.getMenuItemStore(c) != 1)
+        return;
       string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
       foreach (DataRow row in this.sqlite.ExecuteGetData("select storeitem_code,amount from ingredients where menuitem_code=@p0;", c).Rows)
       {

@@ -4,7 +4,7 @@
 # "reportserver" holds its address, e.g. http://127.0.0.1:8765.
 # It stores every post as one JSON line in the store file and answers as the program expects:
 # the day report gets the receive time (shown on the report label), a pay record gets its id back,
-# a table status gets "OK". GET / lists what was stored.
+# a table status gets "OK"; a post of none of these forms is refused (400). GET / lists what was stored.
 # Usage: python3 stubs/report_server.py [port=8765] [store=report_received.jsonl]
 import json, re, sys, time
 from http.server import BaseHTTPRequestHandler, HTTPServer
@@ -28,6 +28,10 @@ class Handler(BaseHTTPRequestHandler):
             if m:
                 kind, fields = name, m.groupdict()
                 break
+        if kind == "unknown":
+            print("refused", body[:80], flush=True)
+            self.reply("Bad request", 400)
+            return
         with open(STORE, "a", encoding="utf-8") as f:
             f.write(json.dumps({"path": self.path, "kind": kind, "fields": fields}, ensure_ascii=False) + "\n")
         if kind == "report":
@@ -46,9 +50,9 @@ class Handler(BaseHTTPRequestHandler):
         except FileNotFoundError:
             self.reply("")
 
-    def reply(self, text):
+    def reply(self, text, status=200):
         data = text.encode("utf-8")
-        self.send_response(200)
+        self.send_response(status)
         self.send_header("Content-Type", "text/plain; charset=utf-8")
         self.send_header("Content-Length", str(len(data)))
         self.end_headers()

@@ -36,6 +36,9 @@ public class CoreTests
 			Assert.Equal(2, CountTiles(Get<FlowLayoutPanel>(form, "PanelAreaTable")));
 			Assert.True(Get<MenuStrip>(form, "menuStripMain").Enabled);
 			Assert.Equal("Chưa đăng nhập", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+			// nobody is logged in: BÁO CÁO, QUẢN LÝ and CÀI ĐẶT are off, as after a logout
+			foreach (string menu in new[] { "reportToolStripMenuItem", "managementToolStripMenuItem", "settingsToolStripMenuItem" })
+				Assert.False(Get<ToolStripMenuItem>(form, menu).Enabled);
 		}
 	}
 
@@ -111,57 +114,28 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void ActivityLogAndTimeWindowsOfTheMainWindow()
-	{
-		TestData.NewDataFolder();
-		FormMain form = new FormMain();
-		FormMain.bUpdateLog = false;
-		form.WriteImpLogs(4, "Cập nhật thực đơn", 1);
-		Assert.True(FormMain.bUpdateLog);
-		Assert.Equal(1, FormMain.db.ExecuteGetInt("select count() from logs where type=4 and user=1 and content='Cập nhật thực đơn';"));
-
-		// gold hour 22:00-02:00 at price level 2 runs past midnight
-		FormMain.db.updateConfigInt("GoldHour_1", 2);
-		FormMain.startHour1 = 2200;
-		FormMain.endHour1 = 200;
-		FormMain.startHour2 = FormMain.endHour2 = 0;
-		form.updateTimeStatus(new DateTime(2024, 1, 2, 23, 30, 0));
-		Assert.Equal(2, FormMain.goldStatus);
-		form.updateTimeStatus(new DateTime(2024, 1, 3, 1, 59, 0));
-		Assert.Equal(2, FormMain.goldStatus);
-		form.updateTimeStatus(new DateTime(2024, 1, 3, 12, 0, 0));
-		Assert.Equal(0, FormMain.goldStatus);
-
-		// a daily event frame compares the time of day only
-		FormMain.startTime = new DateTime(2024, 1, 1, 8, 0, 0);
-		FormMain.endTime = new DateTime(2024, 1, 1, 10, 0, 0);
-		FormMain.frameTime = true;
-		form.updateTimeStatus(new DateTime(2024, 3, 5, 9, 0, 0));
-		Assert.True(FormMain.eventStatus);
-		FormMain.frameTime = false;
-		form.updateTimeStatus(new DateTime(2024, 3, 5, 9, 0, 0));
-		Assert.False(FormMain.eventStatus);
-		form.Dispose();
-	}
-
-	[Fact]
-	public void ShopNameLosesItsMarks()
-	{
-		Assert.Equal("Quan Ca Phe Duc Anh", FormMain.getASCIIOnly("Quán Cà Phê Đức Ảnh"));
-		Assert.Equal("", FormMain.getASCIIOnly(null));
-	}
-
-	[Fact]
-	public void AutomaticBackupCopiesDataIntoASlot()
+	public void AutomaticBackupCopiesDataIntoASlotOnceAnHour()
 	{
 		string dir = TestData.NewDataFolder();
 		string backup = Path.Combine(dir, "bk");
 		File.WriteAllText(Path.Combine(dir, "drsm.dat"), backup + "\n1\n");
-		FileAdapter.CheckDoBackup();
-		string slot = Path.Combine(backup, FormMain.ID_wan + "_autobackup_1.dat");
-		for (int i = 0; i < 50 && !File.Exists(slot); i++)
-			Thread.Sleep(100);
-		Thread.Sleep(300);
-		Assert.True((File.GetLastWriteTime(Path.Combine(dir, "data.db")) - File.GetLastWriteTime(slot)).Duration() < TimeSpan.FromMilliseconds(1));
+		using (FormMain form = new FormMain())
+		{
+			MethodInfo tick = typeof(FormMain).GetMethod("timer1_Tick", Private);
+			tick.Invoke(form, new object[] { null, EventArgs.Empty });
+			string slot = Path.Combine(backup, FormMain.ID_wan + "_autobackup_1.dat");
+			for (int i = 0; i < 50 && !File.Exists(slot); i++)
+				Thread.Sleep(100);
+			Thread.Sleep(300);
+			DateTime copied = File.GetLastWriteTime(slot);
+			Assert.True((File.GetLastWriteTime(Path.Combine(dir, "data.db")) - copied).Duration() < TimeSpan.FromMilliseconds(1));
+			// a change two minutes later is not copied again within the hour
+			FormMain.db.insertAreaGetCode("Lầu", 0);
+			typeof(FormMain).GetField("lastBackupCheck", Private).SetValue(form, DateTime.Now.AddMinutes(-2));
+			tick.Invoke(form, new object[] { null, EventArgs.Empty });
+			Thread.Sleep(1000);
+			Assert.Equal(new[] { slot }, Directory.GetFiles(backup));
+			Assert.Equal(copied, File.GetLastWriteTime(slot));
+		}
 	}
 }

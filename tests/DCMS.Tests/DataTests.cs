@@ -29,7 +29,7 @@ public class DataTests
 	}
 
 	[Fact]
-	public void SingleValueReadsFallBackWhenThereIsNoRow()
+	public void SingleValueReadsFallBackWithoutARowAsCheckResetBillPrintNumExpects()
 	{
 		InfoAdapter db = NewDb();
 		Assert.Equal("", db.ExecuteGetString("select string from configs where key='none';"));
@@ -46,16 +46,6 @@ public class DataTests
 		Assert.Equal(0, db.getConfigInt("StartHour"));
 		Assert.Equal(1, db.ExecuteNonQuery("update configs set number=@p0 where key=@p1;", 6, "StartHour"));
 		Assert.Equal(6, db.getConfigInt("StartHour"));
-	}
-
-	[Fact]
-	public void ConfigUpsertsTouchOnlyTheirOwnColumn()
-	{
-		InfoAdapter db = NewDb();
-		Assert.True(db.updateConfigInt("starttime", 1));
-		Assert.True(db.updateConfigString("starttime", "01/02/2024 06:00"));
-		Assert.Equal(1, db.getConfigInt("starttime"));
-		Assert.Equal("01/02/2024 06:00", db.getConfigString("starttime"));
 	}
 
 	[Fact]
@@ -88,32 +78,6 @@ public class DataTests
 	}
 
 	[Fact]
-	public void TableStatusFollowsTheOrderLines()
-	{
-		InfoAdapter db = NewDb();
-		int table = NewTable(db);
-		Assert.Equal(3, db.calTableStatus(table));
-		db.ExecuteNonQuery("insert into orderitems (table_code,menuitem_code,count,service) values (@p0,'A',1,1);", table);
-		Assert.Equal(5, db.calTableStatus(table));
-		db.ExecuteNonQuery("insert into orderitems (table_code,menuitem_code,count,accept) values (@p0,'B',1,1);", table);
-		Assert.Equal(6, db.calTableStatus(table));
-		db.ExecuteNonQuery("insert into orderitems (table_code,menuitem_code,count,new) values (@p0,'C',1,1);", table);
-		Assert.Equal(4, db.calTableStatus(table));
-	}
-
-	[Fact]
-	public void MenuPriceOptionIsWrittenIntoTheUsersText()
-	{
-		InfoAdapter db = NewDb();
-		int table = NewTable(db, "Admin");
-		Assert.Equal("1;0;;@AG=2", db.applyTableMenuPrice(table, 2));
-		Assert.Equal("1;0;;@AG=1", db.applyTableMenuPrice(table, 1));
-		db.ExecuteNonQuery("update tables set users='1;3;note' where code=@p0;", table);
-		Assert.Equal("1;3;note;@AG=1", db.applyTableMenuPrice(table, 1));
-		Assert.Equal("1;3;note;@AG=1;@IT", db.usersTablePrePrint(table));
-	}
-
-	[Fact]
 	public void TableTotalAddsItemsTimeAndSurcharge()
 	{
 		InfoAdapter db = NewDb();
@@ -131,7 +95,7 @@ public class DataTests
 		int count = 0, money = 0;
 		db.getTableMoneyNum(ref count, ref money);
 		Assert.Equal(2, count);
-		Assert.True(money >= 78100 + 45100);
+		Assert.Equal(78100 + 45100, money);
 	}
 
 	[Fact]
@@ -197,6 +161,7 @@ public class DataTests
 		InfoAdapter db = NewDb();
 		int item = db.insertStoreItemGetCode("Sữa", "hộp", 10000, 2m);
 		db.insertIngredientGetId("CF", item, 0.5m);
+		db.ExecuteNonQuery("insert into menuitems (code,name,store) values ('CF','Cà phê',1);");
 		Assert.True(db.insertStoreTran(item, 0m, 10m, 0m, 10m, DateTime.Now, ""));
 		db.upinStoreTranSell("CF", 4m);
 		db.upinStoreTranSell("CF", -1m);

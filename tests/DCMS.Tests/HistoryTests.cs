@@ -1,6 +1,5 @@
 using System;
-using System.Drawing;
-using System.Drawing.Printing;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using talvozo;
@@ -10,7 +9,7 @@ public class HistoryTests
 {
 	private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-	// Area "Sân" with free table 1, Cà phê (0,02 kg of "Cà phê bột" a cup) and Trà, and two bills paid today:
+	// Area "Sân" with free table 1, Cà phê (0,02 kg of "Cà phê bột" a cup, taken from stock when sold) and Trà, and two bills paid today:
 	// 00001 by user 1 (2 Cà phê + 1 Trà = 55.000, cash, 2 guests) and 00002 by user 2 (1 Trà = 15.000, card).
 	// Admin is logged in.
 	private static FormMain TwoPaidBills()
@@ -19,7 +18,7 @@ public class HistoryTests
 		InfoAdapter db = FormMain.db;
 		db.ExecuteNonQuery("insert into areas (name) values ('Sân');");
 		db.ExecuteNonQuery("insert into tables (area_code,name,status,users,compo,customer,devices) values (1,'1',0,'','','','');");
-		db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1,category) values ('CF','Cà phê','ly',20000,1),('TR','Trà','ly',15000,2);");
+		db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1,category,store) values ('CF','Cà phê','ly',20000,1,1),('TR','Trà','ly',15000,2,0);");
 		db.ExecuteNonQuery("insert into storeitems (name,unit,shave) values ('Cà phê bột','kg',5);");
 		db.ExecuteNonQuery("insert into ingredients (menuitem_code,storeitem_code,amount) values ('CF',1,0.02);");
 		db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,timein,rawmoney,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs,guestnum) values " +
@@ -89,12 +88,23 @@ public class HistoryTests
 	}
 
 	[Fact]
-	public void TheShiftReportIsDrawnForTheShiftsBills()
+	public void EndingTheShiftPrintsTheStaffsTakingsAndLogsOut()
 	{
 		FormMain form = TwoPaidBills();
-		typeof(FormMain).GetMethod("EndSession", Private).Invoke(form, new object[] { false, true, "user_code=1 and time > '" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "'", "Admin", DateTime.Now });
-		int inkRows = TestData.InkRows(form, "reportPrintPage", 400, 900);
-		Assert.True(inkRows > 150, "rows with ink: " + inkRows);
+		form.Show();
+		MethodInfo end = typeof(FormMain).GetMethod("autoEndSessionCommand", Private);
+		List<string> dialogs = null;
+		// OK to the figures, then Cancel to the login that the logout opens
+		string printed = TestData.PrintedText(() => dialogs = TestData.Answering(f => f.DialogResult = f is FormLogin ? DialogResult.Cancel : DialogResult.OK,
+			() => end.Invoke(form, new object[] { null, EventArgs.Empty })));
+		Assert.Contains("BÁO CÁO KẾT CA", printed);
+		Assert.Matches(@"Số tiền:\s+55\.000 đ", printed);
+		Assert.Matches(@"Hóa đơn tiền mặt:\s+1\s+55\.000", printed);
+		Assert.DoesNotContain("70.000", printed);
+		Assert.Equal(-1, FormMain.loginCode);
+		Assert.Equal(2, dialogs.Count);
+		Assert.EndsWith(" Kết ca - Giao tiền", dialogs[0]);
+		Assert.StartsWith("FormLogin ", dialogs[1]);
 		form.Dispose();
 	}
 

@@ -1,8 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
+using NPOI.HSSF.UserModel;
+using IRow = NPOI.SS.UserModel.IRow;
 using talvozo;
 using Xunit;
 
@@ -15,44 +21,28 @@ public class MenusTests
 		return (T)o.GetType().GetField(field, Private).GetValue(o);
 	}
 
-	private static void Call(object o, string method)
+	private static void Call(object o, string method, object sender = null)
 	{
-		o.GetType().GetMethod(method, Private).Invoke(o, new object[] { null, EventArgs.Empty });
-	}
-
-	// Runs a job and answers each message box it shows with the given button; returns the captions.
-	private static List<string> Answering(DialogResult answer, Action job)
-	{
-		List<string> captions = new List<string>();
-		Timer timer = new Timer { Interval = 100 };
-		timer.Tick += (s, e) =>
-		{
-			foreach (Form f in Application.OpenForms)
-				if (f.GetType().FullName.Contains("MessageBox"))
-				{
-					captions.Add(f.Text);
-					f.DialogResult = answer;
-					break;
-				}
-		};
-		timer.Start();
-		try
-		{
-			job();
-		}
-		finally
-		{
-			timer.Dispose();
-		}
-		return captions;
+		o.GetType().GetMethod(method, Private).Invoke(o, new object[] { sender, EventArgs.Empty });
 	}
 
 	[Fact]
-	public void AnAreaGetsARangeOfTables()
+	public void AnAreaGetsARangeOfTablesAndDevicesAreToldOnClose()
 	{
 		TestData.NewDataFolder();
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('deviceport',@p0,'');", port);
+		using (FormMain main = new FormMain())
+		using (TcpClient device = new TcpClient())
 		using (FormManagerAreaTable form = new FormManagerAreaTable())
 		{
+			main.Show();
+			device.Connect("127.0.0.1", port);
+			while (Get<List<DoiTuong_Socket>>(main, "DSDT").Count == 0)
+				Application.DoEvents();
 			form.Show();
 			Call(form, "btnAddArea_Click");
 			Get<TextBox>(form, "textBoxArea").Text = "Sân vườn";
@@ -64,6 +54,10 @@ public class MenusTests
 			Call(form, "btnAcceptTable_Click");
 			Table[] tables = FormMain.db.getTables(FormMain.db.getAreaCode("Sân vườn"));
 			Assert.Equal(new[] { "1", "2", "3" }, Array.ConvertAll(tables, t => t.name));
+			form.Close();
+			byte[] buffer = new byte[16];
+			device.ReceiveTimeout = 5000;
+			Assert.Equal("NMC", Encoding.UTF8.GetString(buffer, 0, device.GetStream().Read(buffer, 0, buffer.Length)));
 		}
 	}
 
@@ -78,10 +72,10 @@ public class MenusTests
 		{
 			Get<TextBox>(form, "textBoxOld").Text = "admin";
 			Get<TextBox>(form, "textBoxNew").Text = Get<TextBox>(form, "textBoxConfirm").Text = "1234";
-			Answering(DialogResult.OK, () => Call(form, "HandleSubmit"));
+			TestData.Answering(f => f.DialogResult = DialogResult.OK, () => Call(form, "HandleSubmit"));
 			Assert.NotNull(FormMain.db.getUserInfo("admin", "admin"));
 			Get<TextBox>(form, "textBoxNew").Text = Get<TextBox>(form, "textBoxConfirm").Text = "5678";
-			Answering(DialogResult.OK, () => Call(form, "HandleSubmit"));
+			TestData.Answering(f => f.DialogResult = DialogResult.OK, () => Call(form, "HandleSubmit"));
 			Assert.NotNull(FormMain.db.getUserInfo("admin", "5678"));
 		}
 	}
@@ -207,12 +201,12 @@ public class MenusTests
 		using (FormBackupRestore form = new FormBackupRestore())
 		{
 			Get<TextBox>(form, "textBoxPath").Text = Path.Combine(dir, "Backup");
-			Answering(DialogResult.OK, () => Call(form, "buttonBackup_Click"));
+			TestData.Answering(f => f.DialogResult = DialogResult.OK, () => Call(form, "buttonBackup_Click"));
 			Assert.True(File.Exists(Path.Combine(dir, "Backup", "_manubackup.dat")));
 			FormMain.db.insertAreaGetCode("Sau sao lưu", 0);
 			form.Show();
 			Get<ListView>(form, "listViewBackupRestore").Items[0].Selected = true;
-			Answering(DialogResult.Yes, () => Call(form, "buttonRestore_Click"));
+			TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => Call(form, "buttonRestore_Click"));
 		}
 		Assert.Null(FormMain.db.getAreas());
 	}
@@ -221,35 +215,44 @@ public class MenusTests
 	public void TheStockReportIsExportedToExcel()
 	{
 		TestData.NewDataFolder();
-		FormMain.db.insertStoreItemGetCode("Đường", "kg", 20000, 0m);
+		int sugar = FormMain.db.insertStoreItemGetCode("Đường", "kg", 20000, 0m);
+		FormMain.db.insertStoreTran(sugar, 0m, 5m, 0m, 5m, DateTime.Now, "");
 		string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "XuatNhapTon.xls");
 		if (File.Exists(file))
 			File.Delete(file);
 		using (new FormMain())
 		using (FormReportStorehave form = new FormReportStorehave())
 		{
-			Answering(DialogResult.OK, () => Call(form, "buttonExcel_Click"));
+			TestData.Answering(f => f.DialogResult = DialogResult.OK, () => Call(form, "buttonExcel_Click"));
 		}
-		Assert.True(new FileInfo(file).Length > 0);
+		using (FileStream stream = File.OpenRead(file))
+		{
+			IRow row = new HSSFWorkbook(stream).GetSheetAt(0).GetRow(3);
+			Assert.Equal(new[] { "Đường", "kg", "0", "5", "0", "0", "5" }, row.Cells.Select(c => c.ToString()));
+		}
 	}
 
 	[Fact]
-	public void MenuItemsAskForTheRightOfTheirTag()
+	public void MenuItemsAskForALoginAndTheRightOfTheirTag()
 	{
 		TestData.NewDataFolder();
 		using (FormMain form = new FormMain())
 		{
+			FormMain.loginCode = FormMain.loginType = -1;
+			form.Show();
+			ToolStripMenuItem shiftBook = Get<ToolStripMenuItem>(form, "toolStripMenuItemManagement_BookDaily");
+			ToolStripMenuItem bills = Get<ToolStripMenuItem>(form, "toolStripMenuItemReports_ReportBill");
+			Func<string, ToolStripMenuItem, string> opened = (handler, item) =>
+				string.Join(",", TestData.Answering(f => f.DialogResult = DialogResult.Cancel, () => Call(form, handler, item)).ConvertAll(d => d.Split(' ')[0]));
+			// nobody is logged in: "Sổ kết ca" asks for a login first and does not open without one
+			Assert.Equal("FormLogin", opened("menuMainSession_Click", shiftBook));
+			// a cashier without the report right opens "Sổ kết ca" but is asked for another login for "Hóa đơn"
+			FormMain.loginCode = 2;
+			FormMain.loginType = 4;
 			FormMain.UserPrivilege[4] = "110000000";
-			MethodInfo right = typeof(FormMain).GetMethod("menuPrivilege", Private);
-			MethodInfo has = typeof(FormMain).GetMethod("hasPrivilege", BindingFlags.NonPublic | BindingFlags.Static);
-			int report = (int)right.Invoke(form, new object[] { Get<ToolStripMenuItem>(form, "toolStripMenuItemReports_ReportBill") });
-			int settings = (int)right.Invoke(form, new object[] { Get<ToolStripMenuItem>(form, "toolStripMenuItemSettings_SetMenu") });
-			Assert.Equal(2, report);
-			Assert.Equal(7, settings);
-			Assert.Equal(-1, (int)right.Invoke(form, new object[] { Get<ToolStripMenuItem>(form, "toolStripMenuItemSystem_PrinterSetting") }));
-			Assert.True((bool)has.Invoke(null, new object[] { 4, 1 }));
-			Assert.False((bool)has.Invoke(null, new object[] { 4, report }));
-			Assert.True((bool)has.Invoke(null, new object[] { 1, settings }));
+			Assert.Equal("FormSession", opened("menuMainSession_Click", shiftBook));
+			Assert.Equal("FormLogin", opened("toolStripMenuItemReports_ReportBill_Click", bills));
+			FormMain.loginCode = FormMain.loginType = -1;
 		}
 	}
 }

@@ -65,13 +65,16 @@ public class NetTests
 	{
 		TestData.NewDataFolder();
 		FormManagerCustomer form = new FormManagerCustomer();
+		form.Show();
 		Get<TextBox>(form, "textBoxName").Text = "Nguyễn Lan";
 		Get<TextBox>(form, "textBoxPhone").Text = "0901";
 		Call(form, "btnAdd_Click");
 		ListView list = Get<ListView>(form, "listViewCustomer");
 		Assert.Equal("Nguyễn Lan", list.Items[0].Text);
 		Assert.True(FormMain.db.getCustomerExist("0901", "") > 0);
-		FormMain.db.deleteCustomer(list.Items[0].Tag.ToString());
+		list.Items[0].Selected = true;
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => Call(form, "btnDelete_Click"));
+		Assert.Empty(list.Items);
 		Get<CheckBox>(form, "checkBoxDeleted").Checked = true;
 		Assert.Equal(Color.Gray, list.Items[0].ForeColor);
 	}
@@ -87,8 +90,9 @@ public class NetTests
 		customers.Items[0].Selected = true;
 		ListView pays = Get<ListView>(debt, "listViewPay");
 		Assert.Equal("00003", pays.Items[0].Text);
-		Assert.True(FormMain.db.clearPayDebt((int)pays.Items[0].Tag, "KH1", 1));
-		Assert.Null(FormMain.db.getDebtCustomers());
+		pays.Items[0].Selected = true;
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => Call(debt, "btnClear_Click"));
+		Assert.Empty(customers.Items);
 
 		FormCashBook book = new FormCashBook();
 		ListView moneys = Get<ListView>(book, "listViewMoney");
@@ -102,15 +106,17 @@ public class NetTests
 	{
 		TestData.NewDataFolder();
 		FormCashBook book = new FormCashBook();
+		book.Show();
 		Get<ComboBox>(book, "comboBoxType").SelectedIndex = 1;
 		Get<TextBox>(book, "textBoxMoney").Text = "20.000";
 		Call(book, "btnAdd_Click");
 		ListView moneys = Get<ListView>(book, "listViewMoney");
 		Assert.Equal("Chi", moneys.Items[0].SubItems[1].Text);
 		Assert.Contains("Tổng chi: 20.000", Get<Label>(book, "labelSum").Text);
-		FormMain.db.deleteMoney((int)moneys.Items[0].Tag);
-		Call(book, "btnView_Click");
+		moneys.Items[0].Selected = true;
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => Call(book, "btnDelete_Click"));
 		Assert.Empty(moneys.Items);
+		Assert.Contains("Tổng chi: 0", Get<Label>(book, "labelSum").Text);
 	}
 
 	[Fact]
@@ -202,29 +208,5 @@ public class NetTests
 		form.sendstatus_sync_server();
 		Assert.StartsWith("/sync_pay.php action=status_table&value=", bodies.ToString());
 		Assert.Contains("Số tiền thực thu: 0 d", bodies.ToString());
-	}
-
-	[Fact]
-	public void DeviceReceivesNmcAfterAChange()
-	{
-		TestData.NewDataFolder();
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-		probe.Stop();
-		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('deviceport',@p0,'');", port);
-		FormMain form = new FormMain();
-		IntPtr handle = form.Handle;
-		form.StartDeviceListener();
-		using (TcpClient client = new TcpClient("127.0.0.1", port))
-		{
-			while (Get<System.Collections.Generic.List<DoiTuong_Socket>>(form, "DSDT").Count == 0)
-				Application.DoEvents();
-			form.SendMessage(null, "NMC");
-			byte[] buffer = new byte[16];
-			client.ReceiveTimeout = 5000;
-			int n = client.GetStream().Read(buffer, 0, buffer.Length);
-			Assert.Equal("NMC", Encoding.UTF8.GetString(buffer, 0, n));
-		}
 	}
 }

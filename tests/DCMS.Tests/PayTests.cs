@@ -1,10 +1,9 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Printing;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using talvozo;
 using Xunit;
 
@@ -57,17 +56,29 @@ public class PayTests
 	}
 
 	[Fact]
-	public void ThePaidBillIsDrawnOntoABitmap()
+	public void PayingATablePrintsItsBillFreesItAndTakesOnlyTickedDishesOutOfStock()
 	{
 		TableWithTwoDishes(0, 0);
-		FormPay pay = new FormPay(1, "Tiền bàn 1", 0, "");
-		pay.given = 100000;
-		pay.savePay();
+		InfoAdapter db = FormMain.db;
+		// both dishes have an ingredient; only Cà phê đá is ticked "Xuất kho theo định lượng"
+		db.ExecuteNonQuery("insert into storeitems (name,unit,shave) values ('Cà phê hạt','kg',10),('Đào','kg',10);");
+		db.ExecuteNonQuery("insert into ingredients (menuitem_code,storeitem_code,amount) values ('CFD',1,0.1),('TD',2,0.5);");
+		db.ExecuteNonQuery("update menuitems set store=1 where code='CFD';");
 		FormMain form = new FormMain();
-		// printBill keeps the bill job (a stored pay) for the print page; without a printer it prints nothing.
-		form.printBill(1, pay.billNo, 0, pay.payId, pay.given);
-		int inkRows = TestData.InkRows(form, "printDocumentEx_PrintPage", 400, 700);
-		Assert.True(inkRows > 100, "rows with ink: " + inkRows);
+		form.Show();
+		FormMain.nPrintBill = 1;
+		string printed = TestData.PrintedText(() => TestData.Answering(f =>
+		{
+			((TextBox)f.Controls.Find("textBoxGive", false)[0]).Text = "100.000";
+			f.GetType().GetMethod("HandleSubmit", Private).Invoke(f, new object[] { null, EventArgs.Empty });
+		}, () => form.ThanhToan(1)));
+		Assert.Matches(@"Cà phê đá\s+2ly\s+25\.000\s+50\.000", printed);
+		Assert.Matches(@"TỔNG CỘNG:\s+80\.000", printed);
+		Assert.Matches(@"Nhận: 100\.000 Thừa: 20\.000", printed);
+		Assert.Equal(0, db.getTableStatus(1));
+		Assert.Null(db.getOMItems(1, true, 0));
+		Assert.Equal(new object[] { 9.8, 10.0 }, Array.ConvertAll(db.ExecuteGetData("select shave from storeitems order by code;").Select(), r => r[0]));
+		form.Dispose();
 	}
 
 	[Fact]
@@ -91,16 +102,18 @@ public class PayTests
 	}
 
 	[Fact]
-	public void KitchenRulesPickThePrinterByItemAndTable()
+	public void KitchenSlipsGoToThePrinterOfTheFirstRuleThatFitsTheItemAndTable()
 	{
-		TestData.NewDataFolder();
+		TableWithTwoDishes(0, 0);
 		FormMain form = new FormMain();
-		FormMain.customKPrinters = new string[] { "Sữa nóng|10,11|P1", "{Sinh tố}||P2,P3", "[Ăn]|5|P4", "[Uống]||P5" };
-		MethodInfo rule = typeof(FormMain).GetMethod("kitchenRulePrinters", Private);
-		Assert.Equal("P1", rule.Invoke(form, new object[] { new OMItem { name = "Sữa nóng", kind = 2 }, "11" }));
-		Assert.Equal("P5", rule.Invoke(form, new object[] { new OMItem { name = "Sữa nóng", kind = 2 }, "1" }));
-		Assert.Equal("P2,P3", rule.Invoke(form, new object[] { new OMItem { name = "Bơ", category = 5, kind = 1 }, "1" }));
-		Assert.Equal("P4", rule.Invoke(form, new object[] { new OMItem { name = "Phở", kind = 1 }, "5" }));
-		Assert.Equal("", rule.Invoke(form, new object[] { new OMItem { name = "Phở", kind = 1 }, "15" }));
+		FormMain.curTableSelect = 1;
+		FormMain.kitchenPrintMode = 3;
+		FormMain.customKPrinters = new string[] { "Trà đào|5|KhongIn", "[Uống]||PDF", "[Ăn]||KhongIn" };
+		string printed = TestData.PrintedText(() => form.GetType().GetMethod("buttonPrintKitchen_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		FormMain.kitchenPrintMode = 0;
+		FormMain.customKPrinters = new string[0];
+		Assert.Contains("Trà đào", printed);
+		Assert.DoesNotContain("Cà phê đá", printed);
+		form.Dispose();
 	}
 }

@@ -1,8 +1,10 @@
 using System;
-using System.Drawing;
-using System.Drawing.Printing;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
-using System.Reflection;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using talvozo;
 using Xunit;
 
@@ -27,27 +29,54 @@ public static class TestData
 		return dir;
 	}
 
-	// Runs a print page handler of the form onto a white bitmap; returns how many pixel rows got ink.
-	public static int InkRows(object form, string printPage, int width, int height)
+	// Runs a job and hands each dialog it opens to answer, which closes it; returns the dialogs' type names and captions.
+	public static List<string> Answering(Action<Form> answer, Action job)
 	{
-		Bitmap bitmap = new Bitmap(width, height);
-		using (Graphics g = Graphics.FromImage(bitmap))
+		List<string> dialogs = new List<string>();
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+		timer.Tick += (s, e) =>
 		{
-			g.Clear(Color.White);
-			form.GetType().GetMethod(printPage, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new PrintPageEventArgs(g, new Rectangle(0, 0, width, height), new Rectangle(0, 0, width, height), null) });
-		}
-		int inkRows = 0;
-		for (int y = 0; y < height; y++)
-		{
-			for (int x = 0; x < width; x++)
-			{
-				if (bitmap.GetPixel(x, y).GetBrightness() < 0.5f)
+			foreach (Form f in Application.OpenForms)
+				if (f.Modal && f.Visible && f.DialogResult == DialogResult.None)
 				{
-					inkRows++;
+					dialogs.Add(f.GetType().Name + " " + f.Text);
+					answer(f);
 					break;
 				}
-			}
+		};
+		timer.Start();
+		try
+		{
+			job();
 		}
-		return inkRows;
+		finally
+		{
+			timer.Dispose();
+		}
+		return dialogs;
+	}
+
+	// The text of what a job prints: the PDF files that the CUPS queue "PDF" (README, "Printers") writes into PDF_DIR.
+	public static string PrintedText(Action job)
+	{
+		string dir = Environment.GetEnvironmentVariable("PDF_DIR") ?? "/tmp/dcms-pdf";
+		string[] before = Directory.GetFiles(dir, "*.pdf");
+		job();
+		for (int i = 0; i < 100 && Run("lpstat", "-o") != ""; i++)
+			Thread.Sleep(200);
+		string text = "";
+		foreach (string file in Directory.GetFiles(dir, "*.pdf").Except(before).OrderBy(File.GetLastWriteTime))
+			text += Run("pdftotext", "-layout \"" + file + "\" -");
+		return text;
+	}
+
+	private static string Run(string command, string arguments)
+	{
+		using (Process process = Process.Start(new ProcessStartInfo(command, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+		{
+			string output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return output;
+		}
 	}
 }
