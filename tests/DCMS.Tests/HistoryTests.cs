@@ -56,7 +56,13 @@ public class HistoryTests
 	public void UndoingAPaymentPutsTheOrderBackOnItsTable()
 	{
 		FormMain form = TwoPaidBills();
-		Assert.True((bool)typeof(FormMain).GetMethod("reopenPay", Private).Invoke(form, new object[] { 1, 1, 1 }));
+		form.Show();
+		ListView list = (ListView)typeof(FormMain).GetField("listViewPays", Private).GetValue(form);
+		// the list keeps its selection only once it has a window
+		IntPtr handle = list.Handle;
+		list.Items[0].Selected = true;
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes,
+			() => typeof(FormMain).GetMethod("hỗTrợMởLạiBillToolStripMenuItem_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
 		Assert.Equal(1L, FormMain.db.ExecuteGetData("select del from pays where id=1;").Rows[0][0]);
 		OMItem[] items = FormMain.db.getOMItems(1, true, 0);
 		Assert.Equal(new[] { "CF 2 20000", "TR 1 15000" }, Array.ConvertAll(items, i => i.mcode + " " + i.count + " " + i.price));

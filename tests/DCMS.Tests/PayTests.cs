@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Net;
 using System.Net.Sockets;
@@ -86,12 +87,16 @@ public class PayTests
 	{
 		TestData.NewDataFolder();
 		FormMain form = new FormMain();
-		MethodInfo open = typeof(FormMain).GetMethod("openCashDrawer", Private);
-		Assert.False((bool)open.Invoke(form, new object[] { 0 }));
+		FormMain.loginType = 1;
+		// a stored code of 8 is drawer code 2
+		FormMain.db.updateConfigInt("CashDrawerCode", 8);
+		Func<List<string>> open = () => TestData.Answering(f => f.DialogResult = DialogResult.OK,
+			() => typeof(FormMain).GetMethod("hỗTrợHủyBillKhỏiDầnhDầnhThanhToánToolStripMenuItem_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		Assert.EndsWith(" Thông báo", Assert.Single(open()));
 		TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();
 		FormMain.db.ExecuteNonQuery("insert into configs (key,number,string) values ('CashDrawerAddress',0,@p0);", "localhost:" + ((IPEndPoint)listener.LocalEndpoint).Port);
-		Assert.True((bool)open.Invoke(form, new object[] { 2 }));
+		Assert.Empty(open());
 		byte[] kick = new byte[8];
 		using (TcpClient client = listener.AcceptTcpClient())
 		{

@@ -148,7 +148,10 @@ public class TablesTests
 		// the kitchen printer that had the table's slip gets the move slip and follows the order
 		FormMain.kitchenPrintMode = 1;
 		FormMain.db.addKPrinter(table1, "default");
-		typeof(FormMain).GetMethod("moveOrder", Private).Invoke(form, new object[] { table1, table2 });
+		form.showTableSelected();
+		TestData.Answering(f => f.DialogResult = f.Text == "Chuyển/gộp oder" ? DialogResult.OK : DialogResult.None,
+			() => typeof(FormMain).GetMethod("TransferOrder_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => form.doTableAction(table2, 0));
 		FormMain.kitchenPrintMode = 0;
 		Assert.Equal("", FormMain.db.getConfigString(table1 + "_kprinters"));
 		Assert.Equal("default", FormMain.db.getConfigString(table2 + "_kprinters"));
