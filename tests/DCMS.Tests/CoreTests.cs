@@ -51,50 +51,31 @@ public class CoreTests
 			form.Show();
 			MethodInfo logwork = typeof(FormMain).GetMethod("button_logwork_Click", Private);
 			int logins = 0;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
+			// The first login dialog logs admin in; the one logout opens again is cancelled; the logout question is answered yes.
+			Action<Form> answer = f =>
 			{
-				foreach (Form f in Application.OpenForms)
+				FormLogin login = f as FormLogin;
+				if (login == null)
+					f.DialogResult = DialogResult.Yes;
+				else if (logins++ > 0)
+					login.DialogResult = DialogResult.Cancel;
+				else
 				{
-					FormLogin login = f as FormLogin;
-					if (login != null && login.Visible && login.DialogResult == DialogResult.None)
-					{
-						// The first login dialog logs admin in; the one logout opens again is cancelled.
-						if (logins++ > 0)
-						{
-							login.DialogResult = DialogResult.Cancel;
-							break;
-						}
-						Get<TextBox>(login, "textBoxUser").Text = "admin";
-						Get<TextBox>(login, "textBoxPass").Text = "admin";
-						login.GetType().GetMethod("buttonLogin_Click", Private).Invoke(login, new object[] { null, EventArgs.Empty });
-						break;
-					}
-					if (f.GetType().FullName.Contains("MessageBox"))
-					{
-						f.DialogResult = DialogResult.Yes;
-						break;
-					}
+					Get<TextBox>(login, "textBoxUser").Text = "admin";
+					Get<TextBox>(login, "textBoxPass").Text = "admin";
+					login.GetType().GetMethod("buttonLogin_Click", Private).Invoke(login, new object[] { null, EventArgs.Empty });
 				}
 			};
-			timer.Start();
-			try
-			{
-				logwork.Invoke(form, new object[] { null, EventArgs.Empty });
-				Assert.Equal(1, FormMain.loginCode);
-				Assert.Equal("Admin (Quản trị)", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
-				Assert.True(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
+			TestData.Answering(answer, () => logwork.Invoke(form, new object[] { null, EventArgs.Empty }));
+			Assert.Equal(1, FormMain.loginCode);
+			Assert.Equal("Admin (Quản trị)", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+			Assert.True(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
 
-				logwork.Invoke(form, new object[] { null, EventArgs.Empty });
-				Assert.Equal(-1, FormMain.loginCode);
-				Assert.Equal(2, logins);
-				Assert.Equal("Chưa đăng nhập", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
-				Assert.False(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
-			}
-			finally
-			{
-				timer.Dispose();
-			}
+			TestData.Answering(answer, () => logwork.Invoke(form, new object[] { null, EventArgs.Empty }));
+			Assert.Equal(-1, FormMain.loginCode);
+			Assert.Equal(2, logins);
+			Assert.Equal("Chưa đăng nhập", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelUser").Text);
+			Assert.False(Get<ToolStripMenuItem>(form, "managementToolStripMenuItem").Enabled);
 		}
 	}
 
