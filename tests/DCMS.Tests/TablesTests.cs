@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,9 +28,20 @@ public class TablesTests
 		return form;
 	}
 
+	private static T Get<T>(object o, string field)
+	{
+		return (T)o.GetType().GetField(field, Private).GetValue(o);
+	}
+
 	private static int Int(string sql, params object[] values)
 	{
 		return Convert.ToInt32(FormMain.db.ExecuteGetData(sql, values).Rows[0][0]);
+	}
+
+	// The order lines of a table as "dish count".
+	private static string[] Lines(int table)
+	{
+		return FormMain.db.ExecuteGetData("select menuitem_code,count from orderitems where table_code=@p0 order by menuitem_code;", table).Rows.Cast<DataRow>().Select(row => row[0] + " " + row[1]).ToArray();
 	}
 
 	[Fact]
@@ -177,6 +189,102 @@ public class TablesTests
 		Assert.Equal(0, FormMain.db.getTableStatus(table1));
 		Assert.Equal(DBNull.Value, FormMain.db.getTableTimein(table1));
 		Assert.Equal(0, form.showTableStatusBallonNoti(table1, null).Status);
+		form.Dispose();
+	}
+
+	[Fact]
+	public void SplittingMovesTheChosenLinesToTheOtherTable()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		form.OrderMenuItem("CF", "");
+		form.OrderMenuItem("CF", "");
+		form.OrderMenuItem("TD", "");
+		form.showTableSelected();
+		// one of the two new cà phê goes to "2", the only other table
+		TestData.Answering(f =>
+		{
+			ControlOderSplit line = f.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<ControlOderSplit>().First(l => l.MenuItemCode == "CF");
+			typeof(Control).GetMethod("OnMouseUp", Private).Invoke(line.Controls["labelNew"], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+			((Button)line.Controls["button_cong"]).PerformClick();
+			f.DialogResult = DialogResult.OK;
+		}, () => typeof(FormMain).GetMethod("buttonSplit_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		Assert.Equal(new[] { "CF 1", "TD 1" }, Lines(table1));
+		Assert.Equal(new[] { "CF 1" }, Lines(table2));
+		Assert.Equal(1, Int("select new from orderitems where table_code=@p0;", table2));
+		Assert.Equal(4, FormMain.db.getTableStatus(table2));
+		Assert.Equal(1, Int("select count() from logs where type=11;"));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void MovingAnOrderOntoAnOpenTableMergesTheOrders()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		FormMain.curTableSelect = table2;
+		form.OrderMenuItem("TD", "");
+		form.UpdateTableInfo(table2, null, null, -1, -1, 5, -1, "1;2;", "-1");
+		FormMain.curTableSelect = table1;
+		form.OrderMenuItem("CF", "");
+		form.OrderMenuItem("CF", "");
+		form.showTableSelected();
+		TestData.Answering(f => f.DialogResult = f.Text == "Chuyển/gộp oder" ? DialogResult.OK : DialogResult.None,
+			() => typeof(FormMain).GetMethod("TransferOrder_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => form.doTableAction(table2, 0));
+		Assert.Equal(new[] { "CF 2", "TD 1" }, Lines(table2));
+		Assert.Equal(0, Int("select count() from orderitems where table_code=@p0;", table1));
+		Assert.Equal(0, FormMain.db.getTableStatus(table1));
+		Assert.Equal(4, FormMain.db.getTableStatus(table2));
+		// the open target keeps its own guests and VAT
+		Assert.Equal("1;2;", FormMain.db.getTableUsers(table2));
+		Assert.Equal(5, Int("select vatprice from tables where code=@p0;", table2));
+		Assert.Equal(1, Int("select count() from logs where type=10;"));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void TheCustomerDialogStoresTheCustomerGuestsAndNote()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		FormMain.db.ExecuteNonQuery("insert into customers (uid,name,phone) values ('KH01','Lan','0901');");
+		form.OrderMenuItem("CF", "");
+		TestData.Answering(f =>
+		{
+			f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+			f.Controls.OfType<NumericUpDown>().Single().Value = 4;
+			f.Controls.OfType<TextBox>().Single().Text = "cửa sổ";
+			f.DialogResult = DialogResult.OK;
+		}, () => typeof(FormMain).GetMethod("TimeOrder_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		Assert.Equal("1;4;cửa sổ", FormMain.db.getTableUsers(table1));
+		Assert.Equal("KH01", FormMain.db.ExecuteGetData("select customer from tables where code=@p0;", table1).Rows[0][0]);
+		Assert.Equal("Lan (4 người)", Get<Label>(form, "labelCustomer_Value").Text);
+		Assert.Equal("Admin  |  cửa sổ", Get<Label>(form, "labelRequest_Value").Text);
+		form.Dispose();
+	}
+
+	[Fact]
+	public void SurchargeDiscountAndVatGiveTheTablesTotal()
+	{
+		int table1, table2;
+		FormMain form = NewMainWindow(out table1, out table2);
+		form.OrderMenuItem("CF", "");
+		form.OrderMenuItem("CF", "");
+		form.OrderMenuItem("TD", "");
+		// a 10% surcharge, 5 000 đ off and 10% VAT
+		TestData.Answering(f =>
+		{
+			NumericUpDown[] inputs = f.Controls.OfType<NumericUpDown>().ToArray();
+			inputs[0].Value = 10;
+			inputs[1].Value = 5000;
+			inputs[2].Value = 10;
+			f.DialogResult = DialogResult.OK;
+		}, () => typeof(FormMain).GetMethod("labelPointOrder_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		Assert.Equal(new object[] { 10L, 5000L, 10L }, FormMain.db.ExecuteGetData("select servicemoney,offprice,vatprice from tables where code=@p0;", table1).Rows[0].ItemArray);
+		// dishes 2 × 15 000 + 25 000 × 90% = 52 500; + 10% = 57 750; − 5 000 = 52 750; + 10% VAT = 58 025
+		Assert.Equal("THÀNH TIỀN: 58.025 đ  (V10)", Get<Label>(form, "labelVTMoney").Text);
+		Assert.Equal("Phụ thu: 10%    Giảm giá: 5.000 đ", Get<Label>(form, "labelSOPrice_Value").Text);
 		form.Dispose();
 	}
 }
