@@ -125,4 +125,42 @@ public class HistoryTests
 		session.Dispose();
 		form.Dispose();
 	}
+
+	[Fact]
+	public void ReprintPrintsTheChosenBillAgainAndLogsIt()
+	{
+		FormMain form = TwoPaidBills();
+		form.Show();
+		ListView list = (ListView)typeof(FormMain).GetField("listViewPays", Private).GetValue(form);
+		// the list keeps its selection only once it has a window
+		IntPtr handle = list.Handle;
+		list.Items[0].Selected = true;
+		List<string> dialogs = null;
+		string printed = TestData.PrintedText(() => dialogs = TestData.Answering(f => f.DialogResult = DialogResult.Yes,
+			() => typeof(FormMain).GetMethod("daReprintToolStripMenuItem_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty })));
+		Assert.EndsWith(" In lại hóa đơn", Assert.Single(dialogs));
+		Assert.Contains("Số HĐ: 00001", printed);
+		Assert.Matches(@"Cà phê\s+2\s+20\.000\s+40\.000", printed);
+		Assert.Matches(@"Trà\s+1\s+15\.000\s+15\.000", printed);
+		Assert.Matches(@"TỔNG CỘNG:\s+55\.000", printed);
+		Assert.Equal("In lại hóa đơn số 00001", FormMain.db.ExecuteGetString("select content from logs where type=14;"));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void TheDayReportPrintsTheDaysBillCountAndTakings()
+	{
+		FormMain form = TwoPaidBills();
+		form.Show();
+		List<string> dialogs = null;
+		string printed = TestData.PrintedText(() => dialogs = TestData.Answering(f => f.DialogResult = DialogResult.OK,
+			() => typeof(FormMain).GetMethod("addtionReportToolStripMenuItem_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty })));
+		Assert.EndsWith(" Báo cáo cuối ngày", Assert.Single(dialogs));
+		Assert.Contains("BÁO CÁO CUỐI NGÀY", printed);
+		Assert.Matches(@"Số hóa đơn:\s+2\s", printed);
+		Assert.Matches(@"Số tiền:\s+70\.000 đ", printed);
+		Assert.Matches(@"Hóa đơn tiền mặt:\s+1\s+55\.000", printed);
+		Assert.Matches(@"Hóa đơn thẻ ngân hàng:\s+1\s+15\.000", printed);
+		form.Dispose();
+	}
 }

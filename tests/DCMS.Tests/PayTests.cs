@@ -121,4 +121,55 @@ public class PayTests
 		Assert.DoesNotContain("Cà phê đá", printed);
 		form.Dispose();
 	}
+
+	[Fact]
+	public void ThePreBillPrintsTheTablesLinesAndTotalAndMarksTheTable()
+	{
+		TableWithTwoDishes(0, 0);
+		FormMain form = new FormMain();
+		FormMain.curTableSelect = 1;
+		string printed = TestData.PrintedText(() => typeof(FormMain).GetMethod("PrePrintBtn_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		Assert.Contains("PHIẾU TẠM TÍNH", printed);
+		Assert.Matches(@"Cà phê đá\s+2ly\s+25\.000\s+50\.000", printed);
+		Assert.Matches(@"Trà đào\s+1ly\s+30\.000\s+30\.000", printed);
+		Assert.Matches(@"TỔNG CỘNG:\s+80\.000", printed);
+		Assert.Equal("1;2;;@IT", FormMain.db.ExecuteGetString("select users from tables where code=1;"));
+		form.Dispose();
+	}
+
+	[Fact]
+	public void TheTicketButtonOfANumberedTablePrintsTheOrderAndTheCustomersNumberSlip()
+	{
+		TableWithTwoDishes(0, 0);
+		FormMain.db.ExecuteNonQuery("update areas set unitmode=6;");
+		FormMain form = new FormMain();
+		FormMain.curTableSelect = 1;
+		FormMain.kitchenPrintMode = 1;
+		string printed = TestData.PrintedText(() => typeof(FormMain).GetMethod("buttonPrintTicket_Click", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+		FormMain.kitchenPrintMode = 0;
+		// the order as ticket "Số 1", then the customer's slip: the big 1 and the whole order
+		Assert.Matches(@"Số 1 \(.*\)\s+Giờ Vào:[^\n]+2 khách\s+Giờ in:[^\n]+\s+2\s+Cà phê đá \[ly\]\s+1\s+Trà đào \[ly\]\s+1\s+Vui lòng đặt phiếu này lên bàn nơi dễ thấy!", printed);
+		Assert.Matches(@"Admin\s+2\s+Cà phê đá \[ly\]\s+1\s+Trà đào \[ly\]\s+Quán không chịu trách nhiệm khi khách mất phiếu này", printed);
+		form.Dispose();
+	}
+
+	[Fact]
+	public void PayingWithItemLabelsOnPrintsOneLabelPerCup()
+	{
+		TableWithTwoDishes(0, 0);
+		FormMain.db.ExecuteNonQuery("update configs set number=1 where key='intem_checked';");
+		FormMain form = new FormMain();
+		form.Show();
+		FormMain.nPrintBill = 1;
+		string printed = TestData.PrintedText(() => TestData.Answering(f =>
+		{
+			((TextBox)f.Controls.Find("textBoxGive", false)[0]).Text = "100.000";
+			f.GetType().GetMethod("HandleSubmit", Private).Invoke(f, new object[] { null, EventArgs.Empty });
+		}, () => form.ThanhToan(1)));
+		FormMain.nPrinttem = 0;
+		Assert.Matches(@"HĐ 00001\s+\(1/3\)\s+Cà phê đá", printed);
+		Assert.Matches(@"HĐ 00001\s+\(2/3\)\s+Cà phê đá", printed);
+		Assert.Matches(@"HĐ 00001\s+\(3/3\)\s+Trà đào", printed);
+		form.Dispose();
+	}
 }
