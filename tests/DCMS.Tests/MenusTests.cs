@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -229,6 +230,104 @@ public class MenusTests
 		{
 			IRow row = new HSSFWorkbook(stream).GetSheetAt(0).GetRow(3);
 			Assert.Equal(new[] { "Đường", "kg", "0", "5", "0", "0", "5" }, row.Cells.Select(c => c.ToString()));
+		}
+	}
+
+	// Area "Sân" with table 1, Cà phê (0,02 kg of "Cà phê bột" a cup, taken from stock when sold) and Trà; bills 00001
+	// (2 Cà phê + 1 Trà = 55.000) and 00002 (1 Trà = 15.000) paid today, 00003 (1 Cà phê = 20.000) a month ago. Admin is logged in.
+	private static FormMain PaidBills()
+	{
+		TestData.NewDataFolder();
+		InfoAdapter db = FormMain.db;
+		db.ExecuteNonQuery("insert into areas (name) values ('Sân');");
+		db.ExecuteNonQuery("insert into tables (area_code,name,status,users,compo,customer,devices) values (1,'1',0,'','','','');");
+		db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1,category,store) values ('CF','Cà phê','ly',20000,1,1),('TR','Trà','ly',15000,2,0);");
+		db.ExecuteNonQuery("insert into storeitems (name,unit,shave) values ('Cà phê bột','kg',5);");
+		db.ExecuteNonQuery("insert into ingredients (menuitem_code,storeitem_code,amount) values ('CF',1,0.02);");
+		db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,rawmoney,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs) values " +
+			"(1,@p0,1,55000,55000,0,1,1,'[CF,TR]','[2,1]','[20000,15000]','[0,0]'),(2,@p0,1,15000,15000,1,1,1,'[TR]','[1]','[15000]','[0]')," +
+			"(3,@p1,1,20000,20000,0,1,1,'[CF]','[1]','[20000]','[0]');",
+			DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss"));
+		FormMain form = new FormMain();
+		FormMain.loginCode = FormMain.accessCode = 1;
+		FormMain.loginType = FormMain.accessType = 1;
+		FormMain.loginName = FormMain.accessName = "Admin";
+		return form;
+	}
+
+	// Each row of a list as its cells joined by spaces.
+	private static string[] Rows(ListView list)
+	{
+		return list.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+	}
+
+	[Fact]
+	public void TheBillReportListsTheDaysBillsAndADeletedBillGivesItsStockBack()
+	{
+		using (PaidBills())
+		using (FormReportPay form = new FormReportPay())
+		{
+			// the list keeps its selection only once it has a window
+			form.Show();
+			ListView bills = Get<ListView>(form, "listViewReport");
+			Label sum = Get<Label>(form, "labelSum");
+			Assert.Equal(new[] { "00001 55.000", "00002 15.000" }, bills.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[8].Text));
+			Assert.Equal("2 hóa đơn, doanh thu: 70.000 đ  ()", sum.Text);
+			bills.Items[0].Selected = true;
+			TestData.Answering(f => f.DialogResult = DialogResult.Yes, () => Call(form, "xóaHóaĐơnToolStripMenuItem_Click"));
+			Assert.Equal("00002", bills.Items.Cast<ListViewItem>().Single().Text);
+			Assert.Equal("1 hóa đơn, doanh thu: 15.000 đ  ()", sum.Text);
+			// the two cups of the deleted bill go back to the store
+			Assert.Equal(5.04m, Convert.ToDecimal(FormMain.db.ExecuteGetData("select shave from storeitems;").Rows[0][0]));
+		}
+	}
+
+	[Fact]
+	public void RevenueSumsTheDayAndTheMonth()
+	{
+		using (PaidBills())
+		using (FormReportRevenue form = new FormReportRevenue())
+		{
+			ListView revenue = Get<ListView>(form, "listViewRevenue");
+			Label total = Get<Label>(form, "labelTotal");
+			Assert.Equal(new[] { DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + " 2 70.000" }, Rows(revenue));
+			Assert.Equal("Tổng số hóa đơn: 2, Tổng doanh thu: 70.000 đ", total.Text);
+			Get<ComboBox>(form, "comboBoxType").SelectedIndex = 1;
+			Call(form, "buttonReport_Click");
+			Assert.Equal(new[] { DateTime.Today.AddMonths(-1).ToString("MM/yyyy", CultureInfo.InvariantCulture) + " 1 20.000",
+				DateTime.Today.ToString("MM/yyyy", CultureInfo.InvariantCulture) + " 2 70.000" }, Rows(revenue));
+			Assert.Equal("Tổng số hóa đơn: 3, Tổng doanh thu: 90.000 đ", total.Text);
+		}
+	}
+
+	[Fact]
+	public void SaleStatisticsCountAndSumEachDishOfTheDaysBills()
+	{
+		using (PaidBills())
+		using (FormReportOperation form = new FormReportOperation())
+		{
+			Assert.Equal(new[] { "CF Cà phê ly 2 0 0 40.000", "TR Trà ly 2 0 0 30.000" }, Rows(Get<ListView>(form, "listViewMon")));
+			Assert.Equal("Số hóa đơn: 2, Doanh thu thuần: 70.000 đ", Get<Label>(form, "labelSum").Text);
+		}
+	}
+
+	[Fact]
+	public void AStockReceiptRaisesTheItemsBalance()
+	{
+		TestData.NewDataFolder();
+		int sugar = FormMain.db.insertStoreItemGetCode("Đường", "kg", 20000, 0m);
+		FormMain.db.insertStoreTran(sugar, 0m, 5m, 0m, 5m, DateTime.Now, "");
+		using (new FormMain())
+		using (FormReportStore form = new FormReportStore())
+		{
+			form.Show();
+			ListView items = Get<ListView>(form, "listViewStore");
+			items.Items[0].Selected = true;
+			Call(form, "buttonBuy_Click");
+			Get<TextBox>(form, "textBoxAmount").Text = "2,5";
+			Call(form, "buttonAccept_Click");
+			Assert.Equal("7,50", items.Items[0].SubItems[3].Text);
+			Assert.Equal(7.5m, Convert.ToDecimal(FormMain.db.ExecuteGetData("select shave from storeitems;").Rows[0][0]));
 		}
 	}
 
