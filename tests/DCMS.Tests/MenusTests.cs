@@ -354,4 +354,69 @@ public class MenusTests
 			FormMain.loginCode = FormMain.loginType = -1;
 		}
 	}
+
+	[Fact]
+	public void ARightTickedForAUserTypeIsSavedInItsPrivilegeConfig()
+	{
+		TestData.NewDataFolder();
+		using (new FormMain())
+		using (FormPrivilege form = new FormPrivilege())
+		{
+			// Thu ngân (row 4, "110000000" at the start) gets "Xem báo cáo bán hàng"
+			Get<CheckBox>(form, "checkBox43").Checked = true;
+			Call(form, "buttonAccept_Click");
+		}
+		Assert.Equal("111000000", FormMain.db.getConfigString("4_Privilege"));
+	}
+
+	[Fact]
+	public void TheChosenPrintersAndKitchenModeAreSavedToTheirFile()
+	{
+		string dir = TestData.NewDataFolder();
+		using (new FormMain())
+		using (FormPrint form = new FormPrint())
+		{
+			Get<ComboBox>(form, "comboBoxBillPrinter").Text = "PDF";
+			Get<ComboBox>(form, "comboBoxKitchenMode").SelectedIndex = 1;
+			Get<ComboBox>(form, "comboBoxKitchenPrinter").Text = "PDF";
+			Call(form, "saveSettings");
+		}
+		FormMain.billPrinter = FormMain.kitchenPrinter = "default";
+		FormMain.kitchenPrintMode = 0;
+		// line 1 the bill printer, 3 the kitchen printer, 4-8 kitchen printers 1-5, 9 the kitchen mode
+		string[] lines = File.ReadAllLines(Path.Combine(dir, "drsm.prt"));
+		Assert.Equal("PDF", lines[0]);
+		Assert.Equal(new[] { "PDF", "default", "default", "default", "default", "default", "1" }, lines.Skip(2).Take(7));
+	}
+
+	[Fact]
+	public void AComboKeepsItsDishesAndTheirCounts()
+	{
+		TestData.NewDataFolder();
+		FormMain.db.insertMenuItem("CB01", "Combo sáng", "phần", 40000, 40000, 40000, 1, 1, "CB01");
+		FormMain.db.insertMenuItem("CF01", "Cà phê đen", "ly", 25000, 25000, 25000, 1, 1, "CF01");
+		FormMain.db.insertMenuItem("TR01", "Trà đào", "ly", 30000, 30000, 30000, 1, 1, "TR01");
+		using (new FormMain())
+		using (FormManagerMenu form = new FormManagerMenu())
+		{
+			form.Show();
+			Get<ListView>(form, "listViewMenu").Items[0].Selected = true;
+			Call(form, "buttonEdit_Click");
+			// in Formcombo: "->" adds Cà phê đen twice and Trà đào once, then "X" closes it
+			TestData.Answering(f =>
+			{
+				ListView dishes = Get<ListView>(f, "listViewMenu");
+				foreach (int dish in new[] { 1, 1, 2 })
+				{
+					dishes.SelectedItems.Clear();
+					dishes.Items[dish].Selected = true;
+					Call(f, "ListViewsClick");
+					Call(f, "ButtonTangClick");
+				}
+				f.DialogResult = DialogResult.Cancel;
+			}, () => Call(form, "btnCombo_Click"));
+		}
+		Combo_detail[] lines = FormMain.db.getCombo_details("CB01");
+		Assert.Equal(new[] { "CF01 Cà phê đen 2 ly", "TR01 Trà đào 1 ly" }, Array.ConvertAll(lines, l => l.combo_child_code + " " + l.combo_child_nam + " " + l.combo_child_num + " " + l.combo_unit));
+	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -208,5 +209,26 @@ public class NetTests
 		form.sendstatus_sync_server();
 		Assert.StartsWith("/sync_pay.php action=status_table&value=", bodies.ToString());
 		Assert.Contains("Số tiền thực thu: 0 d", bodies.ToString());
+	}
+
+	[Fact]
+	public void ARefusedActivationWritesNoLicenceAndShowsTheRefusal()
+	{
+		string dir = TestData.NewDataFolder();
+		// what stubs/licence_server.py answers
+		const string refusal = "Kích hoạt không thành công: mã kích hoạt không hợp lệ.";
+		StringBuilder bodies = new StringBuilder();
+		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('licenseserver',0,@p0);", Serve(b => refusal, bodies));
+		FormRegister form = new FormRegister();
+		string shown = null;
+		List<string> dialogs = TestData.Answering(f =>
+		{
+			shown = Get<string>(f, "msgbox_text");
+			f.DialogResult = DialogResult.OK;
+		}, () => Call(form, "buttonAccept_Click"));
+		Assert.Equal("MessageBoxForm Kích hoạt phần mềm", Assert.Single(dialogs));
+		Assert.Equal(refusal, shown);
+		Assert.Equal("/register.php mamay=" + Uri.EscapeDataString(a.e.getHarddriveId()) + "&key=", bodies.ToString().Trim());
+		Assert.False(File.Exists(Path.Combine(dir, "dcms.lic")));
 	}
 }
