@@ -12,7 +12,7 @@ public class HistoryTests
 	// Area "Sân" with free table 1, Cà phê (0,02 kg of "Cà phê bột" a cup, taken from stock when sold) and Trà, and two bills paid today:
 	// 00001 by user 1 (2 Cà phê + 1 Trà = 55.000, cash, 2 guests) and 00002 by user 2 (1 Trà = 15.000, card).
 	// Admin is logged in.
-	private static FormMain TwoPaidBills()
+	internal static FormMain TwoPaidBills()
 	{
 		TestData.NewDataFolder();
 		InfoAdapter db = FormMain.db;

@@ -233,25 +233,12 @@ public class MenusTests
 		}
 	}
 
-	// Area "Sân" with table 1, Cà phê (0,02 kg of "Cà phê bột" a cup, taken from stock when sold) and Trà; bills 00001
-	// (2 Cà phê + 1 Trà = 55.000) and 00002 (1 Trà = 15.000) paid today, 00003 (1 Cà phê = 20.000) a month ago. Admin is logged in.
+	// HistoryTests' two bills paid today (00001 = 55.000, 00002 = 15.000) and 00003 (1 Cà phê = 20.000) paid a month ago.
 	private static FormMain PaidBills()
 	{
-		TestData.NewDataFolder();
-		InfoAdapter db = FormMain.db;
-		db.ExecuteNonQuery("insert into areas (name) values ('Sân');");
-		db.ExecuteNonQuery("insert into tables (area_code,name,status,users,compo,customer,devices) values (1,'1',0,'','','','');");
-		db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1,category,store) values ('CF','Cà phê','ly',20000,1,1),('TR','Trà','ly',15000,2,0);");
-		db.ExecuteNonQuery("insert into storeitems (name,unit,shave) values ('Cà phê bột','kg',5);");
-		db.ExecuteNonQuery("insert into ingredients (menuitem_code,storeitem_code,amount) values ('CF',1,0.02);");
-		db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,rawmoney,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs) values " +
-			"(1,@p0,1,55000,55000,0,1,1,'[CF,TR]','[2,1]','[20000,15000]','[0,0]'),(2,@p0,1,15000,15000,1,1,1,'[TR]','[1]','[15000]','[0]')," +
-			"(3,@p1,1,20000,20000,0,1,1,'[CF]','[1]','[20000]','[0]');",
-			DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss"));
-		FormMain form = new FormMain();
-		FormMain.loginCode = FormMain.accessCode = 1;
-		FormMain.loginType = FormMain.accessType = 1;
-		FormMain.loginName = FormMain.accessName = "Admin";
+		FormMain form = HistoryTests.TwoPaidBills();
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,rawmoney,money,paytype,area_code,table_code,item_codes,item_counts,item_prices,item_offs) values (3,@p0,1,20000,20000,0,1,1,'[CF]','[1]','[20000]','[0]');",
+			DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss"));
 		return form;
 	}
 
