@@ -51,6 +51,8 @@ namespace talvozo
                 int num1 = 0;
                 Table[] tables = FormMain.db.getTables(iCode);
                 flowLayoutPanel.SuspendLayout();
+                while (flowLayoutPanel.Controls.Count > 0)
+                    flowLayoutPanel.Controls[0].Dispose();
                 flowLayoutPanel.Controls.Clear();
                 if (tables != null)
                 {

@@ -15,6 +15,12 @@ namespace talvozo
 		/// </summary>
 		public void CreateTableAndArea(bool useTabs)
 		{
+			while (bzp.TabPages.Count > 0)
+				bzp.TabPages[0].Dispose();
+			while (cas.Controls.Count > 0)
+				cas.Controls[0].Dispose();
+			while (panel4.Controls.Count > 0)
+				panel4.Controls[0].Dispose();
 			bzp.TabPages.Clear();
 			cas.Controls.Clear();
 			panel4.Controls.Clear();
