@@ -293,8 +293,8 @@ namespace talvozo
                     string tableKey = (tableId == 0 ? "," : "," + db.getTableName(tableId) + ",");
                     string printerName = "default";
                     // Entries are checked in order and the first hit wins. "[Còn lại]" catches
-                    // every table, so it should come last. If nothing matches, the printer name
-                    // stays "default".
+                    // every table, so it should come last. If nothing matches, the default
+                    // printer is used.
                     foreach (string entry in customBPrinters)
                     {
                         string[] parts = entry.Split('|');
@@ -314,7 +314,7 @@ namespace talvozo
                             break;
                         }
                     }
-                    bxj.PrinterSettings.PrinterName = printerName;
+                    bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
                 }
             }
 
