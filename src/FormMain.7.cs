@@ -71,9 +71,9 @@ namespace talvozo
 
                     string money = (p.del == -1) ? "("+p.money.ToString("#,0", a.p.vnCulture)+")" : p.money.ToString("#,0", a.p.vnCulture);
 
-                    // The running total adds only raw and time money. Service, discount and VAT
-                    // are left out, and del == -1 bills are added too.
-                    tron = p.rawmoney + p.timemoney;
+                    // The running total adds each bill's final money, matching the money column.
+                    // del == -1 bills are left out.
+                    tron = (p.del == -1) ? 0 : p.money;
                     tong = tong + tron;
                     totalbill = totalbill + 1;
                     string areaname = db.getAreaName(p.areacode);
@@ -114,9 +114,9 @@ namespace talvozo
             {
 
             }
-            // The JSON goes into the form body without URL encoding, so any '&' or '=' inside item
-            // names is read as a field separator.
-            return "report=" + sende + "&tongbill=" + totalbill + "&tongtien=" + tong.ToString("#,0", a.p.vnCulture);
+            // The JSON is URL-encoded in the form body, so any '&' or '=' inside item names stays
+            // part of the value.
+            return "report=" + WebUtility.UrlEncode(sende) + "&tongbill=" + totalbill + "&tongtien=" + tong.ToString("#,0", a.p.vnCulture);
         }
 
         public void sendreport_server()
@@ -125,9 +125,8 @@ namespace talvozo
 
             DateTime thoigianhientai = DateTime.Now;
 
-            // "hh" is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00 produce the same
-            // text.
-            string thoigiangui = thoigianhientai.ToString("yyyy-MM-dd hh:mm:ss");
+            // "HH" is a 24-hour clock, so 01:00 and 13:00 produce different text.
+            string thoigiangui = thoigianhientai.ToString("yyyy-MM-dd HH:mm:ss");
 
             string result = string.Empty;
             // The failure text is set first, so it stays on the label if the send or the reading
@@ -199,7 +198,7 @@ namespace talvozo
                 {
                     Encoding encoding = Encoding.UTF8;
 
-                    byte[] postData = encoding.GetBytes("action=paysync&id=" + pay_sync.id + "&value=" + pay_sync_json+ "&mamay="+ a.e.getHarddriveId());
+                    byte[] postData = encoding.GetBytes("action=paysync&id=" + pay_sync.id + "&value=" + WebUtility.UrlEncode(pay_sync_json)+ "&mamay="+ a.e.getHarddriveId());
 
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(
                         db.getConfigString("reportserver") + "/sync_pay.php");
@@ -367,7 +366,7 @@ namespace talvozo
             string result = string.Empty;
             try
             {
-                byte[] postData = Encoding.UTF8.GetBytes("action=status_table&value=" + value + "&mamay=" + a.e.getHarddriveId());
+                byte[] postData = Encoding.UTF8.GetBytes("action=status_table&value=" + WebUtility.UrlEncode(value) + "&mamay=" + a.e.getHarddriveId());
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(db.getConfigString("reportserver") + "/sync_pay.php");
 
                 request.KeepAlive = false;

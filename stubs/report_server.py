@@ -7,11 +7,12 @@
 # a table status gets "OK"; a post of none of these forms is refused (400). GET / lists what was stored.
 # Usage: python3 stubs/report_server.py [port=8765] [store=report_received.jsonl]
 import json, re, sys, time
+from urllib.parse import unquote_plus
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
 PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 8765
 STORE = sys.argv[2] if len(sys.argv) > 2 else "report_received.jsonl"
-# The program sends the JSON without URL encoding, so the fields are cut by their known order.
+# The fields are cut by their known order, and the URL-encoded values are decoded.
 FORMS = {
     "report": re.compile(r"^report=(?P<report>.*)&tongbill=(?P<tongbill>.*)&tongtien=(?P<tongtien>.*)&mamay=(?P<mamay>.*)&time=(?P<time>.*)$", re.S),
     "paysync": re.compile(r"^action=paysync&id=(?P<id>[^&]*)&value=(?P<value>.*)&mamay=(?P<mamay>.*)$", re.S),
@@ -26,7 +27,7 @@ class Handler(BaseHTTPRequestHandler):
         for name, form in FORMS.items():
             m = form.match(body)
             if m:
-                kind, fields = name, m.groupdict()
+                kind, fields = name, {k: unquote_plus(v) for k, v in m.groupdict().items()}
                 break
         if kind == "unknown":
             print("refused", body[:80], flush=True)

@@ -168,15 +168,18 @@ public class NetTests
 		StringBuilder bodies = new StringBuilder();
 		string server = Serve(b => b.StartsWith("action=paysync") ? b.Substring(b.IndexOf("&id=") + 4, b.IndexOf("&value=") - b.IndexOf("&id=") - 4) : "10:30:00", bodies);
 		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", server);
-		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,rawmoney,paytype,item_codes,item_counts) values (1,@p0,1,45000,45000,0,'[]','[]'),(2,@p0,1,5000,5000,0,'[]','[]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+		FormMain.db.ExecuteNonQuery("insert into menuitems (code,name,unit,price1) values ('TS','Trà & Sữa','ly',5000);");
+		FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,rawmoney,paytype,item_codes,item_counts) values (1,@p0,1,45000,45000,0,'[]','[]'),(2,@p0,1,5000,5000,0,'[TS]','[1]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 		form.GetType().GetMethod("SendReportAuto", Private).Invoke(form, null);
 		DateTime end = DateTime.Now.AddSeconds(20);
 		while (label.Text != "Báo cáo lần cuối: 10:30:00" && DateTime.Now < end)
 			Application.DoEvents();
 		Assert.Equal("Báo cáo lần cuối: 10:30:00", label.Text);
 		Assert.Equal(0, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
-		Assert.Contains("/sync_pay.php action=paysync&id=2&value={", bodies.ToString());
+		Assert.Contains("/sync_pay.php action=paysync&id=2&value=%7B", bodies.ToString());
 		Assert.Contains("&tongbill=2&tongtien=50.000&mamay=", bodies.ToString());
+		// a dish name with '&' stays inside the report field
+		Assert.Contains("Trà & Sữa", WebUtility.UrlDecode(Array.Find(bodies.ToString().Split('\n'), l => l.StartsWith("/API_Report2020")).Split('&')[0]));
 		Call(form, "ButtonResetSync_Click");
 		Assert.Equal(2, FormMain.db.ExecuteGetInt("select count() from pays where sync=0;"));
 
@@ -208,7 +211,7 @@ public class NetTests
 		FormMain.db.ExecuteNonQuery("insert or replace into configs (key,number,string) values ('reportserver',0,@p0);", Serve(b => "OK", bodies));
 		form.sendstatus_sync_server();
 		Assert.StartsWith("/sync_pay.php action=status_table&value=", bodies.ToString());
-		Assert.Contains("Số tiền thực thu: 0 d", bodies.ToString());
+		Assert.Contains("Số tiền thực thu: 0 d", WebUtility.UrlDecode(bodies.ToString()));
 	}
 
 	[Fact]
