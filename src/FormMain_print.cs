@@ -20,8 +20,7 @@ namespace talvozo
 			if (FormMain.billPrinter != "default")
 			{
 				// A "<Tự chọn" setting picks the first customBPrinters entry of the form
-				// "x|printer". If no entry has exactly two parts, the printer becomes the literal
-				// name "default".
+				// "x|printer". If no entry has exactly two parts, the default printer is used.
 				if (FormMain.billPrinter.StartsWith("<Tự chọn"))
 				{
 					string printerName = "default";
@@ -35,7 +34,7 @@ namespace talvozo
 							break;
 						}
 					}
-					bxj.PrinterSettings.PrinterName = printerName;
+					bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
 				}
 				else
 				{
@@ -371,6 +370,10 @@ namespace talvozo
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter;
 					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+					}
 					try
 					{
 						bxk.Print();
@@ -389,6 +392,10 @@ namespace talvozo
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter1;
 					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+					}
 					try
 					{
 						bxk.Print();
@@ -403,6 +410,10 @@ namespace talvozo
 					if (kitchenPrinter2 != "default")
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter2;
+					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
@@ -419,6 +430,10 @@ namespace talvozo
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter3;
 					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+					}
 					try
 					{
 						bxk.Print();
@@ -434,6 +449,10 @@ namespace talvozo
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter4;
 					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+					}
 					try
 					{
 						bxk.Print();
@@ -448,6 +467,10 @@ namespace talvozo
 					if (kitchenPrinter5 != "default")
 					{
 						bxk.PrinterSettings.PrinterName = kitchenPrinter5;
+					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
@@ -487,6 +510,10 @@ namespace talvozo
 								{
 									bxk.PrinterSettings.PrinterName = btu;
 								}
+								else
+								{
+									bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+								}
 								try
 								{
 									bxk.Print();
@@ -516,7 +543,28 @@ namespace talvozo
 				{
 					if (billPrinter != "default")
 					{
-						bxk.PrinterSettings.PrinterName = billPrinter;
+						if (billPrinter.StartsWith("<Tự chọn"))
+						{
+							string ticketPrinter = "default";
+							foreach (string item in FormMain.customBPrinters)
+							{
+								string[] parts = item.Split('|');
+								if (parts.Length == 2)
+								{
+									ticketPrinter = parts[1];
+									break;
+								}
+							}
+							bxk.PrinterSettings.PrinterName = (ticketPrinter == "default" ? new PrinterSettings().PrinterName : ticketPrinter);
+						}
+						else
+						{
+							bxk.PrinterSettings.PrinterName = billPrinter;
+						}
+					}
+					else
+					{
+						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
@@ -575,6 +623,10 @@ namespace talvozo
 				{
 					bxk.PrinterSettings.PrinterName = printer;
 				}
+				else
+				{
+					bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+				}
 				try
 				{
 					bxk.Print();
@@ -615,7 +667,7 @@ namespace talvozo
 							break;
 						}
 					}
-					bxj.PrinterSettings.PrinterName = printerName;
+					bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
 				}
 				else
 				{
