@@ -806,6 +806,7 @@ namespace talvozo
             textBoxArea.Clear();
             textBoxArea.Enabled = true;
             comboBoxMode.SelectedIndex = 0;
+            comboBox1.Text = comboBoxMode.Text;
             comboBoxMode.Enabled = true;
             PanelAreaAction(true);
         }
