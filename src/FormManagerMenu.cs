@@ -1192,7 +1192,6 @@ namespace talvozo
 
 		private void btnImportExcel_Click(object sender, EventArgs e)
 		{
-			FormMain.db.deleteOrderItems(-1);
 			bool flag = MessageBox.Show("Cách nhập dữ liệu từ Excel\n\n\n1. Tạo bảng dữ liệu có 9 cột theo thứ tự :\nHạng mục, Nhóm con, Mã món, Tên món, ĐVT, Đơn giá, Đơn giá 2, Đơn giá 3, Nhóm in oder (Oder 1/Oder 2/Oder 3/Oder 4/Oder 5)\n\n2. Copy dữ liệu trong bảng excel.\n\n3. Nhấn nút [OK] để nhập dữ liệu. (Nếu muốn xóa hết dữ liệu cũ trước khi nhập mới thì nhấn và giữ phím CTRL trong khi nhấn [OK])", "CMS Cafe", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.OK;
 			if (!flag)
 			{
@@ -1226,6 +1225,7 @@ namespace talvozo
 							MessageBox.Show("Phải thanh toán hoặc hủy các Oder trước khi nhập dữ liệu!", "CMS Cafe");
 							return;
 						}
+						FormMain.db.deleteOrderItems(-1);
 						FormMain.db.ExecuteNonQuery("delete from menuitems;");
 					}
 					else
@@ -1360,7 +1360,7 @@ namespace talvozo
 				// slot. For example, rows "Cà phê", "<Không dùng>", "Kem" are saved as "Cà
 				// phê||Kem".
 				string text2 = listViewItem.Text.StartsWith("<") ? "" : listViewItem.Text;
-				if (text == "")
+				if (listViewItem.Index == 0)
 				{
 					text += text2;
 				}

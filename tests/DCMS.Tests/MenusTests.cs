@@ -97,6 +97,14 @@ public class MenusTests
 			Call(form, "btnAccept_Click");
 			Assert.Equal("Cà phê đen", FormMain.db.getMenuItemName("CF01", true));
 			Assert.Equal(25000, FormMain.db.ExecuteGetInt("select price1 from menuitems where code='CF01';"));
+			// a deleted first group keeps its empty slot, so the later groups keep their numbers
+			ListView groups = Get<ListView>(form, "listViewGroup");
+			string second = groups.Items[1].Text;
+			form.Show();
+			groups.Items[0].Selected = true;
+			Call(form, "bgrDelete_Click");
+			Call(form, "btnSave_Click");
+			Assert.StartsWith("|" + second + "|", FormMain.db.getConfigString("menucategorys"));
 		}
 	}
 
