@@ -425,13 +425,22 @@ namespace talvozo
         private void sửaHóaĐơnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListViewItem lvItem = listViewReport.SelectedItems[0];
-            // The row index is saved before the reload. Reselecting by index assumes the same
-            // filter returns the rows in the same order.
-            int index = lvItem.Index;
+            // The current page is saved before the reload, and the bill is reselected by its id.
+            int page = curpage, billid = Convert.ToInt32(lvItem.Tag);
             if (!editPay(lvItem)) return;
             ReportPaySession();
-            listViewReport.Items[index].Selected = true;
-            listViewReport.TopItem = listViewReport.Items[index];
+            if (page <= pagenum && page != curpage)
+            {
+                curpage = page;
+                setReportView();
+            }
+            foreach (ListViewItem item in listViewReport.Items)
+            {
+                if (Convert.ToInt32(item.Tag) != billid) continue;
+                item.Selected = true;
+                listViewReport.TopItem = item;
+                break;
+            }
         }
 
         internal static bool editPay(ListViewItem lvItem)
