@@ -193,9 +193,10 @@ namespace talvozo
 
             bool useHours = checkBoxTime1.Checked || checkBoxTime2.Checked || checkBoxTime3.Checked;
 
-            // Rows are cleared before the query, so an empty result leaves the previous columns
-            // with no rows and the old total in labelTotal.
+            // Rows and the total are cleared before the query, so an empty result leaves the
+            // previous columns with no rows and the default text in labelTotal.
             listViewRevenue.Items.Clear();
+            labelTotal.Text = "Tổng cộng";
 
             // Giờ
             List<string> hours = null;
