@@ -735,9 +735,9 @@ namespace talvozo
             {
                 // These conversions only validate the input. Any parse failure ends the click
                 // silently and leaves the panel open. The money box is skipped for a correction
-                // because buttonSet clears and disables it.
+                // or a discard, because both disable it.
                 Convert.ToDecimal(textBoxAmount.Text, a.p.vnCulture);
-                if (!labelStoreCaption.Text.Contains("Hiệu chỉnh"))
+                if (!labelStoreCaption.Text.Contains("Hiệu chỉnh") && !checkBoxDestroy.Checked)
                     Convert.ToInt32(textBoxMoney.Text.Replace(".", "").Replace(",", ""));
                 Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
             }

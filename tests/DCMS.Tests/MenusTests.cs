@@ -323,6 +323,12 @@ public class MenusTests
 			Call(form, "buttonAccept_Click");
 			Assert.Equal("7,50", items.Items[0].SubItems[3].Text);
 			Assert.Equal(7.5m, Convert.ToDecimal(FormMain.db.ExecuteGetData("select shave from storeitems;").Rows[0][0]));
+			// a discard ticked before the amount is entered is booked
+			Call(form, "buttonOut_Click");
+			Get<CheckBox>(form, "checkBoxDestroy").Checked = true;
+			Get<TextBox>(form, "textBoxAmount").Text = "1";
+			Call(form, "buttonAccept_Click");
+			Assert.Equal("6,50", items.Items[0].SubItems[3].Text);
 		}
 	}
 
