@@ -249,18 +249,19 @@ namespace talvozo
             string printerName = listViewPrinter.SelectedItems[0].Tag.ToString();
             string printerSql = printerName.Replace("'", "''");
             string lastReset = FormMain.db.getConfigString(printerName + "_Printer");
+            string resetTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             // Only money and billCount are used; the other counters exist to satisfy
             // getPaySessionNum's signature.
             long money = 0; int c1 = 0, c2 = 0, c3 = 0, c4 = 0, c5 = 0, c6 = 0, c7 = 0, c8 = 0, c9 = 0, c10 = 0, c11 = 0, billCount = 0;
-            FormMain.db.getPaySessionNum("printer='" + printerSql + "' and time > '" + lastReset + "'", ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref c7, ref c8, ref c9, ref c10, ref c11, ref billCount);
+            FormMain.db.getPaySessionNum("printer='" + printerSql + "' and time > '" + lastReset + "' and time <= '" + resetTime + "'", ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref c7, ref c8, ref c9, ref c10, ref c11, ref billCount);
 
             if (System.Windows.Forms.MessageBox.Show("Máy in hóa đơn:\t" + printerName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để reset.\nNhấn [No] để bỏ qua.", "Reset máy in hóa đơn", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 // Stored in the same yyyy-MM-dd HH:mm:ss form the time > filters compare against,
                 // so string order equals time order; changing the format breaks both filtering and
                 // ParseExact in LoadSessions.
-                DateTime now = DateTime.Now; lastReset = now.ToString("yyyy-MM-dd HH:mm:ss");
+                lastReset = resetTime;
                 // number keeps the amount just closed so the list can show it as the previous
                 // takings.
                 FormMain.db.ExecuteNonQuery("update configs set number=" + money + ",string='" + lastReset + "' where key='" + printerSql + "_Printer'");
@@ -280,7 +281,8 @@ namespace talvozo
             // In time mode, every bill with a nonzero user code counts, matching the filter
             // LoadSessions shows.
             string filter = endSessionByTime ? "user_code!=0" : "user_code=" + userCode;
-            filter += " and time > '" + lastReset + "'";
+            string resetTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            filter += " and time > '" + lastReset + "' and time <= '" + resetTime + "'";
 
             long money = 0; int c1 = 0, c2 = 0, c3 = 0, c4 = 0, c5 = 0, c6 = 0, debtBillCount = 0, c8 = 0, c9 = 0, c10 = 0, c11 = 0, billCount = 0;
             FormMain.db.getPaySessionNum(filter, ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref debtBillCount, ref c8, ref c9, ref c10, ref c11, ref billCount);
@@ -290,7 +292,7 @@ namespace talvozo
 
             if (System.Windows.Forms.MessageBox.Show("Nhân viên:\t" + userName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để kết ca.\nNhấn [No] để bỏ qua.", buttonResetStaff.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
-                DateTime now = DateTime.Now; lastReset = now.ToString("yyyy-MM-dd HH:mm:ss");
+                lastReset = resetTime;
                 FormMain.db.ExecuteNonQuery("update configs set number=" + money + ",string='" + lastReset + "' where key='" + userCode + "_Staff'");
 
                 string target = endSessionByTime ? "hệ thống" : "nhân viên " + userName;

@@ -122,6 +122,17 @@ public class HistoryTests
 		ListView staff = (ListView)typeof(FormSession).GetField("listViewStaff", Private).GetValue(session);
 		Assert.Equal("Admin", staff.Items[0].Text);
 		Assert.Equal("55.000 đ", staff.Items[0].SubItems[3].Text);
+		// a bill paid while the shift-end question is open goes into the next shift
+		session.Show();
+		staff.Items[0].Selected = true;
+		TestData.Answering(f =>
+		{
+			System.Threading.Thread.Sleep(1100);
+			FormMain.db.ExecuteNonQuery("insert into pays (pay_id,time,user_code,money,paytype,item_codes,item_counts) values (3,@p0,1,10000,0,'[]','[]');", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+			System.Threading.Thread.Sleep(1100);
+			f.DialogResult = DialogResult.Yes;
+		}, () => typeof(FormSession).GetMethod("buttonResetStaff_Click", Private).Invoke(session, new object[] { null, EventArgs.Empty }));
+		Assert.Equal("10.000 đ", staff.Items[0].SubItems[3].Text);
 		session.Dispose();
 		form.Dispose();
 	}
