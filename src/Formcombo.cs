@@ -191,15 +191,19 @@ namespace talvozo {
 
         string menuName = cells[0];
         string menuCode;
-        // A blank dish cell reuses the last dish code that was found.
+        // A blank dish cell reuses the dish code of the row above, and is skipped when that dish was not found.
         if (menuName != "") {
           menuCode = FormMain.db.getMenuItemCode(menuName, true);
           if (menuCode == "") {
+            lastMenuCode = "";
             continue;
           }
           lastMenuCode = menuCode;
         } else {
           menuCode = lastMenuCode;
+          if (string.IsNullOrEmpty(menuCode)) {
+            continue;
+          }
         }
 
         string storeName = cells[2];
