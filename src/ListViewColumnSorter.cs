@@ -105,7 +105,11 @@ namespace talvozo
                 {
                     joined = text;
                 }
-                dateValueX = Convert.ToInt32(joined);
+                try{
+                    dateValueX = Convert.ToInt32(joined);
+                }catch{
+                    dateValueX = -1;
+                }
 
                 text = ((ListViewItem)y).SubItems[this.sortColumn].Text;
                 if (text.Contains("/"))
@@ -121,7 +125,11 @@ namespace talvozo
                 {
                     joined = text;
                 }
-                dateValueY = Convert.ToInt32(joined);
+                try{
+                    dateValueY = Convert.ToInt32(joined);
+                }catch{
+                    dateValueY = -1;
+                }
 
                 result = dateValueX - dateValueY;
             }
