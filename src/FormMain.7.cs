@@ -153,22 +153,21 @@ namespace talvozo
                 finally
                 {
                     if (stream != null)
-                        ((IDisposable)stream).Dispose();
+                        stream.Dispose();
                 }
                 StreamReader myreader = new StreamReader(request.GetResponse().GetResponseStream());
                 try
                 {
                     result = myreader.ReadToEnd();
 
-                    string resultStr = result.ToString();
                     // The label shows whatever the server replied, unchanged.
-                    byu.Text = "Báo cáo lần cuối: " + resultStr;
+                    byu.Text = "Báo cáo lần cuối: " + result;
                     byu.ForeColor = Color.Black;
                 }
                 finally
                 {
                     if (myreader != null)
-                        ((IDisposable)myreader).Dispose();
+                        myreader.Dispose();
                 }
             }
             catch
@@ -217,7 +216,7 @@ namespace talvozo
                     finally
                     {
                         if (stream != null)
-                            ((IDisposable)stream).Dispose();
+                            stream.Dispose();
                     }
 
                     StreamReader myreader = new StreamReader(request.GetResponse().GetResponseStream());
@@ -226,11 +225,9 @@ namespace talvozo
                     {
                         result = myreader.ReadToEnd();
 
-                        string resultStr = result.Trim().ToString();
-
                         // The reply is trimmed first, so a trailing newline from the server still
                         // matches.
-                        if (resultStr == pay_sync.id)
+                        if (result.Trim() == pay_sync.id)
                         {
                             // The flag is set before the next record is fetched, so the same
                             // record is not returned again.
@@ -245,7 +242,7 @@ namespace talvozo
                     finally
                     {
                         if (myreader != null)
-                            ((IDisposable)myreader).Dispose();
+                            myreader.Dispose();
                     }
                 }
                 catch
@@ -383,20 +380,19 @@ namespace talvozo
                 finally
                 {
                     if (stream != null)
-                        ((IDisposable)stream).Dispose();
+                        stream.Dispose();
                 }
 
                 StreamReader myreader = new StreamReader(request.GetResponse().GetResponseStream());
                 try
                 {
                     result = myreader.ReadToEnd();
-                    string resultStr = result.Trim().ToString();
                     byu.Invoke(bvh, null);
                 }
                 finally
                 {
                     if (myreader != null)
-                        ((IDisposable)myreader).Dispose();
+                        myreader.Dispose();
                 }
             }
             catch

@@ -260,10 +260,10 @@ namespace talvozo {
       }
 
       // Indexes follow the order set in showCombo: 0 name, 1 quantity, 2 unit, 3 child code.
-      this.item_del = listViewStore.SelectedItems[0].SubItems[3].Text.ToString();
+      this.item_del = listViewStore.SelectedItems[0].SubItems[3].Text;
       lb_child_code.Text = listViewStore.SelectedItems[0].Tag.ToString();
-      this.lb_child_name.Text = listViewStore.SelectedItems[0].SubItems[0].Text.ToString();
-      this.lb_child_unit.Text = listViewStore.SelectedItems[0].SubItems[2].Text.ToString();
+      this.lb_child_name.Text = listViewStore.SelectedItems[0].SubItems[0].Text;
+      this.lb_child_unit.Text = listViewStore.SelectedItems[0].SubItems[2].Text;
       btn_xoa.Enabled = true;
     }
 
