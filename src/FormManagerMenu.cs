@@ -1416,7 +1416,7 @@ namespace talvozo
 				string text = this.catVChanged ? "hạng mục" : "";
 				text += ((this.catVChanged && this.menuVChanged) ? " và " : "");
 				text += (this.menuVChanged ? "món" : "");
-				FormMain.fm.WriteImpLogs(4, "Cập nhật thực đơn (thay đổi dữ liệu " + text + ")", FormMain.accessCode);
+				FormMain.fm.WriteImpLogs((int)LogType.Menu, "Cập nhật thực đơn (thay đổi dữ liệu " + text + ")", FormMain.accessCode);
 				FormMain.fm.showTodayLogs();
 			}
 			bool flag5 = this.catVChanged || this.menuVChanged || somethingChanged;

@@ -345,7 +345,7 @@ namespace talvozo
                 // CheckBoxEndSessCom_Click warns.
                 FormMain.db.ExecuteNonQuery("update configs set number = 0, string = '" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "' where key like '%_Staff'");
                 // The log uses a 12-hour format, so the reset mark reads as 12:00 AM of today.
-                FormMain.fm.WriteImpLogs(15, "Thiết lập lại mốc tính kết ca về " + DateTime.Today.ToString("dd/MM/yyyy hh:mm tt") + " do chuyển đổi chế độ kết ca", FormMain.accessCode);
+                FormMain.fm.WriteImpLogs((int)LogType.Sesscom, "Thiết lập lại mốc tính kết ca về " + DateTime.Today.ToString("dd/MM/yyyy hh:mm tt") + " do chuyển đổi chế độ kết ca", FormMain.accessCode);
                 flag2 = true;
             }
             if (flag)

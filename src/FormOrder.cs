@@ -72,7 +72,7 @@ namespace talvozo
 			if (newCount < item.count)
 			{
 				// Taking back a quantity the kitchen has not received is "Trả món", otherwise "Hủy món".
-				int logType = (item.count - newCount <= item._new) ? 0 : 1;
+				int logType = (item.count - newCount <= item._new) ? (int)LogType.ReturnItem : (int)LogType.CancelItem;
 				FormMain.fm.WriteImpLogs(logType, name + ": -" + (item.count - newCount).ToString(a.p.vnCulture) + " " + unit + " (" + FormMain.db.getTableName(tableCode) + ")", FormMain.loginCode);
 			}
 			if (newCount == 0m)

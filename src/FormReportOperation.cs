@@ -583,7 +583,7 @@ namespace talvozo
             listViewMonColumnSorter = new ListViewColumnSorter(0);
             this.InitializeComponent();
             labelTitle.Text += " - " + FormMain.accessName;
-            FormMain.fm.WriteImpLogs(16, FormMain.accessName + " xem thống kê bán hàng", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.Report, FormMain.accessName + " xem thống kê bán hàng", FormMain.accessCode);
             UserCN cn;
             DateTime now = DateTime.Today;
             dateTimePickerFrom.Value = new System.DateTime(now.Year, now.Month, now.Day, 0, 0, 0);

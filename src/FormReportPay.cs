@@ -50,7 +50,7 @@ namespace talvozo
         {
             InitializeComponent();
             labelTitle.Text += " - " + FormMain.accessName;
-            FormMain.fm.WriteImpLogs(16, FormMain.accessName + " xem báo cáo hóa đơn thanh toán", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.Report, FormMain.accessName + " xem báo cáo hóa đơn thanh toán", FormMain.accessCode);
 
             // Date picker settings
             DateTime dtm = DateTime.Today;
@@ -267,7 +267,7 @@ namespace talvozo
             int paytype = FormMain.db.getPayType(payid);
             int wasteMoney = FormMain.db.getPayCustGive(payid);
             FormMain.fm.printBill(tablecode, orderid, paytype, payid, wasteMoney);
-            FormMain.fm.WriteImpLogs(14, "In lại hóa đơn số " + orderid.ToString("D5"), FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.PrinterReset, "In lại hóa đơn số " + orderid.ToString("D5"), FormMain.accessCode);
             FormMain.fm.showTodayLogs();
         }
 
@@ -379,7 +379,7 @@ namespace talvozo
                 return false;
             if (!removePayRecord(billid, orderid))
                 return false;
-            FormMain.fm.WriteImpLogs(3, string.Format("Xóa hóa đơn số {0} (thành tiền {1} đ)", orderid.ToString("D5"), payprice), FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.DeleteBill, string.Format("Xóa hóa đơn số {0} (thành tiền {1} đ)", orderid.ToString("D5"), payprice), FormMain.accessCode);
             FormMain.fm.showTodayLogs();
             FormMain.fm.showTodayPays(-1);
             return true;

@@ -42,7 +42,7 @@ namespace talvozo
             // designer text.
             labelTitle.Text += " - " + FormMain.accessName;
 
-            FormMain.fm.WriteImpLogs(16, FormMain.accessName + " xem báo cáo doanh thu", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.Report, FormMain.accessName + " xem báo cáo doanh thu", FormMain.accessCode);
 
             DateTime TheDay = DateTime.Today;
             // These are the default slots 06:00–11:30, 12:00–17:30 and 18:00–23:30. Only the time

@@ -914,7 +914,7 @@ namespace talvozo
                     }
                 }
 
-                FormMain.fm.WriteImpLogs(13, note, FormMain.accessCode);
+                FormMain.fm.WriteImpLogs((int)LogType.Store, note, FormMain.accessCode);
                 FormMain.fm.showTodayLogs();
             }
 
@@ -1039,7 +1039,7 @@ namespace talvozo
                     if (!FormMain.db.ExecuteNonQuery("BEGIN; delete from moneys where subtype=18 or subtype=19; delete from logs where type=13; delete from storetrans; update storeitems set shave=0,sin=0,sout=0,ssell=0,sioaccess='',sync=0; COMMIT;"))
                         return;
 
-                    FormMain.fm.WriteImpLogs(13, "Xóa toàn bộ dữ liệu xuất nhập tồn", FormMain.accessCode);
+                    FormMain.fm.WriteImpLogs((int)LogType.Store, "Xóa toàn bộ dữ liệu xuất nhập tồn", FormMain.accessCode);
                     FormMain.fm.showTodayLogs();
                     MessageBox.Show("Xóa dữ liệu thành công!",
                        "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);

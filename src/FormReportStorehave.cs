@@ -47,7 +47,7 @@ namespace talvozo
         {
             this.InitializeComponent();
             labelTitle.Text = labelTitle.Text + " - " + FormMain.accessName;
-            FormMain.fm.WriteImpLogs(0x10, FormMain.accessName + " xem báo cáo xuất nhập tồn kho", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.Report, FormMain.accessName + " xem báo cáo xuất nhập tồn kho", FormMain.accessCode);
             DateTime today = DateTime.Today;
             dateTimePickerFrom.Value = today;
             dateTimePickerTo.Value = today;

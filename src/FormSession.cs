@@ -234,7 +234,7 @@ namespace talvozo
             InitializeComponent();
             this.labelTitle.Text += " - " + FormMain.accessName;
             // Opening the window is itself a logged action.
-            FormMain.fm.WriteImpLogs(16, FormMain.accessName + " xem kết ca giao tiền", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.Report, FormMain.accessName + " xem kết ca giao tiền", FormMain.accessCode);
             LoadSessions();
         }
         private void buttonRefresh_Click(object sender, EventArgs e)
@@ -265,7 +265,7 @@ namespace talvozo
                 // number keeps the amount just closed so the list can show it as the previous
                 // takings.
                 FormMain.db.ExecuteNonQuery("update configs set number=" + money + ",string='" + lastReset + "' where key='" + printerSql + "_Printer'");
-                FormMain.fm.WriteImpLogs(14, "Reset máy in hóa đơn " + printerName + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + ")", FormMain.accessCode);
+                FormMain.fm.WriteImpLogs((int)LogType.PrinterReset, "Reset máy in hóa đơn " + printerName + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + ")", FormMain.accessCode);
                 FormMain.fm.showTodayLogs();
                 LoadSessions();
             }
@@ -297,7 +297,7 @@ namespace talvozo
 
                 string target = endSessionByTime ? "hệ thống" : "nhân viên " + userName;
                 string netText = debtMoney <= 0 ? "" : ", Thực thu sau khi trừ " + debtBillCount + " hóa đơn nợ: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money - debtMoney);
-                FormMain.fm.WriteImpLogs(15, "Kết ca " + target + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + netText + ")", FormMain.accessCode);
+                FormMain.fm.WriteImpLogs((int)LogType.Sesscom, "Kết ca " + target + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + netText + ")", FormMain.accessCode);
                 FormMain.fm.showTodayLogs();
                 LoadSessions();
             }
