@@ -62,7 +62,7 @@ namespace talvozo
 			db.ExecuteNonQuery("update tables set timeout=@p0 where code=@p1;", now.ToString("yyyy-MM-dd HH:mm:ss"), table);
 			// Drawer codes from 6 up open the drawer by themselves after a cash pay.
 			int drawerCode = db.getConfigInt("CashDrawerCode");
-			if (drawerCode >= 6 && fPay.payType == 0)
+			if (drawerCode >= 6 && fPay.payType == (int)PayType.Cash)
 			{
 				openCashDrawer(drawerCode - 6);
 			}

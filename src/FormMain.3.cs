@@ -143,7 +143,7 @@ namespace talvozo
                 text           = db.getPayNote(this.bsw);
                 // For a stored payment, vip follows pay type 5. dis is set when the record shows a
                 // positive point difference.
-                vip            = (this.bsv == 5);
+                vip            = (this.bsv == (int)PayType.VipCard);
                 dis            = (db.getPayPointDiff(this.bsw) > 0);
                 coffee         = discount > 0 && text.StartsWith("%") && text.Length <= 3;
                 umodeCon = a.p.unitConfig[db.getPayUnitMode(this.bsw)];
@@ -155,7 +155,7 @@ namespace talvozo
             int num6 = db.getCustomerKey(text3, "level");
             font = new Font(this.bvm, 8f, FontStyle.Regular, GraphicsUnit.Point);
             // Pay type 8 has no table header. It also skips the whole item section below.
-            if (this.bsv != 8)
+            if (this.bsv != (int)PayType.Recharge)
             {
                 string[] array2 = new string[6];
                 array2[0] = SpecCal.sLang(umodeCon.uName);
@@ -204,7 +204,7 @@ namespace talvozo
             int     num19;
             // Pay type 8 prints only the stored amount. It clears the point flags and adds '&' to
             // the note, so the note is drawn in the footer in place of the sale-off text.
-            if (this.bsv == 8)
+            if (this.bsv == (int)PayType.Recharge)
             {
                 num19  = db.getPayMoney(this.bsw);
                 dis    = false;
@@ -620,7 +620,7 @@ namespace talvozo
             }
             else
             {
-                if (this.bsv == 4)
+                if (this.bsv == (int)PayType.Voucher)
                 {
                     num5 = 0 + num5 + 16;
                     font = new Font(this.bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
@@ -646,7 +646,7 @@ namespace talvozo
                     num5 += 12;
                 }
                 int num9 = db.getCustomerKey(text3, "point");
-                bool flag7 = num9 > 0 || dis || coffee || this.bsv == 3;
+                bool flag7 = num9 > 0 || dis || coffee || this.bsv == (int)PayType.PointCard;
                 if (flag7)
                 {
                     c.DrawString("Số điểm tích lũy hiện tại của bạn là: " + num9, font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);

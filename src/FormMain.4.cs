@@ -153,7 +153,7 @@ namespace talvozo
                 pay_note = db.getPayNote(bsw);
                 // On a stored bill, VIP comes only from the pay mode bsv == 5, not from the user
                 // string.
-                pay_vip = bsv == 5;
+                pay_vip = bsv == (int)PayType.VipCard;
                 u_mod = a.p.unitConfig[db.getPayUnitMode(bsw)];
                 pay_aname = db.getPayAreaName(bsw);
                 pay_cus = db.getPayCustomer(bsw);
@@ -161,7 +161,7 @@ namespace talvozo
             Int32 level = db.getCustomerKey(pay_cus, "level");
             // Pay mode 8 skips the table line and, further down, the whole item block, printing
             // only the stored paid amount.
-            if (bsv != 8)
+            if (bsv != (int)PayType.Recharge)
             {
                 f8 = new Font(FontSystem, 12 + gap, FontStyle.Regular, GraphicsUnit.Point);
                 c.DrawString(SpecCal.sLang(u_mod.uName) + "  " + ttban + " (" + pay_aname + ")", f8, Brushes.Black, cury, y);
@@ -235,7 +235,7 @@ namespace talvozo
             Decimal rmoney = 0;
             Int32 tgmoney = 0;
             Int32 total;
-            if (bsv == 8)
+            if (bsv == (int)PayType.Recharge)
             {
                 total = db.getPayMoney(bsw);
                 // Prefixing "&" makes the footer print this note in place of the saleoff text.
@@ -520,7 +520,7 @@ namespace talvozo
                 Int32 money1 = db.getCustomerKey(pay_cus, "amount");
                 // The balance line appears when the balance is positive, and always for pay mode
                 // 2.
-                if (money1 > 0 || bsv == 2)
+                if (money1 > 0 || bsv == (int)PayType.PrepaidCard)
                 {
                     c.DrawString("Số dư hiện tại của bạn là: " + money1.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
                     y += 15 + gap;

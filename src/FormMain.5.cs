@@ -109,7 +109,7 @@ namespace talvozo
 			{
 				// paytype 7 holds debt invoices; their sum is taken off to get cash actually
 				// collected.
-				long dislong = db.getPaySumMoney("" + sqlT + " and paytype=" + 7);
+				long dislong = db.getPaySumMoney("" + sqlT + " and paytype=" + (int)PayType.AdjustMent);
 				if (dislong > 0)
 				{
 					finish = nMoney - dislong;

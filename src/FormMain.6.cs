@@ -397,7 +397,7 @@ namespace talvozo
 						// onward cut off. The check is > 0, so the cut happens only if some text
 						// comes before that marker. Note that this also changes the Log object
 						// itself.
-						if (hideBill && log.type == 15)
+						if (hideBill && log.type == (int)LogType.Sesscom)
 						{
 							if (log.content.IndexOf(", Số tiền:") > 0)
 							{

@@ -335,8 +335,8 @@ public class FormPay : Form
 		string[] users = t.users.Split(';');
 		int guests = (users.Length > 1) ? Convert.ToInt32(users[1]) : 0;
 		string note = (users.Length > 2) ? users[2] : "";
-		int del = (t.users.Contains(";@TK") || payType == 6) ? -1 : 0;
-		int adiff = (t.customer != "" && payType == 2) ? -money : 0;
+		int del = (t.users.Contains(";@TK") || payType == (int)PayType.Guest) ? -1 : 0;
+		int adiff = (t.customer != "" && payType == (int)PayType.PrepaidCard) ? -money : 0;
 		int pdiff = (t.customer != "") ? points : 0;
 		// The bill number counts on from the last reset (BillPrintReset, daily or monthly).
 		FormMain.db.checkResetBillPrintNum(false);
@@ -349,7 +349,7 @@ public class FormPay : Form
 			guests, note, t.customer, adiff, pdiff, del, t.hourprice, given);
 		payId = FormMain.db.getLastPay().id;
 		// A bill on debt goes into the cash book as "Khách mua nợ", as fixDataForV13 does for older bills.
-		if (payType == 7 && t.customer != "")
+		if (payType == (int)PayType.AdjustMent && t.customer != "")
 		{
 			FormMain.db.insertMoney(1, FormMain.db.getMoneySubTypeId(1, "Khách mua nợ"), money, "Khách [" + FormMain.db.getCustomerName(t.customer) + "] mua nợ hóa đơn số " + billNo, now.ToString("yyyy-MM-dd HH:mm:ss"), FormMain.loginCode, payId);
 		}

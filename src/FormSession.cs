@@ -288,7 +288,7 @@ namespace talvozo
             FormMain.db.getPaySessionNum(filter, ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref debtBillCount, ref c8, ref c9, ref c10, ref c11, ref billCount);
             // paytype 7 bills are subtracted only in the log text, e.g. 500,000 đ with 120,000 đ
             // of those bills logs a net of 380,000 đ; the stored number stays the gross amount.
-            long debtMoney = FormMain.db.getPaySumMoney(filter + " and paytype=" + 7);
+            long debtMoney = FormMain.db.getPaySumMoney(filter + " and paytype=" + (int)PayType.AdjustMent);
 
             if (System.Windows.Forms.MessageBox.Show("Nhân viên:\t" + userName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để kết ca.\nNhấn [No] để bỏ qua.", buttonResetStaff.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {

@@ -198,13 +198,13 @@ namespace talvozo
 
     public DataTable getDebtCustomers()
     {
-      DataTable dataTable = this.sqlite.ExecuteGetData("select uid,name,address,phone,email,c.note,count(money),sum(money) from customers c inner join pays p on c.uid = p.customer where p.del=0 and p.paytype=" + 7 + " group by customer order by customer;");
+      DataTable dataTable = this.sqlite.ExecuteGetData("select uid,name,address,phone,email,c.note,count(money),sum(money) from customers c inner join pays p on c.uid = p.customer where p.del=0 and p.paytype=" + (int)PayType.AdjustMent + " group by customer order by customer;");
       return dataTable.Rows.Count == 0 ? null : dataTable;
     }
 
     public DataTable getDebtPays(string c)
     {
-      DataTable dataTable = this.sqlite.ExecuteGetData("select id,pay_id,time,user_code,rawmoney,servicemoney,timemoney,offprice,vatprice,money,item_codes,item_counts,note from pays where del=0 and paytype=" + 7 + " and customer='" + EscapeSql(c) + "' order by time;");
+      DataTable dataTable = this.sqlite.ExecuteGetData("select id,pay_id,time,user_code,rawmoney,servicemoney,timemoney,offprice,vatprice,money,item_codes,item_counts,note from pays where del=0 and paytype=" + (int)PayType.AdjustMent + " and customer='" + EscapeSql(c) + "' order by time;");
       return dataTable.Rows.Count == 0 ? null : dataTable;
     }
 

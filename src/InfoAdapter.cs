@@ -285,7 +285,7 @@ namespace talvozo
         {
             // The debt is cleared by switching paytype to 0 only for the row matching both id and
             // customer; the follow-up money entries run only when that update hit a row.
-            int rtn = sqlite.ExecuteNonQuery("update pays set paytype=" + 0 + ",sync=0 where id=" + id + " and customer='" + EscapeSql(uid) + "';");
+            int rtn = sqlite.ExecuteNonQuery("update pays set paytype=" + (int)PayType.Cash + ",sync=0 where id=" + id + " and customer='" + EscapeSql(uid) + "';");
             if (rtn > 0)
             {
                 int typeIn = 0;
@@ -598,7 +598,7 @@ namespace talvozo
         {
             // Every undeleted pay of type 7 gets a "Khách mua nợ" money entry, and nothing
             // prevents a second run from inserting them again.
-            string sql = "select id,pay_id,time,money,user_code,customer from pays where del=0 and paytype=" + 7 + ";";
+            string sql = "select id,pay_id,time,money,user_code,customer from pays where del=0 and paytype=" + (int)PayType.AdjustMent + ";";
             DataTable dtbl = sqlite.ExecuteGetData(sql);
             if (dtbl.Rows.Count <= 0) return;
             int typeOut = 1;
