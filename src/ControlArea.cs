@@ -40,8 +40,7 @@ namespace talvozo
 
         public void updateTableList()
         {
-            bool flag = iUnitMode == 6 && FormMain.iStatusMode == 1;
-            if (flag == true)
+            if (iUnitMode == 6 && FormMain.iStatusMode == 1)
             {
                 btn_tenKV.Text = strName.ToUpper() + "  (Sai tùy chọn)";
             }
@@ -62,8 +61,7 @@ namespace talvozo
                         ControlTable ctable = new ControlTable(t, iUnitMode, FormMain.Table_wide_level);
                         ctable.setupShow();
                         flowLayoutPanel.Controls.Add(ctable);
-                        bool flag2 = ctable.Status > 1;
-                        if (flag2)
+                        if (ctable.Status > 1)
                         {
                             num1++;
                         }

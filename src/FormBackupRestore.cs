@@ -88,8 +88,7 @@ namespace talvozo
         {
             if (MessageBox.Show("Xóa toàn bộ dữ liệu gọi món, thanh toán, thu chi, xuất nhập tồn và nhật ký hoạt động!\n\nBạn có thật sự muốn xóa?", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                bool flag = FormMain.db.ExecuteNonQuery("BEGIN; delete from pays; delete from moneys; delete from storetrans; delete from logs; delete from orderitems; update tables set compo=null,timein=null,timeout=null,servicemoney=0,timemoney=0,offprice=0,vatprice=0,users=null,devices=null,customer=null,status=0; update storeitems set shave=0,sin=0,sout=0,ssell=0,sioaccess='',sync=0; COMMIT;");
-                if (flag)
+                if (FormMain.db.ExecuteNonQuery("BEGIN; delete from pays; delete from moneys; delete from storetrans; delete from logs; delete from orderitems; update tables set compo=null,timein=null,timeout=null,servicemoney=0,timemoney=0,offprice=0,vatprice=0,users=null,devices=null,customer=null,status=0; update storeitems set shave=0,sin=0,sout=0,ssell=0,sioaccess='',sync=0; COMMIT;"))
                 {
                     MessageBox.Show("Xóa dữ liệu thành công!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     FormMain.bUpdateLog = true;

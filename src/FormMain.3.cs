@@ -639,15 +639,13 @@ namespace talvozo
                 int payNo = this.bsw;
                 // Points earned are shown only for an open table, and only when the points field
                 // is not "0".
-                bool flag6 = payNo == 0 && this.cao.Text.Trim() != "0";
-                if (flag6)
+                if (payNo == 0 && this.cao.Text.Trim() != "0")
                 {
                     c.DrawString("Bạn được +" + this.cao.Text.Trim() + " điểm tích lũy vào thẻ!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
                     num5 += 12;
                 }
                 int num9 = db.getCustomerKey(text3, "point");
-                bool flag7 = num9 > 0 || dis || coffee || this.bsv == (int)PayType.PointCard;
-                if (flag7)
+                if (num9 > 0 || dis || coffee || this.bsv == (int)PayType.PointCard)
                 {
                     c.DrawString("Số điểm tích lũy hiện tại của bạn là: " + num9, font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
                     num5 += 12;

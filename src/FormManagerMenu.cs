@@ -822,8 +822,7 @@ namespace talvozo
 			string text4 = this.textBoxUnit.Text.Trim();
 			string text5 = this.textBoxTag.Text.Trim();
 			// With no tag, the item code is used as the picture base name.
-			bool flag = text5 == "";
-			if (flag)
+			if (text5 == "")
 			{
 				text5 = text;
 			}
@@ -832,8 +831,7 @@ namespace talvozo
 			// unchanged. That value is what gets stored as the tag.
 			this.Copy_Luu(text5);
 			text5 = FormMain.fm.image_name;
-			bool flag2 = text == "" || text3 == "" || text4 == "";
-			if (flag2)
+			if (text == "" || text3 == "" || text4 == "")
 			{
 				return;
 			}
@@ -856,19 +854,16 @@ namespace talvozo
 			int num = this.comboBoxCategory.SelectedIndex;
 			// Kind 0 means the item is never printed to the kitchen, so the user must confirm it.
 			// The check only applies while the combo is enabled (add and edit).
-			bool flag6 = selectedIndex == 0 && this.comboBoxKind.Enabled && MessageBox.Show("Sẽ bỏ qua không in món vào bếp nếu loại món không chọn!\nBạn có chắc chắn?", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No;
-			if (flag6)
+			if (selectedIndex == 0 && this.comboBoxKind.Enabled && MessageBox.Show("Sẽ bỏ qua không in món vào bếp nếu loại món không chọn!\nBạn có chắc chắn?", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 			{
 				return;
 			}
-			bool flag7 = this.labelCaption.Text.Contains("Thêm");
-			if (flag7)
+			if (this.labelCaption.Text.Contains("Thêm"))
 			{
 				// Rejects a duplicate code or name. If the second lookup finds a row with this
 				// code, that row is updated in place instead of inserting a new one.
 				string menuItemName = FormMain.db.getMenuItemName(text, true);
-				bool flag8 = menuItemName != "";
-				if (flag8)
+				if (menuItemName != "")
 				{
 					MessageBox.Show(string.Concat(new string[]
 					{
@@ -880,8 +875,7 @@ namespace talvozo
 					}), "Thêm món");
 					return;
 				}
-				bool flag9 = FormMain.db.getMenuItemCode(text3, true) != "";
-				if (flag9)
+				if (FormMain.db.getMenuItemCode(text3, true) != "")
 				{
 					MessageBox.Show("Tên món này đã có rồi!", "Thêm món");
 					return;
@@ -896,8 +890,7 @@ namespace talvozo
 				{
 					flag11 = FormMain.db.updateMenuItem(text, text3, text4, price, price2, price3, selectedIndex, num, text5, true);
 				}
-				bool flag12 = flag11;
-				if (flag12)
+				if (flag11)
 				{
 					ListViewItem listViewItem = new ListViewItem();
 					// Builds the row in the column order used throughout: category, tag, code,
@@ -916,11 +909,9 @@ namespace talvozo
 			}
 			else
 			{
-				bool flag13 = this.labelCaption.Text.Contains("Sửa");
-				if (flag13)
+				if (this.labelCaption.Text.Contains("Sửa"))
 				{
-					bool flag14 = text2 != this.listViewMenu.SelectedItems[0].SubItems[3].Text && FormMain.db.getMenuItemCode(text3, true) != "";
-					if (flag14)
+					if (text2 != this.listViewMenu.SelectedItems[0].SubItems[3].Text && FormMain.db.getMenuItemCode(text3, true) != "")
 					{
 						MessageBox.Show("Chọn tên khác vì tên món này đã có!", "Sửa món");
 						return;
@@ -928,11 +919,9 @@ namespace talvozo
 					// A changed code is renamed in menuitems, orderitems and ingredients in one
 					// batch. This runs before updateMenuItem, so that update finds the row by its
 					// new code.
-					bool flag15 = text != this.oldCode;
-					if (flag15)
+					if (text != this.oldCode)
 					{
-						bool flag16 = MessageBox.Show("Mã món đã thay đổi và sẽ ảnh hưởng đến thống kê món đã bán, bạn có chắc chắn muốn thực hiện điều này?\n\nNhấn [Yes] để sửa đổi mã món và tiếp tục.\nNhấn [No] để bỏ qua và phục hồi về mã cũ.", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes;
-						if (!flag16)
+						if (MessageBox.Show("Mã món đã thay đổi và sẽ ảnh hưởng đến thống kê món đã bán, bạn có chắc chắn muốn thực hiện điều này?\n\nNhấn [Yes] để sửa đổi mã món và tiếp tục.\nNhấn [No] để bỏ qua và phục hồi về mã cũ.", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
 						{
 							// When the user declines, the old code is restored and the panel stays
 							// open.
@@ -940,8 +929,7 @@ namespace talvozo
 							return;
 						}
 						string menuItemName2 = FormMain.db.getMenuItemName(text, false);
-						bool flag17 = menuItemName2 != "";
-						if (flag17)
+						if (menuItemName2 != "")
 						{
 							MessageBox.Show(string.Concat(new string[]
 							{
@@ -971,16 +959,14 @@ namespace talvozo
 							this.oldCode,
 							"';"
 						};
-						bool flag18 = FormMain.db.ExecuteNonQuery(string.Concat(obj));
-						if (!flag18)
+						if (!FormMain.db.ExecuteNonQuery(string.Concat(obj)))
 						{
 							return;
 						}
 						this.listViewMenu.SelectedItems[0].SubItems[2].Text = text;
 						this.oldCode = text;
 					}
-					bool flag19 = FormMain.db.updateMenuItem(text, text3, text4, price, price2, price3, selectedIndex, num, text5, false);
-					if (flag19)
+					if (FormMain.db.updateMenuItem(text, text3, text4, price, price2, price3, selectedIndex, num, text5, false))
 					{
 						this.listViewMenu.SelectedItems[0].Text = ((this.menucats[num] == "") ? "<Không dùng>" : this.menucats[num]);
 						this.listViewMenu.SelectedItems[0].SubItems[1].Text = text5;
@@ -994,11 +980,9 @@ namespace talvozo
 				}
 				else
 				{
-					bool flag20 = this.labelCaption.Text.Contains("Xóa");
-					if (flag20)
+					if (this.labelCaption.Text.Contains("Xóa"))
 					{
-						bool flag21 = FormMain.db.deleteMenuItem(text);
-						if (flag21)
+						if (FormMain.db.deleteMenuItem(text))
 						{
 							this.listViewMenu.SelectedItems[0].Remove();
 						}
@@ -1044,8 +1028,7 @@ namespace talvozo
 
 		private void buttonDelete_Click(object sender, EventArgs e)
 		{
-			bool flag = this.listViewMenu.SelectedItems.Count == 0;
-			if (!flag)
+			if (this.listViewMenu.SelectedItems.Count != 0)
 			{
 				this.btnCombo.Enabled = false;
 				this.labelCaption.Text = "Xóa món";
@@ -1073,8 +1056,7 @@ namespace talvozo
 
 		private void buttonEdit_Click(object sender, EventArgs e)
 		{
-			bool flag = this.listViewMenu.SelectedItems.Count == 0;
-			if (!flag)
+			if (this.listViewMenu.SelectedItems.Count != 0)
 			{
 				this.btnCombo.Enabled = true;
 				this.labelCaption.Text = "Sửa món";
@@ -1121,14 +1103,12 @@ namespace talvozo
 
 		private void buttonAutoIngredient_Click(object sender, EventArgs e)
 		{
-			bool flag = MessageBox.Show("Sẽ tự động tạo mặt hàng kho và định lượng theo mặt hàng đó (1:1) đối với các món có ĐVT là Chai/Lon/Hộp/Gói/Bộ/Cái/Điếu/Túi,Con.\n\nLưu ý: Sẽ bỏ qua các món đã có định lượng từ trước.", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.Yes;
-			if (!flag)
+			if (MessageBox.Show("Sẽ tự động tạo mặt hàng kho và định lượng theo mặt hàng đó (1:1) đối với các món có ĐVT là Chai/Lon/Hộp/Gói/Bộ/Cái/Điếu/Túi,Con.\n\nLưu ý: Sẽ bỏ qua các món đã có định lượng từ trước.", "CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				// Holding Ctrl widens the selection to every item with a non-empty unit. Otherwise
 				// only countable packaged units are included.
 				MenuItem[] menuItems = FormMain.db.getMenuItems(0, " where " + (((System.Windows.Forms.Control.ModifierKeys & Keys.Control) == Keys.Control) ? "unit!=''" : "lower(unit) in ('chai','lon','hộp','gói','bộ','cái','điếu','túi','con')"));
-				bool flag2 = menuItems == null;
-				if (!flag2)
+				if (menuItems != null)
 				{
 					int num = 0;
 					int num2 = 0;
@@ -1139,17 +1119,14 @@ namespace talvozo
 						// Items that already have a recipe are counted as skipped. A stock item
 						// with the same name is reused before a new one is created, and the recipe
 						// links 1 stock unit to 1 menu item.
-						bool flag3 = !FormMain.db.isIngredientExist(menuItem.code, 0);
-						if (flag3)
+						if (!FormMain.db.isIngredientExist(menuItem.code, 0))
 						{
 							int num3 = FormMain.db.getStoreItemCode(menuItem.name, true);
-							bool flag4 = num3 <= 0;
-							if (flag4)
+							if (num3 <= 0)
 							{
 								num3 = FormMain.db.insertStoreItemGetCode(menuItem.name, menuItem.unit, 0, 0m);
 							}
-							bool flag5 = FormMain.db.insertIngredientGetId(menuItem.code, num3, 1m) <= 0;
-							if (!flag5)
+							if (FormMain.db.insertIngredientGetId(menuItem.code, num3, 1m) > 0)
 							{
 								num++;
 							}
@@ -1160,8 +1137,7 @@ namespace talvozo
 						}
 					}
 					string text = "Có " + num + " [mặt hàng kho - định lượng món] được cập nhật.";
-					bool flag6 = num2 > 0;
-					if (flag6)
+					if (num2 > 0)
 					{
 						string text2 = text;
 						text = string.Concat(new object[]
@@ -1196,13 +1172,11 @@ namespace talvozo
 			if (!flag)
 			{
 				string text = string.Empty;
-				bool flag2 = Clipboard.ContainsText(TextDataFormat.UnicodeText);
-				if (flag2)
+				if (Clipboard.ContainsText(TextDataFormat.UnicodeText))
 				{
 					text = Clipboard.GetText(TextDataFormat.UnicodeText);
 				}
-				bool flag3 = text == string.Empty;
-				if (flag3)
+				if (text == string.Empty)
 				{
 					MessageBox.Show("Không thấy dữ liệu thích hợp để nhập từ excel!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -1216,11 +1190,9 @@ namespace talvozo
 					// order items still exist. Without Ctrl, imported categories are merged into
 					// the existing list.
 					bool delAll = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) == Keys.Control;
-					bool flag4 = !delAll;
-					if (!flag4)
+					if (delAll)
 					{
-						bool flag5 = FormMain.db.getOrderItems(-1) != null;
-						if (flag5)
+						if (FormMain.db.getOrderItems(-1) != null)
 						{
 							MessageBox.Show("Phải thanh toán hoặc hủy các Oder trước khi nhập dữ liệu!", "CMS Cafe");
 							return;
@@ -1262,8 +1234,7 @@ namespace talvozo
 						{
                             '\t'
 						});
-						bool flag6 = array4.Length == 9;
-						if (flag6)
+						if (array4.Length == 9)
 						{
 							string text3 = array4[0];
 							string text4 = array4[1];
@@ -1289,18 +1260,15 @@ namespace talvozo
 							}
 							// The tag (column 2) may be empty. Category, code, name, unit and
 							// print group must be filled.
-							bool flag7 = text3 != "" && text5 != "" && text6 != "" && text7 != "" && text8 != "";
-							if (flag7)
+							if (text3 != "" && text5 != "" && text6 != "" && text7 != "" && text8 != "")
 							{
 								int kind = this.getKindIndex(text8);
 								int num2 = this.getCategory(text3);
-								bool flag8 = num2 == -1;
-								if (flag8)
+								if (num2 == -1)
 								{
 									num2 = this.addNewCategory(text3);
 								}
-								bool flag9 = FormMain.db.getMenuItemName(text5, false) == "";
-								if (flag9)
+								if (FormMain.db.getMenuItemName(text5, false) == "")
 								{
 									FormMain.db.insertMenuItem(text5, text6, text7, price, price2, price3, kind, num2, text4);
 								}
@@ -1316,8 +1284,7 @@ namespace talvozo
 					string text9 = "";
 					for (int k = 1; k < this.menuCat.Count; k++)
 					{
-						bool flag10 = text9 == "";
-						if (flag10)
+						if (text9 == "")
 						{
 							text9 += this.menuCat[k];
 						}
@@ -1342,8 +1309,7 @@ namespace talvozo
 					});
 					MessageBox.Show(text10, "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					// After a merge import the form closes. After a full replace it stays open.
-					bool flag11 = num > 0 && !delAll;
-					if (flag11)
+					if (num > 0 && !delAll)
 					{
 						this.Close();
 					}
@@ -1369,8 +1335,7 @@ namespace talvozo
 					text = text + "|" + text2;
 				}
 			}
-			bool flag = !FormMain.db.updateConfigString("menucategorys", text);
-			if (!flag)
+			if (FormMain.db.updateConfigString("menucategorys", text))
 			{
 				// The in-memory list is rebuilt with the same leading placeholder used in the
 				// constructor, so the indexes stay aligned with the stored config.
@@ -1390,28 +1355,24 @@ namespace talvozo
 			bool somethingChanged = false;
 			// Holding Ctrl while closing also runs setOrderItemsPriceOff and triggers the
 			// broadcast below.
-			bool flag = (System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) == Keys.Control;
-			if (flag)
+			if ((System.Windows.Forms.Control.ModifierKeys & System.Windows.Forms.Keys.Control) == Keys.Control)
 			{
 				FormMain.db.setOrderItemsPriceOff(0, true, false);
 				somethingChanged = true;
 			}
-			bool flag2 = this.catVChanged;
-			if (flag2)
+			if (this.catVChanged)
 			{
 				// Version counters are bumped so other parts of the program can detect the change.
 				// The "NMC" message is sent only when something changed.
 				int num = FormMain.db.getConfigInt("categoryversion") + 1;
 				FormMain.db.updateConfigInt("categoryversion", num);
 			}
-			bool flag3 = this.menuVChanged;
-			if (flag3)
+			if (this.menuVChanged)
 			{
 				int num2 = FormMain.db.getConfigInt("menuversion") + 1;
 				FormMain.db.updateConfigInt("menuversion", num2);
 			}
-			bool flag4 = this.catVChanged || this.menuVChanged;
-			if (flag4)
+			if (this.catVChanged || this.menuVChanged)
 			{
 				string text = this.catVChanged ? "hạng mục" : "";
 				text += ((this.catVChanged && this.menuVChanged) ? " và " : "");
@@ -1419,8 +1380,7 @@ namespace talvozo
 				FormMain.fm.WriteImpLogs((int)LogType.Menu, "Cập nhật thực đơn (thay đổi dữ liệu " + text + ")", FormMain.accessCode);
 				FormMain.fm.showTodayLogs();
 			}
-			bool flag5 = this.catVChanged || this.menuVChanged || somethingChanged;
-			if (flag5)
+			if (this.catVChanged || this.menuVChanged || somethingChanged)
 			{
 				FormMain.fm.SendMessage(null, "NMC");
 			}
@@ -1441,29 +1401,25 @@ namespace talvozo
 			}
 			else
 			{
-				bool flag2 = text.Contains("2");
-				if (flag2)
+				if (text.Contains("2"))
 				{
 					result = 2;
 				}
 				else
 				{
-					bool flag3 = text.Contains("3");
-					if (flag3)
+					if (text.Contains("3"))
 					{
 						result = 3;
 					}
 					else
 					{
-						bool flag4 = text.Contains("4");
-						if (flag4)
+						if (text.Contains("4"))
 						{
 							result = 4;
 						}
 						else
 						{
-							bool flag5 = text.Contains("5");
-							if (flag5)
+							if (text.Contains("5"))
 							{
 								result = 5;
 							}
@@ -1492,8 +1448,7 @@ namespace talvozo
 			int result;
 			for (int i = 0; i < this.menuCat.Count; i++)
 			{
-				bool flag = this.menuCat[i] == "";
-				if (flag)
+				if (this.menuCat[i] == "")
 				{
 					this.menuCat[i] = name;
 					result = i;
@@ -1509,15 +1464,13 @@ namespace talvozo
 		{
 			// An empty label is rejected. Note that e.Label is null when the edit ends without any
 			// change.
-			bool flag = e.Label == "";
-			if (flag)
+			if (e.Label == "")
 			{
 				e.CancelEdit = true;
 			}
 			else
 			{
-				bool flag2 = e.Label != this.nameCatOld;
-				if (flag2)
+				if (e.Label != this.nameCatOld)
 				{
 					this.buttonSave.Enabled = true;
 				}
@@ -1534,8 +1487,7 @@ namespace talvozo
 			this.buttonEdit.Enabled = false;
 			this.buttonDelete.Enabled = false;
 			this.group1.Text = "Các món thực đơn ";
-			bool flag = this.listViewGroup.SelectedIndices.Count == 0;
-			if (flag)
+			if (this.listViewGroup.SelectedIndices.Count == 0)
 			{
 				this.group1.Text = this.group1.Text + "[Tất cả]";
 				this.loadMenu(0);
@@ -1551,11 +1503,9 @@ namespace talvozo
 		{
 			// Clicking the same column again reverses the order; clicking a new column sorts it
 			// ascending. The column's Tag is passed to the sorter as its type.
-			bool flag = e.Column == this.lvwColumnSorter.SortColumn;
-			if (flag)
+			if (e.Column == this.lvwColumnSorter.SortColumn)
 			{
-				bool flag2 = this.lvwColumnSorter.Order == SortOrder.Ascending;
-				if (flag2)
+				if (this.lvwColumnSorter.Order == SortOrder.Ascending)
 				{
 					this.lvwColumnSorter.Order = SortOrder.Descending;
 				}
@@ -1570,8 +1520,7 @@ namespace talvozo
 				this.lvwColumnSorter.TypeColumn = System.Convert.ToInt32(this.listViewMenu.Columns[e.Column].Tag);
 				this.lvwColumnSorter.Order = SortOrder.Ascending;
 			}
-			bool flag3 = this.listViewMenu.ListViewItemSorter == null;
-			if (flag3)
+			if (this.listViewMenu.ListViewItemSorter == null)
 			{
 				this.listViewMenu.ListViewItemSorter = this.lvwColumnSorter;
 			}
@@ -1588,8 +1537,7 @@ namespace talvozo
 
 		private void listViewMenu_MouseClick(object sender, MouseEventArgs e)
 		{
-			bool flag = this.listViewMenu.SelectedItems.Count == 0;
-			if (!flag)
+			if (this.listViewMenu.SelectedItems.Count != 0)
 			{
 				this.buttonDelete.Enabled = true;
 				this.buttonEdit.Enabled = true;
@@ -1598,8 +1546,7 @@ namespace talvozo
 
 		private void loadMenu(int groupIndex = 0)
 		{
-			bool flag = groupIndex == 0;
-			if (flag)
+			if (groupIndex == 0)
 			{
 				this.comboBoxCategory.Items.Clear();
 				string[] array = this.menucats;
@@ -1621,8 +1568,7 @@ namespace talvozo
 			}
 			this.listViewMenu.Items.Clear();
 			MenuItem[] menuItems = FormMain.db.getMenuItems(groupIndex, null);
-			bool flag3 = menuItems == null;
-			if (!flag3)
+			if (menuItems != null)
 			{
 				MenuItem[] array2 = menuItems;
 				for (int j = 0; j < array2.Length; j++)
@@ -1631,8 +1577,7 @@ namespace talvozo
 					ListViewItem listViewItem = new ListViewItem();
 					// A category beyond the current list, for example after groups were reduced,
 					// is shown as the placeholder. The item itself is not changed.
-					bool flag4 = menuItem.category >= this.menucats.Length;
-					if (flag4)
+					if (menuItem.category >= this.menucats.Length)
 					{
 						menuItem.category = 0;
 					}
@@ -1647,8 +1592,7 @@ namespace talvozo
 					listViewItem.SubItems.Add(AppGlobals.Current.menuKind[menuItem.kind]);
 					// Tags of 2 or more characters are shown as a picture file name, for example
 					// "CF011" becomes "CF011.jpg".
-					bool flag5 = menuItem.tag.Length >= 2;
-					if (flag5)
+					if (menuItem.tag.Length >= 2)
 					{
 						listViewItem.SubItems.Add(menuItem.tag + ".jpg");
 					}
@@ -1671,11 +1615,9 @@ namespace talvozo
 			this.buttonEdit.Enabled = false;
 			this.buttonDelete.Enabled = false;
 			this.panelMenuAction.Visible = show;
-			bool flag = !show;
-			if (!flag)
+			if (show)
 			{
-				bool flag2 = this.comboBoxCategory.Enabled;
-				if (flag2)
+				if (this.comboBoxCategory.Enabled)
 				{
 					this.comboBoxCategory.Focus();
 				}
@@ -1698,8 +1640,7 @@ namespace talvozo
 		{
 			// In add mode, typing the first price copies it to prices 2 and 3. In edit mode, the
 			// prices stay independent.
-			bool flag = !this.labelCaption.Text.Contains("Thêm");
-			if (!flag)
+			if (this.labelCaption.Text.Contains("Thêm"))
 			{
 				this.textBoxPrice3.Text = (this.textBoxPrice2.Text = this.textBoxPrice1.Text);
 			}
@@ -1727,8 +1668,7 @@ namespace talvozo
 		{
 			// After an accepted add or edit, closing the form offers to create stock items and
 			// recipes.
-			bool flag = this.confirmClose && this.isEdit;
-			if (flag)
+			if (this.confirmClose && this.isEdit)
 			{
 				this.buttonAutoIngredient_Click(sender, e);
 			}
@@ -1744,15 +1684,13 @@ namespace talvozo
 
 		public void Copy_Luu(string code_sp)
 		{
-			bool flag = !this.boIsNewPath;
-			if (!flag)
+			if (this.boIsNewPath)
 			{
 				string text = code_sp;
 				text = code_sp + "1";
 				FormMain.fm.image_name = text;
 				string filename = FormMain.fm.folder_path + text + ".jpg";
-				bool flag2 = !Directory.Exists(FormMain.fm.folder_path);
-				if (flag2)
+				if (!Directory.Exists(FormMain.fm.folder_path))
 				{
 					Directory.CreateDirectory(FormMain.fm.folder_path);
 				}
@@ -1773,8 +1711,7 @@ namespace talvozo
 		{
 			this.ofdialog = new OpenFileDialog();
 			this.ofdialog.Filter = "Image files (*.jpg, *.png) | *.jpg; *.png";
-			bool flag = this.ofdialog.ShowDialog() != DialogResult.OK;
-			if (!flag)
+			if (this.ofdialog.ShowDialog() == DialogResult.OK)
 			{
 				this.pictureBox_sp.SizeMode = PictureBoxSizeMode.StretchImage;
 				this.pictureBox_sp.Image = Image.FromFile(this.ofdialog.FileName);

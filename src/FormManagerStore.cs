@@ -112,8 +112,7 @@ namespace talvozo
 					if (flag)
 					{
 						int storeItemCode = FormMain.db.getStoreItemCode(text2, false);
-						bool flag2 = storeItemCode == 0;
-						if (flag2)
+						if (storeItemCode == 0)
 						{
 							storeItemCode = FormMain.db.insertStoreItemGetCode(text2, text3, num, num2);
 						}
@@ -145,8 +144,7 @@ namespace talvozo
 					if (flag)
 					{
 						bool flag3 = text != listViewStore.SelectedItems[0].SubItems[0].Text;
-						bool flag4 = !flag3 || FormMain.db.getStoreItemCode(text2, true) <= 0;
-						if (flag4)
+						if (!flag3 || FormMain.db.getStoreItemCode(text2, true) <= 0)
 						{
 							int code = Convert.ToInt32(listViewStore.SelectedItems[0].Tag);
 							flag = FormMain.db.updateStoreItem(code, text2, text3, num, num2, false);
@@ -213,8 +211,7 @@ namespace talvozo
 
 		private void buttonDelete_Click(object sender, EventArgs e)
 		{
-			bool flag = listViewStore.SelectedItems.Count == 0;
-			if (!flag)
+			if (listViewStore.SelectedItems.Count != 0)
 			{
 				labelCaption.Text = "Xóa mặt hàng";
 				textBoxName.Text = listViewStore.SelectedItems[0].SubItems[0].Text;
@@ -231,8 +228,7 @@ namespace talvozo
 
 		private void buttonEdit_Click(object sender, EventArgs e)
 		{
-			bool flag = listViewStore.SelectedItems.Count == 0;
-			if (!flag)
+			if (listViewStore.SelectedItems.Count != 0)
 			{
 				labelCaption.Text = "Sửa mặt hàng";
 				textBoxName.Text = listViewStore.SelectedItems[0].SubItems[0].Text;
@@ -265,8 +261,7 @@ namespace talvozo
 			{
 				listViewStore
 			};
-			bool flag = !ExcelAdapter.ToFormattedExcel(caption, sheets, "Report\\MatHang.xls", false);
-			if (!flag)
+			if (ExcelAdapter.ToFormattedExcel(caption, sheets, "Report\\MatHang.xls", false))
 			{
 				MessageBox.Show("Đã xuất dữ liệu ra Excel thành công!\nFile: Report\\MatHang.xls", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -423,8 +418,7 @@ namespace talvozo
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && components != null;
-			if (flag)
+			if (disposing && components != null)
 			{
 				components.Dispose();
 			}
