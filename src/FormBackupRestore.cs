@@ -365,7 +365,7 @@ namespace talvozo
             get
             {
                 CreateParams createParams = base.CreateParams;
-                createParams.ClassStyle |= 131072;
+                createParams.ClassStyle |= CS_DROPSHADOW;
                 return createParams;
             }
         }

@@ -318,7 +318,7 @@ namespace talvozo
             get
             {
                 CreateParams cp = base.CreateParams;
-                cp.ClassStyle |= 0x00020000;
+                cp.ClassStyle |= CS_DROPSHADOW;
                 return cp;
             }
         }

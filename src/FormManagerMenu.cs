@@ -1647,15 +1647,14 @@ namespace talvozo
 		}
 
 		/// <summary>
-		/// Adds the drop-shadow class style; 131072 is the value of CS_DROPSHADOW declared at the
-		/// top of the class.
+		/// Adds the drop-shadow class style CS_DROPSHADOW.
 		/// </summary>
 		protected override System.Windows.Forms.CreateParams CreateParams
 		{
 			get
 			{
 				System.Windows.Forms.CreateParams createParams = base.CreateParams;
-				createParams.ClassStyle |= 131072;
+				createParams.ClassStyle |= CS_DROPSHADOW;
 				return createParams;
 			}
 		}

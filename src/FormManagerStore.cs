@@ -411,7 +411,7 @@ namespace talvozo
 			get
 			{
 				CreateParams createParams = base.CreateParams;
-				createParams.ClassStyle |= 131072;
+				createParams.ClassStyle |= CS_DROPSHADOW;
 				return createParams;
 			}
 		}

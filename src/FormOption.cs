@@ -418,8 +418,8 @@ namespace talvozo
             get
             {
                 System.Windows.Forms.CreateParams createParams = base.CreateParams;
-                // 0x20000 is CS_DROPSHADOW; it gives this borderless window a drop shadow.
-                createParams.ClassStyle |= 0x20000;
+                // CS_DROPSHADOW gives this borderless window a drop shadow.
+                createParams.ClassStyle |= CS_DROPSHADOW;
                 return createParams;
             }
         }
