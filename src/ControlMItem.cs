@@ -23,7 +23,7 @@ namespace talvozo
 			InitializeComponent();
 			Code = item.code;
 			labelName.Text = item.name;
-			labelPrice.Text = price.ToString("#,0 đ", a.p.vnCulture) + " / " + item.unit;
+			labelPrice.Text = price.ToString("#,0 đ", AppConfig.vnCulture) + " / " + item.unit;
 		}
 
 		private void ControlMItem_Click(object sender, EventArgs e)

@@ -238,7 +238,7 @@ namespace talvozo
 				MessageBox.Show("Món này đã nhận/xong!", "Nhận/Xong món", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			string text2 = (New != 0m || Count == 0m) ? ("Nhận " + New.ToString(a.p.vnCulture)) : ("Xong " + Accept.ToString(a.p.vnCulture));
+			string text2 = (New != 0m || Count == 0m) ? ("Nhận " + New.ToString(AppConfig.vnCulture)) : ("Xong " + Accept.ToString(AppConfig.vnCulture));
 			string text3 = (New != 0m || Count == 0m) ? "Nhận" : "Xong";
 			string[] obj = new string[6] { text2, " ", Unit, " ", Name, ".\nBạn có đồng ý?" };
 			if (MessageBox.Show(string.Concat(obj), text3 + " món", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
@@ -280,7 +280,7 @@ namespace talvozo
 			if (Service > 0m)
 			{
 				value = splitMode ? spService : Service;
-				labelService.Text = value.ToString(a.p.vnCulture);
+				labelService.Text = value.ToString(AppConfig.vnCulture);
 				labelService.Left = left;
 				labelService.Visible = true;
 				left += labelService.Width - 4;
@@ -289,7 +289,7 @@ namespace talvozo
 			{
 				value = splitMode ? spAccept : Accept;
 				sign = (value >= 0m) ? "+" : "";
-				labelAccept.Text = ((Service > 0m) ? sign : "") + value.ToString(a.p.vnCulture);
+				labelAccept.Text = ((Service > 0m) ? sign : "") + value.ToString(AppConfig.vnCulture);
 				labelAccept.Left = left;
 				labelAccept.Visible = true;
 				left += labelAccept.Width - 4;
@@ -298,14 +298,14 @@ namespace talvozo
 			{
 				value = splitMode ? spNew : New;
 				sign = (value >= 0m) ? "+" : "";
-				labelNew.Text = ((Service > 0m || Accept != 0m) ? sign : "") + value.ToString(a.p.vnCulture);
+				labelNew.Text = ((Service > 0m || Accept != 0m) ? sign : "") + value.ToString(AppConfig.vnCulture);
 				labelNew.Left = left;
 				labelNew.Visible = true;
 				left += labelNew.Width - 4;
 			}
 			labelUnit.Text = Unit;
 			labelUnit.Left = left + 1;
-			labelPrice.Text = Price.ToString("#,0 đ", a.p.vnCulture);
+			labelPrice.Text = Price.ToString("#,0 đ", AppConfig.vnCulture);
 			if (Off > 0)
 			{
 				labelPrice.Text = labelPrice.Text + " - " + Off + "%";

@@ -127,7 +127,7 @@ namespace talvozo
                 // In split mode the label shows the split-off portion, otherwise the full
                 // quantity.
                 value = splitMode ? spService : Service;
-                labelService.Text = value.ToString(a.p.vnCulture);
+                labelService.Text = value.ToString(AppConfig.vnCulture);
                 labelService.Visible = true;
             }
 
@@ -138,7 +138,7 @@ namespace talvozo
                 // A sign is shown only when an earlier quantity is already displayed, so the
                 // values read as a sum, e.g. 2 +1.
                 prefix = Service > 0 ? sign : "";
-                labelAccept.Text = prefix + value.ToString(a.p.vnCulture);
+                labelAccept.Text = prefix + value.ToString(AppConfig.vnCulture);
                 labelAccept.Visible = true;
             }
 
@@ -148,12 +148,12 @@ namespace talvozo
                 value = splitMode ? spNew : New;
                 sign = value >= 0 ? "+" : "";
                 prefix = (Service > 0 || Accept != 0) ? sign : "";
-                labelNew.Text = prefix + value.ToString(a.p.vnCulture);
+                labelNew.Text = prefix + value.ToString(AppConfig.vnCulture);
                 labelNew.Visible = true;
             }
 
             labelUnit.Text = Unit;
-            labelPrice.Text = Price.ToString("#,0 đ", a.p.vnCulture);
+            labelPrice.Text = Price.ToString("#,0 đ", AppConfig.vnCulture);
             if (Off > 0)
                 labelPrice.Text = labelPrice.Text + " - " + Off + "%";
         }

@@ -29,7 +29,7 @@ namespace talvozo
             labelType.Text += na;
             // The "#,#" pattern prints nothing for zero, so mo = 0 shows just " đ". Grouping
             // follows vnCulture's separator.
-            labelMoney.Text = mo.ToString("#,# đ",a.p.vnCulture);
+            labelMoney.Text = mo.ToString("#,# đ",AppConfig.vnCulture);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace talvozo
         /// </summary>
         public void setMoney(long mo)
         {
-            labelMoney.Text = mo.ToString("#,# đ",a.p.vnCulture);
+            labelMoney.Text = mo.ToString("#,# đ",AppConfig.vnCulture);
         }
 
         #region Component Designer generated code

@@ -61,14 +61,14 @@ namespace talvozo
 
 		public void setupShow()
 		{
-			UnitInfo unit = a.p.unitConfig[iUnitMode];
+			UnitInfo unit = AppConfig.unitConfig[iUnitMode];
 			labelName.Text = strName;
 			if (Compo != null && Compo != "")
 			{
 				labelName.Text += " +";
 			}
-			labelStatus.Text = a.p.tableStatus[Status];
-			BackColor = a.p.tableStatusColor[Status];
+			labelStatus.Text = AppConfig.tableStatus[Status];
+			BackColor = AppConfig.tableStatusColor[Status];
 			BorderStyle = (iCode == FormMain.curTableSelect) ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
 			toolTip.SetToolTip(this, unit.uName + " " + strName);
 			PerformLayout();

@@ -66,7 +66,7 @@ namespace talvozo
 							cell.SetCellValue((double)number);
 							cell.CellStyle = intStyle;
 						}
-						else if (type == "2" && decimal.TryParse(text, NumberStyles.Number, a.p.vnCulture, out number))
+						else if (type == "2" && decimal.TryParse(text, NumberStyles.Number, AppConfig.vnCulture, out number))
 						{
 							cell.SetCellValue((double)number);
 							cell.CellStyle = decStyle;

@@ -44,7 +44,7 @@ namespace talvozo
                 ListViewItem item = new ListViewItem(((DateTime)row[1]).ToString("dd/MM/yyyy hh:mm tt"));
                 item.SubItems.Add(Convert.ToInt32(row[2]) == 0 ? "Thu" : "Chi");
                 item.SubItems.Add(row[3].ToString());
-                item.SubItems.Add(Convert.ToInt32(row[4]).ToString("#,0", a.p.vnCulture));
+                item.SubItems.Add(Convert.ToInt32(row[4]).ToString("#,0", AppConfig.vnCulture));
                 item.SubItems.Add(row[5].ToString());
                 item.SubItems.Add(FormMain.db.getUserName(Convert.ToInt32(row[6])));
                 item.ForeColor = Convert.ToInt32(row[2]) == 0 ? Color.Black : Color.DarkRed;
@@ -52,7 +52,7 @@ namespace talvozo
                 this.listViewMoney.Items.Add(item);
                 sums[Convert.ToInt32(row[2])] += Convert.ToInt32(row[4]);
             }
-            this.labelSum.Text = string.Format(a.p.vnCulture, "Tổng thu: {0:#,0}   Tổng chi: {1:#,0}   Còn lại: {2:#,0}", sums[0], sums[1], sums[0] - sums[1]);
+            this.labelSum.Text = string.Format(AppConfig.vnCulture, "Tổng thu: {0:#,0}   Tổng chi: {1:#,0}   Còn lại: {2:#,0}", sums[0], sums[1], sums[0] - sums[1]);
         }
 
         private void btnView_Click(object sender, EventArgs e)

@@ -147,12 +147,12 @@ namespace talvozo
             {
                 newCounts[i] = Convert.ToDecimal(counts[i], CultureInfo.InvariantCulture);
                 ListViewItem itm = new ListViewItem(FormMain.db.getMenuItemName(codes[i], false));
-                itm.SubItems.Add(Convert.ToInt32(prices[i]).ToString("#,0", a.p.vnCulture));
+                itm.SubItems.Add(Convert.ToInt32(prices[i]).ToString("#,0", AppConfig.vnCulture));
                 itm.SubItems.Add(offs[i] + "%");
-                itm.SubItems.Add(newCounts[i].ToString(a.p.vnCulture));
+                itm.SubItems.Add(newCounts[i].ToString(AppConfig.vnCulture));
                 listViewItems.Items.Add(itm);
             }
-            textBoxMoney.Text = oldMoney.ToString("#,0", a.p.vnCulture);
+            textBoxMoney.Text = oldMoney.ToString("#,0", AppConfig.vnCulture);
         }
 
         /// <summary>
@@ -178,8 +178,8 @@ namespace talvozo
             if (newCounts[i] == numericCount.Value)
                 return;
             newCounts[i] = numericCount.Value;
-            listViewItems.Items[i].SubItems[3].Text = newCounts[i].ToString(a.p.vnCulture);
-            textBoxMoney.Text = SpecCal.efMoney(rawMoney() + timeMoney, serviceMoney, offPrice, vatPrice).ToString("#,0", a.p.vnCulture);
+            listViewItems.Items[i].SubItems[3].Text = newCounts[i].ToString(AppConfig.vnCulture);
+            textBoxMoney.Text = SpecCal.efMoney(rawMoney() + timeMoney, serviceMoney, offPrice, vatPrice).ToString("#,0", AppConfig.vnCulture);
         }
 
         private int rawMoney()
@@ -210,7 +210,7 @@ namespace talvozo
                 if (diff != 0)
                     FormMain.db.upinStoreTranSell(codes[i], diff);
             }
-            FormMain.fm.WriteImpLogs((int)LogType.EditBill, "Sửa hóa đơn số " + billNo.ToString("D5") + " (thành tiền " + oldMoney.ToString("#,0", a.p.vnCulture) + " đ -> " + money.ToString("#,0", a.p.vnCulture) + " đ)", FormMain.accessCode);
+            FormMain.fm.WriteImpLogs((int)LogType.EditBill, "Sửa hóa đơn số " + billNo.ToString("D5") + " (thành tiền " + oldMoney.ToString("#,0", AppConfig.vnCulture) + " đ -> " + money.ToString("#,0", AppConfig.vnCulture) + " đ)", FormMain.accessCode);
             FormMain.fm.showTodayLogs();
             DialogResult = DialogResult.Yes;
         }

@@ -71,14 +71,14 @@ namespace talvozo
                 foreach (ISItem i in items)
                 {
                     ListViewItem item = new ListViewItem(i.name);
-                    item.SubItems.Add(i.amount.ToString("0.###", a.p.vnCulture));
+                    item.SubItems.Add(i.amount.ToString("0.###", AppConfig.vnCulture));
                     item.SubItems.Add(i.unit);
-                    item.SubItems.Add(i.price.ToString("#,0", a.p.vnCulture));
+                    item.SubItems.Add(i.price.ToString("#,0", AppConfig.vnCulture));
                     item.Tag = i.id;
                     this.listViewIngredient.Items.Add(item);
                 }
             }
-            this.labelCost.Text = "Giá vốn: " + FormMain.db.getISMenuItemCost(this.menuCode).ToString("#,0", a.p.vnCulture) + " đ";
+            this.labelCost.Text = "Giá vốn: " + FormMain.db.getISMenuItemCost(this.menuCode).ToString("#,0", AppConfig.vnCulture) + " đ";
             this.checkBoxStore.CheckedChanged -= new EventHandler(this.checkBoxStore_CheckedChanged);
             this.checkBoxStore.Checked = FormMain.db.getMenuItemStore(this.menuCode) == 1;
             this.checkBoxStore.CheckedChanged += new EventHandler(this.checkBoxStore_CheckedChanged);

@@ -123,9 +123,9 @@ namespace talvozo
 			{
 				return;
 			}
-			if (a.p.unitConfig[unitMode].umode != mode && action == 0)
+			if (AppConfig.unitConfig[unitMode].umode != mode && action == 0)
 			{
-				MessageBox.Show("Không thể chuyển sang " + a.p.unitConfig[unitMode].uname + " khác loại!", "Chuyển/gộp oder", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show("Không thể chuyển sang " + AppConfig.unitConfig[unitMode].uname + " khác loại!", "Chuyển/gộp oder", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			string sourceName = db.getTableName(source);
@@ -635,7 +635,7 @@ namespace talvozo
 			string text = "";
 			foreach (ControlOItem item in btz)
 			{
-				text = text + item.Count.ToString(a.p.vnCulture) + " " + item.Unit + " " + item.Name + ((item.ExtraInfo != "") ? (" (" + item.ExtraInfo + ")") : "") + " : " + ((int)(item.Count * item.Price * (100 - item.Off) / 100m)).ToString("#,0 đ", a.p.vnCulture) + "\n";
+				text = text + item.Count.ToString(AppConfig.vnCulture) + " " + item.Unit + " " + item.Name + ((item.ExtraInfo != "") ? (" (" + item.ExtraInfo + ")") : "") + " : " + ((int)(item.Count * item.Price * (100 - item.Off) / 100m)).ToString("#,0 đ", AppConfig.vnCulture) + "\n";
 			}
 			MessageBox.Show(text + "\n" + cap.Text, "Kiểm bill - " + bwn.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}

@@ -49,10 +49,10 @@ namespace talvozo
 			// An empty table has nothing to pay: no items and no time charge.
 			if (db.getOMItems(table, true, 0) == null && amount == 0)
 			{
-				MessageBox.Show(a.p.unitConfig[db.getTableUnitMode(table)].uName + " này chưa gọi món!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(AppConfig.unitConfig[db.getTableUnitMode(table)].uName + " này chưa gọi món!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			fPay = new FormPay(table, "Tiền " + a.p.unitConfig[db.getTableUnitMode(table)].uname + " " + db.getTableName(table), amount, bsa);
+			fPay = new FormPay(table, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(table)].uname + " " + db.getTableName(table), amount, bsa);
 			DialogResult result = fPay.ShowDialog();
 			fPay.Dispose();
 			if (result != DialogResult.OK)
@@ -77,7 +77,7 @@ namespace talvozo
 				bte = loginName;
 				printBill(table, fPay.billNo, fPay.payType, 0, fPay.given);
 			}
-			WriteImpLogs(17, db.getTableName(table) + ", HĐ " + fPay.billNo.ToString("D5") + ", Số tiền: " + fPay.money.ToString("#,0", a.p.vnCulture), loginCode);
+			WriteImpLogs(17, db.getTableName(table) + ", HĐ " + fPay.billNo.ToString("D5") + ", Số tiền: " + fPay.money.ToString("#,0", AppConfig.vnCulture), loginCode);
 			showTodayLogs();
 			db.deleteOrderItems(table);
 			db.delKPrinters(table);
@@ -133,10 +133,10 @@ namespace talvozo
 				{
 					int money = (int)(item.count * item.price * (100 - item.off) / 100m);
 					total += money;
-					c.DrawString(item.count.ToString(a.p.vnCulture) + "  " + item.name, font, Brushes.Black, 1f, y);
+					c.DrawString(item.count.ToString(AppConfig.vnCulture) + "  " + item.name, font, Brushes.Black, 1f, y);
 					if (btc)
 					{
-						c.DrawString(money.ToString("#,0", a.p.vnCulture), font, Brushes.Black, 175f, y, far);
+						c.DrawString(money.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, 175f, y, far);
 					}
 					y += 14;
 					if (btb && item.extrainfo != "")
@@ -152,7 +152,7 @@ namespace talvozo
 				y += 4;
 				font = new Font(bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
 				c.DrawString(SpecCal.sLang("TỔNG CỘNG") + ":", font, Brushes.Black, 1f, y);
-				c.DrawString(total.ToString("#,0", a.p.vnCulture), font, Brushes.Black, 175f, y, far);
+				c.DrawString(total.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, 175f, y, far);
 			}
 		}
 

@@ -43,13 +43,13 @@ namespace talvozo
                     ListViewItem itm = new ListViewItem(p.payid.ToString("D5"));
                     itm.SubItems.Add(((DateTime)p.time).ToString("hh:mm tt"));
                     itm.SubItems.Add(db.getUserName(p.usercode));
-                    itm.SubItems.Add(open + p.rawmoney.ToString("#,0", a.p.vnCulture) + close);
-                    itm.SubItems.Add(open + p.timemoney.ToString("#,0", a.p.vnCulture) + close);
-                    itm.SubItems.Add((p.servicemoney > 0 && p.servicemoney <= 100) ? p.servicemoney + "%" : p.servicemoney.ToString("#,#", a.p.vnCulture));
-                    itm.SubItems.Add((p.offprice > 0 && p.offprice <= 100) ? p.offprice + "%" : p.offprice.ToString("#,#", a.p.vnCulture));
+                    itm.SubItems.Add(open + p.rawmoney.ToString("#,0", AppConfig.vnCulture) + close);
+                    itm.SubItems.Add(open + p.timemoney.ToString("#,0", AppConfig.vnCulture) + close);
+                    itm.SubItems.Add((p.servicemoney > 0 && p.servicemoney <= 100) ? p.servicemoney + "%" : p.servicemoney.ToString("#,#", AppConfig.vnCulture));
+                    itm.SubItems.Add((p.offprice > 0 && p.offprice <= 100) ? p.offprice + "%" : p.offprice.ToString("#,#", AppConfig.vnCulture));
                     itm.SubItems.Add(p.vatprice == 0 ? "" : p.vatprice + "%");
-                    itm.SubItems.Add(open + p.money.ToString("#,0", a.p.vnCulture) + close);
-                    itm.SubItems.Add(a.p.payType[p.paytype]);
+                    itm.SubItems.Add(open + p.money.ToString("#,0", AppConfig.vnCulture) + close);
+                    itm.SubItems.Add(AppConfig.payType[p.paytype]);
                     itm.SubItems.Add(db.getAreaName(p.areacode));
                     itm.SubItems.Add(db.getTableName(p.tablecode));
                     string items = "";
@@ -144,7 +144,7 @@ namespace talvozo
                 return true;
             }
             int table = db.getPayTableCode(payId);
-            string tableName = a.p.unitConfig[db.getTableUnitMode(table)].uName + " " + itm.SubItems[11].Text;
+            string tableName = AppConfig.unitConfig[db.getTableUnitMode(table)].uName + " " + itm.SubItems[11].Text;
             if (db.getOMItems(table, true, 0) != null)
             {
                 MessageBox.Show(tableName + " đang có món, không hoàn tác được hóa đơn " + itm.Text + "!", "Hoàn tác thanh toán", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -104,7 +104,7 @@ namespace talvozo
                 vip            = false;
                 dis            = false;
                 coffee         = false;
-                umodeCon = a.p.unitConfig[db.getTableUnitMode(this.bsx)];
+                umodeCon = AppConfig.unitConfig[db.getTableUnitMode(this.bsx)];
                 Area     = db.getTableAreaName(this.bsx);
                 // Flags are read only when the users field holds ';'. Split needs at least three
                 // parts here, or array[2] throws. Example: "x;y;%10;@GG" gives text = "%10" and
@@ -146,7 +146,7 @@ namespace talvozo
                 vip            = (this.bsv == (int)PayType.VipCard);
                 dis            = (db.getPayPointDiff(this.bsw) > 0);
                 coffee         = discount > 0 && text.StartsWith("%") && text.Length <= 3;
-                umodeCon = a.p.unitConfig[db.getPayUnitMode(this.bsw)];
+                umodeCon = AppConfig.unitConfig[db.getPayUnitMode(this.bsw)];
                 Area     = db.getPayAreaName(this.bsw);
                 text3    = db.getPayCustomer(this.bsw);
             }
@@ -259,7 +259,7 @@ namespace talvozo
                                 // decimal. Example: 2 × 25,000 at 10% off gives 45,000.
                                 decimal d     = oM.count * (decimal)oM.price * (decimal)(100 - oM.off) / new decimal(100);
                                 num7 += d;
-                                string text7  = oM.name.ToUpper(a.p.vnCulture);
+                                string text7  = oM.name.ToUpper(AppConfig.vnCulture);
                                 if (oM.off > 0)
                                 {
                                     object name = text7;
@@ -274,10 +274,10 @@ namespace talvozo
                                 c.DrawString("+", font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                                 c.DrawString(text7, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
                                 num5 += 13;
-                                c.DrawString(oM.count.ToString(a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
-                                c.DrawString(oM.unit.ToString(a.p.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 110), (float)(0 + num5));
-                                c.DrawString(oM.price.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
-                                c.DrawString(d.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
+                                c.DrawString(oM.count.ToString(AppConfig.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
+                                c.DrawString(oM.unit.ToString(AppConfig.vnCulture) + " " + oM.unit, font, Brushes.Black, (float)(1 + 110), (float)(0 + num5));
+                                c.DrawString(oM.price.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
+                                c.DrawString(d.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
                                 num5 += 15;
                             }
                         }
@@ -330,7 +330,7 @@ namespace talvozo
                                     int    num13        = Convert.ToInt32(array8[j]);
                                     decimal d2          = num12 * (decimal)quantity2 * (decimal)(100 - num13) / new decimal(100);
                                     num7 += d2;
-                                    string text12 = menuItemName.ToUpper(a.p.vnCulture);
+                                    string text12 = menuItemName.ToUpper(AppConfig.vnCulture);
                                     if (num13 > 0)
                                     {
                                         object name = text12;
@@ -345,9 +345,9 @@ namespace talvozo
                                     c.DrawString("+", font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                                     c.DrawString(text12, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
                                     num5 += 13;
-                                    c.DrawString(num12.ToString(a.p.vnCulture) + " " + menuItemUnit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
-                                    c.DrawString(quantity2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
-                                    c.DrawString(d2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
+                                    c.DrawString(num12.ToString(AppConfig.vnCulture) + " " + menuItemUnit, font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
+                                    c.DrawString(quantity2.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
+                                    c.DrawString(d2.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
                                     num5 += 15;
                                 }
                             }
@@ -403,14 +403,14 @@ namespace talvozo
                                 // down by its real height, with a maximum of 48 drawn.
                                 SizeF sizeF2 = c.MeasureString(oM2.name, font, 88);
                                 c.DrawString(oM2.name, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 88, 48));
-                                c.DrawString(oM2.count.ToString(a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
+                                c.DrawString(oM2.count.ToString(AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
                                 string text14 = this.bvm;
                                 // Prices are drawn in a smaller 6.5 pt font to fit the narrow
                                 // columns. The 7.5 pt font must then be restored for the next
                                 // line.
                                 font = new Font(text14, 6.5f, GraphicsUnit.Point);
-                                c.DrawString(oM2.price.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 7), (float)(0 + num5 + 1), stringFormat);
-                                c.DrawString(d3.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
+                                c.DrawString(oM2.price.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 135 + 7), (float)(0 + num5 + 1), stringFormat);
+                                c.DrawString(d3.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
                                 font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
                                 if (CulName != "")
                                 {
@@ -485,11 +485,11 @@ namespace talvozo
                                     }
                                     SizeF sizeF2 = c.MeasureString(menuItemName, font, 80);
                                     c.DrawString(menuItemName, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 80, 48));
-                                    c.DrawString(num14.ToString(a.p.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
+                                    c.DrawString(num14.ToString(AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
                                     string text15 = this.bvm;
                                     font = new Font(text15, 6f, GraphicsUnit.Point);
-                                    c.DrawString(quantity4.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 135 + 10), (float)(0 + num5 + 1), stringFormat);
-                                    c.DrawString(d4.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
+                                    c.DrawString(quantity4.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 135 + 10), (float)(0 + num5 + 1), stringFormat);
+                                    c.DrawString(d4.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
                                     font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
                                     if (CulName2 != "")
                                     {
@@ -547,17 +547,17 @@ namespace talvozo
                     int payRawmoney = db.getPayRawmoney(this.bsw);
                     // When the stored raw amount differs from the recomputed subtotal, the stored
                     // value is shown in brackets.
-                    string arg = (payRawmoney == (int)num7) ? "" : (" (" + payRawmoney.ToString("#,0", a.p.vnCulture) + ")");
+                    string arg = (payRawmoney == (int)num7) ? "" : (" (" + payRawmoney.ToString("#,0", AppConfig.vnCulture) + ")");
                     text18 = arg;
                 }
                 int    rawMoney = (int)num7;
-                c.DrawString(rawMoney.ToString("#,0", a.p.vnCulture) + text18, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                c.DrawString(rawMoney.ToString("#,0", AppConfig.vnCulture) + text18, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 num5++;
                 if (umodeCon.timecal)
                 {
                     num5 = 0 + num5 + 13;
                     c.DrawString(SpecCal.sLang("TIỀN GIỜ") + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(num18.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(num18.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 font = new Font(this.bvm, 8.5f, FontStyle.Italic, GraphicsUnit.Point);
                 if (service > 0)
@@ -566,7 +566,7 @@ namespace talvozo
                     c.DrawString(SpecCal.sLang("Phụ thu") + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                     // Values above 100 are fixed amounts. Values of 100 or less are percents,
                     // shown with the amount computed from them.
-                    string text19 = (service > 100) ? service.ToString("#,0", a.p.vnCulture) : (service.ToString() + "%    " + service2.ToString("#,0", a.p.vnCulture));
+                    string text19 = (service > 100) ? service.ToString("#,0", AppConfig.vnCulture) : (service.ToString() + "%    " + service2.ToString("#,0", AppConfig.vnCulture));
                     c.DrawString(text19, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 if (discount > 0)
@@ -576,14 +576,14 @@ namespace talvozo
                     // is labelled as a member discount.
                     string arg2 = (db.getConfigInt("Customer_" + num6) == discount) ? SpecCal.sLang("Ưu đãi thành viên") : SpecCal.sLang("Giảm giá");
                     c.DrawString(arg2 + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    string text20 = (discount > 100) ? discount.ToString("#,0", a.p.vnCulture) : (discount.ToString() + "%    " + discount2.ToString("#,0", a.p.vnCulture));
+                    string text20 = (discount > 100) ? discount.ToString("#,0", AppConfig.vnCulture) : (discount.ToString() + "%    " + discount2.ToString("#,0", AppConfig.vnCulture));
                     c.DrawString(text20, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
                 if (vat > 0)
                 {
                     num5 = 0 + num5 + 13;
                     c.DrawString("VAT:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(vat.ToString() + "%    " + vat2.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(vat.ToString() + "%    " + vat2.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
             }
             num5 += 20;
@@ -595,12 +595,12 @@ namespace talvozo
             else
             {
                 int payMoney = db.getPayMoney(this.bsw);
-                string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", a.p.vnCulture) + ")");
+                string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", AppConfig.vnCulture) + ")");
                 text17 = arg3;
             }
             font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
-            c.DrawString(SpecCal.sLang(a.p.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-            c.DrawString(num19.ToString("#,0", a.p.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+            c.DrawString(SpecCal.sLang(AppConfig.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
+            c.DrawString(num19.ToString("#,0", AppConfig.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
             // Change is shown only when the amount received bsh exceeds the amount due. For pay
             // type 4, bsh is instead subtracted as a deduction.
             if (this.bsh > num19)
@@ -610,12 +610,12 @@ namespace talvozo
                 string[] array15 = new string[7];
                 array15[0] = SpecCal.sLang("Nhận");
                 array15[1] = ": ";
-                array15[2] = this.bsh.ToString("#,0", a.p.vnCulture);
+                array15[2] = this.bsh.ToString("#,0", AppConfig.vnCulture);
                 array15[3] = "   ";
                 array15[4] = SpecCal.sLang("Thừa");
                 array15[5] = ": ";
                 int change = this.bsh - num19;
-                array15[6] = change.ToString("#,0", a.p.vnCulture);
+                array15[6] = change.ToString("#,0", AppConfig.vnCulture);
                 c.DrawString(string.Concat(array15), font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
             }
             else
@@ -625,11 +625,11 @@ namespace talvozo
                     num5 = 0 + num5 + 16;
                     font = new Font(this.bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
                     c.DrawString("Tiền giảm trừ:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(this.bsh.ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(this.bsh.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                     num5 += 14;
                     font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
                     c.DrawString("TIỀN MẶT (đ):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString((num19 - this.bsh).ToString("#,0", a.p.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString((num19 - this.bsh).ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
             }
             num5 += 29;

@@ -119,7 +119,7 @@ namespace talvozo
                 }
                 String pay_users = db.getTableUsers(this.bsx);
                 pay_vip = false;
-                u_mod = a.p.unitConfig[db.getTableUnitMode(this.bsx)];
+                u_mod = AppConfig.unitConfig[db.getTableUnitMode(this.bsx)];
                 pay_aname = db.getTableAreaName(this.bsx);
                 // A table user string holding ';' is read as fields: the first is a user id, the
                 // third becomes the bill note, and ";@TV" marks VIP. It needs at least three
@@ -154,7 +154,7 @@ namespace talvozo
                 // On a stored bill, VIP comes only from the pay mode bsv == 5, not from the user
                 // string.
                 pay_vip = bsv == (int)PayType.VipCard;
-                u_mod = a.p.unitConfig[db.getPayUnitMode(bsw)];
+                u_mod = AppConfig.unitConfig[db.getPayUnitMode(bsw)];
                 pay_aname = db.getPayAreaName(bsw);
                 pay_cus = db.getPayCustomer(bsw);
             }
@@ -286,12 +286,12 @@ namespace talvozo
                             SizeF zc = c.MeasureString(item.name, f8, 142 + colQty);
                             c.DrawString(item.name, f8, Brushes.Black, new Rectangle(cury, y, 142 + colQty, 40));
                             f8 = new Font(FontSystem, 7.5f + gap, GraphicsUnit.Point);
-                            c.DrawString(item.count.ToString(a.p.vnCulture), f8, Brushes.Black, cury + 167 - 22 + colQty, y, pf1);
+                            c.DrawString(item.count.ToString(AppConfig.vnCulture), f8, Brushes.Black, cury + 167 - 22 + colQty, y, pf1);
                             f8 = new Font(FontSystem, 6.5f + gap, GraphicsUnit.Point);
                             c.DrawString(item.unit, f8, Brushes.Black, new Rectangle(cury + 167 + colQty - 22, y + 1, 30, 10));
                             f8 = new Font(FontSystem, 7.5f + gap, GraphicsUnit.Point);
-                            c.DrawString(item.price.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 217 + colPrice, y, pf1);
-                            c.DrawString(redprice.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+                            c.DrawString(item.price.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 217 + colPrice, y, pf1);
+                            c.DrawString(redprice.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                             if (name2 != "")
                             {
                                 y += (Int32)zc.Height - 1 + gap;
@@ -362,9 +362,9 @@ namespace talvozo
                             SizeF zc = c.MeasureString(iname1, f8, 142 + colQty);
                             c.DrawString(iname1, f8, Brushes.Black, new Rectangle(cury, y, 142 + colQty, 40));
                             f8 = new Font(FontSystem, 8f + gap, GraphicsUnit.Point);
-                            c.DrawString(count.ToString(a.p.vnCulture), f8, Brushes.Black, cury + 167 + colQty - 15, y, pf1);
-                            c.DrawString(price.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 217 + colPrice - 1, y, pf1);
-                            c.DrawString(itemred.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+                            c.DrawString(count.ToString(AppConfig.vnCulture), f8, Brushes.Black, cury + 167 + colQty - 15, y, pf1);
+                            c.DrawString(price.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 217 + colPrice - 1, y, pf1);
+                            c.DrawString(itemred.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                             f8 = new Font(FontSystem, 9.5f + gap, GraphicsUnit.Point);
                             if (iname2 != "")
                             {
@@ -417,17 +417,17 @@ namespace talvozo
                     // figure is shown in brackets after it.
                     if (imoney != (Int32)rmoney)
                     {
-                        rawmark = " (" + imoney.ToString("#,0", a.p.vnCulture) + ")";
+                        rawmark = " (" + imoney.ToString("#,0", AppConfig.vnCulture) + ")";
                     }
                 }
                 Int32 raw = (Int32)rmoney;
-                c.DrawString(raw.ToString("#,0", a.p.vnCulture) + rawmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+                c.DrawString(raw.ToString("#,0", AppConfig.vnCulture) + rawmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 y += 1;
                 if (u_mod.timecal)
                 {
                     y += 15 + gap;
                     c.DrawString(SpecCal.sLang("TIỀN GIỜ") + ":", f8, Brushes.Black, cury, y);
-                    c.DrawString(tgmoney.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+                    c.DrawString(tgmoney.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 }
                 f8 = new Font(FontSystem, 9 + gap, FontStyle.Italic, GraphicsUnit.Point);
                 if (serv > 0)
@@ -439,11 +439,11 @@ namespace talvozo
                     // are shown as a percentage followed by the computed amount.
                     if (serv > 100)
                     {
-                        servtext = serv.ToString("#,0", a.p.vnCulture);
+                        servtext = serv.ToString("#,0", AppConfig.vnCulture);
                     }
                     else
                     {
-                        servtext = serv + "%     " + servmoney.ToString("#,0", a.p.vnCulture);
+                        servtext = serv + "%     " + servmoney.ToString("#,0", AppConfig.vnCulture);
                     }
                     c.DrawString(servtext, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 }
@@ -465,11 +465,11 @@ namespace talvozo
                     String offtext;
                     if (offp > 100)
                     {
-                        offtext = offp.ToString("#,0", a.p.vnCulture);
+                        offtext = offp.ToString("#,0", AppConfig.vnCulture);
                     }
                     else
                     {
-                        offtext = offp + "%     " + offmoney.ToString("#,0", a.p.vnCulture);
+                        offtext = offp + "%     " + offmoney.ToString("#,0", AppConfig.vnCulture);
                     }
                     c.DrawString(offtext, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 }
@@ -477,7 +477,7 @@ namespace talvozo
                 {
                     y += 15 + gap;
                     c.DrawString("VAT:", f8, Brushes.Black, cury, y);
-                    c.DrawString(vatp + "%     " + vatmoney.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+                    c.DrawString(vatp + "%     " + vatmoney.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 }
             }
             y += 25 + gap;
@@ -489,19 +489,19 @@ namespace talvozo
                 // is shown in brackets.
                 if (imoney != total)
                 {
-                    paidmark = " (" + imoney.ToString("#,0", a.p.vnCulture) + ")";
+                    paidmark = " (" + imoney.ToString("#,0", AppConfig.vnCulture) + ")";
                 }
             }
             f8 = new Font(FontSystem, 11 + gap, FontStyle.Bold, GraphicsUnit.Point);
             // The total's label comes from payBill indexed by the pay mode bsv.
-            c.DrawString(SpecCal.sLang(a.p.payBill[bsv]) + " (" + SpecCal.sLang("đ") + "):", f8, Brushes.Black, cury, y);
-            c.DrawString(total.ToString("#,0", a.p.vnCulture) + paidmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+            c.DrawString(SpecCal.sLang(AppConfig.payBill[bsv]) + " (" + SpecCal.sLang("đ") + "):", f8, Brushes.Black, cury, y);
+            c.DrawString(total.ToString("#,0", AppConfig.vnCulture) + paidmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
             // Cash received and change are printed only when bsh exceeds the total.
             if (bsh > total)
             {
                 y += 22 + gap;
                 f8 = new Font(FontSystem, 10 + gap, GraphicsUnit.Point);
-                c.DrawString(SpecCal.sLang("Nhận") + ": " + bsh.ToString("#,0", a.p.vnCulture) + "   " + SpecCal.sLang("Thừa") + ": " + (bsh - total).ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
+                c.DrawString(SpecCal.sLang("Nhận") + ": " + bsh.ToString("#,0", AppConfig.vnCulture) + "   " + SpecCal.sLang("Thừa") + ": " + (bsh - total).ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
             }
             y += 24 + gap;
             c.DrawLine(pn, cury, y, cury + 269 + 2 * extra, y);
@@ -522,7 +522,7 @@ namespace talvozo
                 // 2.
                 if (money1 > 0 || bsv == (int)PayType.PrepaidCard)
                 {
-                    c.DrawString("Số dư hiện tại của bạn là: " + money1.ToString("#,0", a.p.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
+                    c.DrawString("Số dư hiện tại của bạn là: " + money1.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
                     y += 15 + gap;
                 }
                 y += 4;

@@ -15,7 +15,7 @@ namespace talvozo
 				return;
 			}
 			FormMain.curTable = FormMain.db.getTableFixTime(FormMain.curTableSelect);
-			FormMain.curTableUnit = a.p.unitConfig[FormMain.db.getAreaUnitMode(FormMain.curTable.areacode)];
+			FormMain.curTableUnit = AppConfig.unitConfig[FormMain.db.getAreaUnitMode(FormMain.curTable.areacode)];
 			this.bwn.Text = FormMain.curTableUnit.uName + " " + FormMain.curTable.name;
 			if (FormMain.curTable.compo != "")
 			{
@@ -144,12 +144,12 @@ namespace talvozo
 			// The cast drops any fractional đồng before bsi is used in the total.
 			this.bsi = (int)itemsTotal;
 			this.bvt.ResumeLayout();
-			this.bzz.Text = a.p.tableStatus[FormMain.curTable.status];
+			this.bzz.Text = AppConfig.tableStatus[FormMain.curTable.status];
 			if (itemCount > 0m)
 			{
-				this.bzz.Text = this.bzz.Text + " (" + itemCount.ToString(a.p.vnCulture) + ")";
+				this.bzz.Text = this.bzz.Text + " (" + itemCount.ToString(AppConfig.vnCulture) + ")";
 			}
-			this.bzz.ForeColor = a.p.tableStatusColor[FormMain.curTable.status];
+			this.bzz.ForeColor = AppConfig.tableStatusColor[FormMain.curTable.status];
 			TimeSpan elapsed = TimeSpan.Zero;
 			string timeText = "";
 			if (FormMain.curTable.timein != null)
@@ -199,13 +199,13 @@ namespace talvozo
 					decimal timeAmount = (int)elapsed.TotalMinutes * minutePrice;
 					timeMoney = (int)timeAmount;
 				}
-				timeMoneyText = "    Tiền giờ: " + timeMoney.ToString("#,0 đ", a.p.vnCulture);
+				timeMoneyText = "    Tiền giờ: " + timeMoney.ToString("#,0 đ", AppConfig.vnCulture);
 			}
-			this.bwo.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.bsi.ToString("#,0 đ", a.p.vnCulture) + timeMoneyText));
+			this.bwo.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.bsi.ToString("#,0 đ", AppConfig.vnCulture) + timeMoneyText));
 			// A value above 100 is shown as a fixed amount in đồng. A value from 1 to 100 is shown
 			// as a percent, and 0 is shown as "0". offText on the next line follows the same rule.
-			string serviceText = (FormMain.curTable.servicemoney != 0) ? ((FormMain.curTable.servicemoney > 100) ? FormMain.curTable.servicemoney.ToString("#,0 đ", a.p.vnCulture) : (FormMain.curTable.servicemoney + "%")) : "0";
-			string offText = (FormMain.curTable.offprice != 0) ? ((FormMain.curTable.offprice > 100) ? FormMain.curTable.offprice.ToString("#,0 đ", a.p.vnCulture) : (FormMain.curTable.offprice + "%")) : "0";
+			string serviceText = (FormMain.curTable.servicemoney != 0) ? ((FormMain.curTable.servicemoney > 100) ? FormMain.curTable.servicemoney.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.servicemoney + "%")) : "0";
+			string offText = (FormMain.curTable.offprice != 0) ? ((FormMain.curTable.offprice > 100) ? FormMain.curTable.offprice.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.offprice + "%")) : "0";
 			this.bzv.Text = ((FormMain.curTable.status <= 0) ? "Thời điểm phục vụ gần nhất" : ("Phụ thu: " + serviceText + "    Giảm giá: " + offText));
 			int totalMoney = SpecCal.efMoney(this.bsi + timeMoney, FormMain.curTable.servicemoney, FormMain.curTable.offprice, FormMain.curTable.vatprice);
 			this.bsk = (isReception ? "TIẾP KHÁCH  ({0})" : "THÀNH TIỀN: {0}");
@@ -229,7 +229,7 @@ namespace talvozo
 				this.bsk += "  (TĐ)";
 			}
 			string closedText = (FormMain.curTable.timeout is DBNull) ? "" : (((DateTime)FormMain.curTable.timeout).ToString("dd/MM/yyyy hh:mm tt") + FormMain.curTable.users);
-			this.cap.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.bsk, totalMoney.ToString("#,0 đ", a.p.vnCulture)));
+			this.cap.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.bsk, totalMoney.ToString("#,0 đ", AppConfig.vnCulture)));
 			this.cao.Text = points.ToString();
 			// prevBill is true for a status-5 table flagged ";@IT" when PrevBillModi is not 1. In
 			// that case bzy is disabled and bzf is enabled in the last branch below.
@@ -392,7 +392,7 @@ namespace talvozo
 					{
 						ListViewItem listViewItem = new ListViewItem();
 						listViewItem.Text = ((DateTime)log.time).ToString("hh:mm tt");
-						listViewItem.SubItems.Add(a.p.logType[log.type]);
+						listViewItem.SubItems.Add(AppConfig.logType[log.type]);
 						// With LockSumBill = 1, log type 15 has everything from ", Số tiền:"
 						// onward cut off. The check is > 0, so the cut happens only if some text
 						// comes before that marker. Note that this also changes the Log object
@@ -406,7 +406,7 @@ namespace talvozo
 						}
 						listViewItem.SubItems.Add(log.content);
 						listViewItem.SubItems.Add(FormMain.db.getUserName(log.user));
-						listViewItem.ForeColor = a.p.logColor[log.type];
+						listViewItem.ForeColor = AppConfig.logColor[log.type];
 						this.bws.Items.Add(listViewItem);
 					}
 					// This scrolls so the newest entry, which is the last one added, is at the top

@@ -46,8 +46,8 @@ namespace talvozo
                     // A value from 1 to 100 is shown as a percentage, anything else as an amount.
                     // For example 10 gives "10%" and 15000 gives a grouped "15,000"-style figure.
                     // The "#,#" format turns 0 into an empty string.
-                    string strMS = (p.servicemoney <= 0 || p.servicemoney > 100)?p.servicemoney.ToString("#,#", a.p.vnCulture):p.servicemoney + "%";
-                    string strPD = (p.offprice <= 0 || p.offprice > 100) ? p.offprice.ToString("#,#", a.p.vnCulture) : p.offprice + "%";
+                    string strMS = (p.servicemoney <= 0 || p.servicemoney > 100)?p.servicemoney.ToString("#,#", AppConfig.vnCulture):p.servicemoney + "%";
+                    string strPD = (p.offprice <= 0 || p.offprice > 100) ? p.offprice.ToString("#,#", AppConfig.vnCulture) : p.offprice + "%";
 
                     // A zero VAT shows as an empty cell rather than "0%".
                     string strVAT = (p.vatprice == 0)? "" : p.vatprice + "%";
@@ -57,9 +57,9 @@ namespace talvozo
                     string username = db.getUserName(p.usercode);
                     // Bills with del == -1 are wrapped in parentheses so they read as reversed
                     // amounts.
-                    string rawmoney = (p.del == -1)? "(" + p.rawmoney.ToString("#,0", a.p.vnCulture) + ")" : p.rawmoney.ToString("#,0", a.p.vnCulture);
+                    string rawmoney = (p.del == -1)? "(" + p.rawmoney.ToString("#,0", AppConfig.vnCulture) + ")" : p.rawmoney.ToString("#,0", AppConfig.vnCulture);
 
-                    string timemoney = (p.del == -1) ? "("+p.timemoney.ToString("#,0", a.p.vnCulture)+")" : p.timemoney.ToString("#,0", a.p.vnCulture);
+                    string timemoney = (p.del == -1) ? "("+p.timemoney.ToString("#,0", AppConfig.vnCulture)+")" : p.timemoney.ToString("#,0", AppConfig.vnCulture);
 
                     // Parentheses are added only when the value is positive, so an empty zero cell
                     // stays empty.
@@ -69,7 +69,7 @@ namespace talvozo
 
                     string vatprice = (p.del == -1 && p.vatprice >0)? "(" + strVAT + ")" : strVAT;
 
-                    string money = (p.del == -1) ? "("+p.money.ToString("#,0", a.p.vnCulture)+")" : p.money.ToString("#,0", a.p.vnCulture);
+                    string money = (p.del == -1) ? "("+p.money.ToString("#,0", AppConfig.vnCulture)+")" : p.money.ToString("#,0", AppConfig.vnCulture);
 
                     // The running total adds each bill's final money, matching the money column.
                     // del == -1 bills are left out.
@@ -116,7 +116,7 @@ namespace talvozo
             }
             // The JSON is URL-encoded in the form body, so any '&' or '=' inside item names stays
             // part of the value.
-            return "report=" + WebUtility.UrlEncode(sende) + "&tongbill=" + totalbill + "&tongtien=" + tong.ToString("#,0", a.p.vnCulture);
+            return "report=" + WebUtility.UrlEncode(sende) + "&tongbill=" + totalbill + "&tongtien=" + tong.ToString("#,0", AppConfig.vnCulture);
         }
 
         public void sendreport_server()
@@ -335,21 +335,21 @@ namespace talvozo
 
             // The start line is shown only when the day does not begin at midnight.
             string text = (startHour > 0) ? "Tính từ thời điểm:  " + fromTime.ToString("dd/MM/yyyy hh:mm tt") + "\n" : "";
-            text = text + "</br>Tính tới thời điểm:</br> " + now.ToString("dd/MM/yyyy hh:mm tt") + "</br></br></br>Tổng hóa đơn:  " + totalBills + "</br>Tổng số tiền:  " + string.Format(a.p.vnCulture, "{0:#,0} d", totalMoney);
+            text = text + "</br>Tính tới thời điểm:</br> " + now.ToString("dd/MM/yyyy hh:mm tt") + "</br></br></br>Tổng hóa đơn:  " + totalBills + "</br>Tổng số tiền:  " + string.Format(AppConfig.vnCulture, "{0:#,0} d", totalMoney);
 
             if (debtBought > 0 || debtPaid > 0)
             {
                 // Actual receipts equal the total, minus debt sold, plus debt collected. For
                 // example, 1,000,000 − 200,000 + 50,000 gives 850,000.
-                text = text + "</br>Số tiền thực thu: " + string.Format(a.p.vnCulture, "{0:#,0} d", totalMoney - debtBought + debtPaid) + "\n";
+                text = text + "</br>Số tiền thực thu: " + string.Format(AppConfig.vnCulture, "{0:#,0} d", totalMoney - debtBought + debtPaid) + "\n";
             }
 
-            text = text + "</br>Hóa đơn tiền mặt: " + cashBills + " " + cashMoney.ToString("#,0", a.p.vnCulture) + "</br></br>" + discountBills + " hóa đơn giảm giá </br>" + canceledItems + " lần trả hủy món </br>" + editedBills + " lần sửa/xóa hóa đơn";
+            text = text + "</br>Hóa đơn tiền mặt: " + cashBills + " " + cashMoney.ToString("#,0", AppConfig.vnCulture) + "</br></br>" + discountBills + " hóa đơn giảm giá </br>" + canceledItems + " lần trả hủy món </br>" + editedBills + " lần sửa/xóa hóa đơn";
 
             // Unpaid bills are listed only when both the count and the amount are positive.
             if (unpaidBills > 0 && unpaidMoney > 0)
             {
-                text = text + "</br></br>" + unpaidBills + " hóa đơn chưa thanh toán: " + unpaidMoney.ToString("#,0", a.p.vnCulture);
+                text = text + "</br></br>" + unpaidBills + " hóa đơn chưa thanh toán: " + unpaidMoney.ToString("#,0", AppConfig.vnCulture);
             }
             return text;
         }

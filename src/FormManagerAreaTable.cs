@@ -576,8 +576,8 @@ namespace talvozo
         {
             this.InitializeComponent();
             this.labelTitle.Text = labelTitle.Text + " - " + FormMain.accessName;
-            comboBoxMode.Items.AddRange(global::talvozo.a.p.areaMode);
-            comboBox1.Items.AddRange(global::talvozo.a.p.areaMode2);
+            comboBoxMode.Items.AddRange(global::talvozo.AppConfig.areaMode);
+            comboBox1.Items.AddRange(global::talvozo.AppConfig.areaMode2);
             //---
             listViewArea.Items.Clear();
             Area[] list = FormMain.db.getAreas();
@@ -591,7 +591,7 @@ namespace talvozo
                 item.SubItems.Add(record.name);
                 // areaMode is indexed by the stored unitmode, which must be a valid index into
                 // that array.
-                item.SubItems.Add(global::talvozo.a.p.areaMode[record.unitmode]);
+                item.SubItems.Add(global::talvozo.AppConfig.areaMode[record.unitmode]);
                 // Tag holds the database code, and the later Convert.ToInt32(Tag) calls depend on
                 // it.
                 item.Tag = record.code;
@@ -631,7 +631,7 @@ namespace talvozo
                             // recomputed after every removal so the numbers stay 1..N.
                             item.Text = (listViewArea.Items.Count + 1).ToString();
                             item.SubItems.Add(strNameArea);
-                            item.SubItems.Add(global::talvozo.a.p.areaMode[mode]);
+                            item.SubItems.Add(global::talvozo.AppConfig.areaMode[mode]);
                             item.Tag = code;
                             listViewArea.Items.Add(item);
                         }
@@ -655,7 +655,7 @@ namespace talvozo
                     if (FormMain.db.updateAreaName(areaCode, strNameArea, mode))
                     {
                         listViewArea.SelectedItems[0].SubItems[1].Text = strNameArea;
-                        listViewArea.SelectedItems[0].SubItems[2].Text = global::talvozo.a.p.areaMode[mode];
+                        listViewArea.SelectedItems[0].SubItems[2].Text = global::talvozo.AppConfig.areaMode[mode];
                     }
                 }
                 else if (labelAreaCaption.Text.Contains("Xóa"))
@@ -1021,7 +1021,7 @@ namespace talvozo
                 // The table unit word shown in captions, headers and messages follows the selected
                 // area's unit mode. Every table caption built later depends on strNameUnit set
                 // here.
-                strNameUnit = global::talvozo.a.p.unitConfig[FormMain.db.getAreaUnitMode(intArea)].uname;
+                strNameUnit = global::talvozo.AppConfig.unitConfig[FormMain.db.getAreaUnitMode(intArea)].uname;
                 labelTableHeader.Text = listViewArea.SelectedItems[0].SubItems[1].Text;
                 columnHeaderNameTable.Text = "Tên " + strNameUnit;
                 labelNameUnit.Text = "Tên " + strNameUnit;

@@ -52,8 +52,8 @@ namespace talvozo
                 item.SubItems.Add(c.address);
                 item.SubItems.Add(c.email);
                 item.SubItems.Add(c.seri);
-                item.SubItems.Add(c.point.ToString("#,0", a.p.vnCulture));
-                item.SubItems.Add(c.amount.ToString("#,0", a.p.vnCulture));
+                item.SubItems.Add(c.point.ToString("#,0", AppConfig.vnCulture));
+                item.SubItems.Add(c.amount.ToString("#,0", AppConfig.vnCulture));
                 item.SubItems.Add(c.note);
                 item.Tag = c.uid;
                 if (c.del == 1)

@@ -37,7 +37,7 @@ namespace talvozo
                 item.SubItems.Add(row[3].ToString());
                 item.SubItems.Add(row[2].ToString());
                 item.SubItems.Add(row[6].ToString());
-                item.SubItems.Add(Convert.ToInt64(row[7]).ToString("#,0", a.p.vnCulture));
+                item.SubItems.Add(Convert.ToInt64(row[7]).ToString("#,0", AppConfig.vnCulture));
                 item.Tag = row[0].ToString();
                 this.listViewCustomer.Items.Add(item);
             }
@@ -60,7 +60,7 @@ namespace talvozo
                 ListViewItem item = new ListViewItem(Convert.ToInt32(row[1]).ToString("D5"));
                 item.SubItems.Add(((DateTime)row[2]).ToString("dd/MM/yyyy hh:mm tt"));
                 item.SubItems.Add(FormMain.db.getUserName(Convert.ToInt32(row[3])));
-                item.SubItems.Add(Convert.ToInt32(row[9]).ToString("#,0", a.p.vnCulture));
+                item.SubItems.Add(Convert.ToInt32(row[9]).ToString("#,0", AppConfig.vnCulture));
                 item.SubItems.Add(row[12].ToString());
                 item.Tag = Convert.ToInt32(row[0]);
                 this.listViewPay.Items.Add(item);

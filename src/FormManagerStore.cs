@@ -78,8 +78,8 @@ namespace talvozo
 					ListViewItem listViewItem = new ListViewItem();
 					listViewItem.Text = current.name;
 					listViewItem.SubItems.Add(current.unit);
-					listViewItem.SubItems.Add(current.price.ToString("#,0", a.p.vnCulture));
-					listViewItem.SubItems.Add(current.warnhave.ToString("0.00", a.p.vnCulture));
+					listViewItem.SubItems.Add(current.price.ToString("#,0", AppConfig.vnCulture));
+					listViewItem.SubItems.Add(current.warnhave.ToString("0.00", AppConfig.vnCulture));
 					listViewItem.Tag = current.code;
 					listViewStore.Items.Add(listViewItem);
 				}
@@ -99,7 +99,7 @@ namespace talvozo
 				try
 				{
 					num = Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
-					num2 = Convert.ToDecimal(textBoxWarn.Text.Replace('.', ','), a.p.vnCulture);
+					num2 = Convert.ToDecimal(textBoxWarn.Text.Replace('.', ','), AppConfig.vnCulture);
 				}
 				catch
 				{
@@ -126,8 +126,8 @@ namespace talvozo
 							ListViewItem listViewItem = new ListViewItem();
 							listViewItem.Text = text;
 							listViewItem.SubItems.Add(text3);
-							listViewItem.SubItems.Add(num.ToString("#,0", a.p.vnCulture));
-							listViewItem.SubItems.Add(num2.ToString("0.00", a.p.vnCulture));
+							listViewItem.SubItems.Add(num.ToString("#,0", AppConfig.vnCulture));
+							listViewItem.SubItems.Add(num2.ToString("0.00", AppConfig.vnCulture));
 							listViewItem.Tag = storeItemCode;
 							listViewStore.Items.Add(listViewItem);
 						}
@@ -152,8 +152,8 @@ namespace talvozo
 							{
 								listViewStore.SelectedItems[0].SubItems[0].Text = text;
 								listViewStore.SelectedItems[0].SubItems[1].Text = text3;
-								listViewStore.SelectedItems[0].SubItems[2].Text = num.ToString("#,0", a.p.vnCulture);
-								listViewStore.SelectedItems[0].SubItems[3].Text = num2.ToString("0.00", a.p.vnCulture);
+								listViewStore.SelectedItems[0].SubItems[2].Text = num.ToString("#,0", AppConfig.vnCulture);
+								listViewStore.SelectedItems[0].SubItems[3].Text = num2.ToString("0.00", AppConfig.vnCulture);
 							}
 						}
 						else

@@ -61,18 +61,18 @@ namespace talvozo
                     item2.SubItems.Add(SpecCal.sPassword(user.pass));
                     item2.SubItems.Add(user.name);
                     item2.SubItems.Add(user.phone);
-                    // Types above 4 are shown as 4, so the lookup into a.p.userType stays within
+                    // Types above 4 are shown as 4, so the lookup into AppConfig.userType stays within
                     // five entries. Only the displayed copy of the user is changed here.
                     if (user.type > 4)
                     {
                         user.type = 4 ;
                     }
-                    item2.SubItems.Add(a.p.userType[user.type]);
+                    item2.SubItems.Add(AppConfig.userType[user.type]);
                     item2.SubItems.Add(user.areas);
                     this.listViewUser.Items.Add(item2);
                 }
             }
-            foreach (string str in a.p.userType)
+            foreach (string str in AppConfig.userType)
             {
                 this.comboBoxType.Items.Add(str);
             }
@@ -129,7 +129,7 @@ namespace talvozo
                     item2.SubItems.Add(SpecCal.sPassword(password));
                     item2.SubItems.Add(nameStaff);
                     item2.SubItems.Add(phone);
-                    item2.SubItems.Add(a.p.userType[type]);
+                    item2.SubItems.Add(AppConfig.userType[type]);
                     item2.SubItems.Add(areas);
                     this.listViewUser.Items.Add(item2);
                 }
@@ -164,7 +164,7 @@ namespace talvozo
                     this.listViewUser.SelectedItems[0].SubItems[2].Text = SpecCal.sPassword(password);
                     this.listViewUser.SelectedItems[0].SubItems[3].Text = nameStaff;
                     this.listViewUser.SelectedItems[0].SubItems[4].Text = phone;
-                    this.listViewUser.SelectedItems[0].SubItems[5].Text = a.p.userType[type];
+                    this.listViewUser.SelectedItems[0].SubItems[5].Text = AppConfig.userType[type];
                     this.listViewUser.SelectedItems[0].SubItems[6].Text = areas;
                 }
             }
@@ -230,7 +230,7 @@ namespace talvozo
                 this.textBoxPhone.Text = this.listViewUser.SelectedItems[0].SubItems[4].Text;
                 this.textBoxPhone.Enabled = false ;
                 // The role is chosen by its display text, so it must match an entry in
-                // a.p.userType.
+                // AppConfig.userType.
                 this.comboBoxType.Text = this.listViewUser.SelectedItems[0].SubItems[5].Text;
                 this.comboBoxType.Enabled = false ;
                 this.textBoxArea.Text = this.listViewUser.SelectedItems[0].SubItems[6].Text;

@@ -73,7 +73,7 @@ namespace talvozo
 			{
 				// Taking back a quantity the kitchen has not received is "Trả món", otherwise "Hủy món".
 				int logType = (item.count - newCount <= item._new) ? (int)LogType.ReturnItem : (int)LogType.CancelItem;
-				FormMain.fm.WriteImpLogs(logType, name + ": -" + (item.count - newCount).ToString(a.p.vnCulture) + " " + unit + " (" + FormMain.db.getTableName(tableCode) + ")", FormMain.loginCode);
+				FormMain.fm.WriteImpLogs(logType, name + ": -" + (item.count - newCount).ToString(AppConfig.vnCulture) + " " + unit + " (" + FormMain.db.getTableName(tableCode) + ")", FormMain.loginCode);
 			}
 			if (newCount == 0m)
 			{

@@ -241,7 +241,7 @@ public class FormPay : Form
 		this.table = table;
 		labelTitle.Text = title;
 		money = amount;
-		comboBoxPayType.Items.AddRange(a.p.payType);
+		comboBoxPayType.Items.AddRange(AppConfig.payType);
 		comboBoxPayType.SelectedIndex = 0;
 		// A stored bill (-1) only works out the change again: nothing is chosen or saved.
 		if (table == -1)
@@ -255,7 +255,7 @@ public class FormPay : Form
 		{
 			t = FormMain.db.getTableFixTime(table);
 			items = FormMain.db.getOMItems(table, true, 0);
-			UnitInfo unit = a.p.unitConfig[FormMain.db.getTableUnitMode(table)];
+			UnitInfo unit = AppConfig.unitConfig[FormMain.db.getTableUnitMode(table)];
 			decimal itemsTotal = 0m;
 			if (items != null)
 			{
@@ -275,10 +275,10 @@ public class FormPay : Form
 			}
 			money = SpecCal.efMoney(rawMoney + timeMoney, t.servicemoney, t.offprice, t.vatprice);
 			points = Convert.ToInt32(FormMain.db.ExecuteGetData("select cast(ifnull(sum(o.count*m._offgold),0) as integer) from orderitems o inner join menuitems m on o.menuitem_code=m.code where o.count>0 and o.table_code=@p0;", table).Rows[0][0]);
-			labelDetail.Text = "Tiền món: " + rawMoney.ToString("#,0 đ", a.p.vnCulture)
-				+ (unit.timecal ? ("\nTiền giờ: " + timeMoney.ToString("#,0 đ", a.p.vnCulture) + "  (" + t.hourprice.ToString("#,0 đ", a.p.vnCulture) + "/giờ," + timeText + ")") : "")
-				+ "\nPhụ thu: " + ((t.servicemoney > 100) ? t.servicemoney.ToString("#,0 đ", a.p.vnCulture) : (t.servicemoney + "%"))
-				+ "    Giảm giá: " + ((t.offprice > 100) ? t.offprice.ToString("#,0 đ", a.p.vnCulture) : (t.offprice + "%"))
+			labelDetail.Text = "Tiền món: " + rawMoney.ToString("#,0 đ", AppConfig.vnCulture)
+				+ (unit.timecal ? ("\nTiền giờ: " + timeMoney.ToString("#,0 đ", AppConfig.vnCulture) + "  (" + t.hourprice.ToString("#,0 đ", AppConfig.vnCulture) + "/giờ," + timeText + ")") : "")
+				+ "\nPhụ thu: " + ((t.servicemoney > 100) ? t.servicemoney.ToString("#,0 đ", AppConfig.vnCulture) : (t.servicemoney + "%"))
+				+ "    Giảm giá: " + ((t.offprice > 100) ? t.offprice.ToString("#,0 đ", AppConfig.vnCulture) : (t.offprice + "%"))
 				+ "    VAT: " + t.vatprice + "%";
 			if (t.customer != "")
 			{
@@ -287,13 +287,13 @@ public class FormPay : Form
 			// The print choice is kept in PrintBillSave: 1 prints, 2 does not.
 			checkBoxPrint.Checked = FormMain.nPrintBill == 1;
 		}
-		labelMoney.Text = "TỔNG CỘNG: " + money.ToString("#,0 đ", a.p.vnCulture);
+		labelMoney.Text = "TỔNG CỘNG: " + money.ToString("#,0 đ", AppConfig.vnCulture);
 	}
 
 	private void HandleGiveChange(object sender, EventArgs e)
 	{
 		int.TryParse(textBoxGive.Text.Replace(".", "").Replace(",", ""), out given);
-		labelChange.Text = (given > money) ? (given - money).ToString("#,0", a.p.vnCulture) : "0";
+		labelChange.Text = (given > money) ? (given - money).ToString("#,0", AppConfig.vnCulture) : "0";
 	}
 
 	private void HandleSubmit(object sender, EventArgs e)

@@ -33,10 +33,10 @@ namespace talvozo
             foreach (Log log in logs)
             {
                 ListViewItem item = new ListViewItem(((DateTime)log.time).ToString("dd/MM/yyyy hh:mm tt"));
-                item.SubItems.Add(a.p.logType[log.type]);
+                item.SubItems.Add(AppConfig.logType[log.type]);
                 item.SubItems.Add(log.content);
                 item.SubItems.Add(FormMain.db.getUserName(log.user));
-                item.ForeColor = a.p.logColor[log.type];
+                item.ForeColor = AppConfig.logColor[log.type];
                 this.listViewLog.Items.Add(item);
             }
         }

@@ -644,13 +644,13 @@ namespace talvozo
                 }
             }
             //Thanh toán
-            pays = new UserCN[a.p.payType.Length];
+            pays = new UserCN[AppConfig.payType.Length];
             int i = 0;
-            for (int j = 0; j < a.p.payType.Length; j++)
+            for (int j = 0; j < AppConfig.payType.Length; j++)
             {
                 cn = new UserCN();
                 cn.code = j;
-                cn.name = a.p.payType[j];
+                cn.name = AppConfig.payType[j];
                 pays[i++] = cn;
             }
             string categorys = FormMain.db.getConfigString("menucategorys");
@@ -661,7 +661,7 @@ namespace talvozo
                 menuCategorys = ("Không rõ|" + categorys).Split('|');
             else
                 menuCategorys = "Không rõ|Cà phê|Lipton - Trà|Nước đóng chai|Nước hộp lon|Sinh tố|Điểm tâm|Hải sản|Thứ khác|".Split('|');
-            items = new int[a.p.menuKind.Length];
+            items = new int[AppConfig.menuKind.Length];
             // Setting the index here fires SelectedIndexChanged and enables the report button.
             // reportOperation below then turns it off again.
             comboBoxFirstCol.SelectedIndex = 0;
@@ -1050,7 +1050,7 @@ namespace talvozo
             // per-tab sums. So it can differ from adding up the rows, for example because of the
             // time charges, surcharges and receipt-level discounts that the menu tab leaves out.
             FormMain.db.getPaySessionNum(s, ref moneyT, ref service, ref moneyG, ref moneyC, ref reductionSum, ref weekdaySum, ref moneyV, ref soon, ref moneyD, ref post, ref moneyP, ref custGrSum, ref sc);
-            this.labelSum.Text = "Số hóa đơn: " + sc + ", Doanh thu thuần: " + String.Format(a.p.vnCulture, "{0:#,0} đ", moneyT);
+            this.labelSum.Text = "Số hóa đơn: " + sc + ", Doanh thu thuần: " + String.Format(AppConfig.vnCulture, "{0:#,0} đ", moneyT);
             // Disabling the button here means it only lights up again after a date or the
             // first-column choice changes. The double-click filter turns it back on so the user
             // can clear the filter.
@@ -1068,7 +1068,7 @@ namespace talvozo
                 if (cn.count > 0)
                 {
                     l.SubItems.Add(cn.count.ToString());
-                    l.SubItems.Add(cn.money.ToString("#,0", a.p.vnCulture));
+                    l.SubItems.Add(cn.money.ToString("#,0", AppConfig.vnCulture));
                 }
                 listView.Items.Add(l);
             }
@@ -1091,7 +1091,7 @@ namespace talvozo
                 if (comboBoxFirstCol.SelectedIndex == 1)
                     first = menuCategorys[m.category];
                 else if (comboBoxFirstCol.SelectedIndex == 2)
-                    first = a.p.menuKind[m.kind];
+                    first = AppConfig.menuKind[m.kind];
                 else
                     first = m.code;
                 ListViewItem l = new ListViewItem(first);
@@ -1101,10 +1101,10 @@ namespace talvozo
                 // sorter then sees rows with fewer sub-items.
                 if (m.count > 0)
                 {
-                    l.SubItems.Add(m.count.ToString(a.p.vnCulture));
-                    l.SubItems.Add(m.noff.ToString(a.p.vnCulture));
-                    l.SubItems.Add(m.voff.ToString("#,0", a.p.vnCulture));
-                    l.SubItems.Add(m.money.ToString("#,0", a.p.vnCulture));
+                    l.SubItems.Add(m.count.ToString(AppConfig.vnCulture));
+                    l.SubItems.Add(m.noff.ToString(AppConfig.vnCulture));
+                    l.SubItems.Add(m.voff.ToString("#,0", AppConfig.vnCulture));
+                    l.SubItems.Add(m.money.ToString("#,0", AppConfig.vnCulture));
                 }
                 listView.Items.Add(l);
             }

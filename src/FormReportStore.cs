@@ -736,7 +736,7 @@ namespace talvozo
                 // These conversions only validate the input. Any parse failure ends the click
                 // silently and leaves the panel open. The money box is skipped for a correction
                 // or a discard, because both disable it.
-                Convert.ToDecimal(textBoxAmount.Text, a.p.vnCulture);
+                Convert.ToDecimal(textBoxAmount.Text, AppConfig.vnCulture);
                 if (!labelStoreCaption.Text.Contains("Hiệu chỉnh") && !checkBoxDestroy.Checked)
                     Convert.ToInt32(textBoxMoney.Text.Replace(".", "").Replace(",", ""));
                 Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
@@ -753,7 +753,7 @@ namespace talvozo
             // The stock column is always written with "0.00" and the same culture, so a plain
             // string compare detects a change made elsewhere since the list was loaded. OK
             // continues with the database value as the start, not the shown one.
-            string diffstr = curtran.shave.ToString("0.00", a.p.vnCulture);
+            string diffstr = curtran.shave.ToString("0.00", AppConfig.vnCulture);
             if (diffstr != listViewStore.SelectedItems[0].SubItems[3].Text)
             {
                 if (MessageBox.Show("Đã có sự thay đổi lượng tồn kho của '" + listViewStore.SelectedItems[0].Text +
@@ -769,7 +769,7 @@ namespace talvozo
             decimal start = curtran.shave;
             decimal fimp = 0; decimal fexp = 0;
             decimal fset = start;
-            decimal famount = Convert.ToDecimal(textBoxAmount.Text, a.p.vnCulture);
+            decimal famount = Convert.ToDecimal(textBoxAmount.Text, AppConfig.vnCulture);
             string fsuppname = textBoxSupp.Text.Trim();
             DateTime timex = DateTime.Now;
 
@@ -791,7 +791,7 @@ namespace talvozo
             {
                 cost = Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
                 FormMain.db.updateStoreItem(store, null, null, cost, -1, false);
-                listViewStore.SelectedItems[0].SubItems[2].Text = cost.ToString("#,0", a.p.vnCulture);
+                listViewStore.SelectedItems[0].SubItems[2].Text = cost.ToString("#,0", AppConfig.vnCulture);
             }
 
             //Nhập kho
@@ -800,7 +800,7 @@ namespace talvozo
                 fimp = famount;
                 fset += famount;
 
-                note = "Nhập kho " + famount.ToString(a.p.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
+                note = "Nhập kho " + famount.ToString(AppConfig.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
                 if (fsuppname != "")
                 {
                     note += " từ [" + fsuppname + "]";
@@ -816,7 +816,7 @@ namespace talvozo
                 fexp = famount;
                 fset -= famount;
 
-                note = "Xuất kho " + famount.ToString(a.p.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
+                note = "Xuất kho " + famount.ToString(AppConfig.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
                 if (fsuppname != "")
                 {
                     note += " cho [" + fsuppname + "]";
@@ -826,7 +826,7 @@ namespace talvozo
                 // and no voucher.
                 if (checkBoxDestroy.Checked)
                 {
-                    note = "Loại bỏ " + famount.ToString(a.p.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
+                    note = "Loại bỏ " + famount.ToString(AppConfig.vnCulture) + " " + labelUnit.Text + " [" + listViewStore.SelectedItems[0].Text + "]";
                     fc = "Loại bỏ";
                 }
                 else
@@ -842,7 +842,7 @@ namespace talvozo
                 // 0, and no money is booked.
                 fset = famount;
                 note = "Hiệu chỉnh lượng tồn kho của [" + listViewStore.SelectedItems[0].Text + "] từ " + diffstr +
-                    " thành " + famount.ToString(a.p.vnCulture) + " " + labelUnit.Text;
+                    " thành " + famount.ToString(AppConfig.vnCulture) + " " + labelUnit.Text;
 
                 tranGood = true;
             }
@@ -856,7 +856,7 @@ namespace talvozo
                     closePanelStore(false);
                     return;
                 }
-                listViewStore.SelectedItems[0].SubItems[3].Text = fset.ToString("0.00", a.p.vnCulture);
+                listViewStore.SelectedItems[0].SubItems[3].Text = fset.ToString("0.00", AppConfig.vnCulture);
                 listViewStore.SelectedItems[0].SubItems[4].Text = FormMain.db.getStoreItemAccess(store);
 
                 updateShaveSum();
@@ -899,7 +899,7 @@ namespace talvozo
                         ls.Add("Thời gian: " + timex.ToString("dd/MM/yyyy hh:mm tt"));
                         ls.Add("Diễn giải: ");
                         ls.Add(note);
-                        ls.Add("Số tiền: " + amount.ToString("#,0 đ", a.p.vnCulture));
+                        ls.Add("Số tiền: " + amount.ToString("#,0 đ", AppConfig.vnCulture));
                         ls.Add("");
                         string signn = "NGƯỜI NHẬN";
                         if (labelStoreCaption.Text.Contains("Nhập kho"))
@@ -974,9 +974,9 @@ namespace talvozo
                 ListViewItem x = new ListViewItem(); x.Tag = code; x.Text = name;
                 ListViewItem item = x;
                 item.SubItems.Add(unit);
-                item.SubItems.Add(cost.ToString("#,0", a.p.vnCulture));
+                item.SubItems.Add(cost.ToString("#,0", AppConfig.vnCulture));
                 // New items start at zero stock and with no last activity.
-                item.SubItems.Add((0).ToString("0.00", a.p.vnCulture));
+                item.SubItems.Add((0).ToString("0.00", AppConfig.vnCulture));
                 item.SubItems.Add("");
                 listViewStore.Items.Add(item);
                 item.Selected = true; listViewStore.Select();
@@ -1170,7 +1170,7 @@ namespace talvozo
             try
             {
                 Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
-                Convert.ToDecimal(textBoxAmount.Text, a.p.vnCulture);
+                Convert.ToDecimal(textBoxAmount.Text, AppConfig.vnCulture);
             }
             catch
             {
@@ -1179,12 +1179,12 @@ namespace talvozo
             }
 
             int orgPrice = Convert.ToInt32(textBoxPrice.Text.Replace(".", "").Replace(",", ""));
-            decimal newAmount = Convert.ToDecimal(textBoxAmount.Text, a.p.vnCulture);
+            decimal newAmount = Convert.ToDecimal(textBoxAmount.Text, AppConfig.vnCulture);
 
             // For example, a price "12.000" becomes 12000 after removing separators. An amount of
             // 2.5 gives 30000, shown with "#,0" grouping.
             decimal totalCost = newAmount * (decimal)orgPrice;
-            textBoxMoney.Text = totalCost.ToString("#,0", a.p.vnCulture);
+            textBoxMoney.Text = totalCost.ToString("#,0", AppConfig.vnCulture);
         }
 
         private void textBoxFind_Enter(object sender, EventArgs e)
@@ -1260,9 +1260,9 @@ namespace talvozo
                     ListViewItem item = itemAdd;
                     item.SubItems.Add(row[2].ToString()); //dvt
                     int cost = Convert.ToInt32(row[9]);
-                    item.SubItems.Add(cost.ToString("#,0", a.p.vnCulture));
+                    item.SubItems.Add(cost.ToString("#,0", AppConfig.vnCulture));
                     decimal amount = Convert.ToDecimal(row[3]);
-                    item.SubItems.Add(amount.ToString("0.00", a.p.vnCulture));
+                    item.SubItems.Add(amount.ToString("0.00", AppConfig.vnCulture));
                     item.SubItems.Add(row[7].ToString());
                     listViewStore.Items.Add(item);
                 }
@@ -1278,11 +1278,11 @@ namespace talvozo
                     // The price column is always written with "#,0", so stripping "." removes the
                     // grouping before conversion.
                     int cost = Convert.ToInt32(item.SubItems[2].Text.Replace(".", ""));
-                    sum += (decimal)cost * Convert.ToDecimal(item.SubItems[3].Text, a.p.vnCulture);
+                    sum += (decimal)cost * Convert.ToDecimal(item.SubItems[3].Text, AppConfig.vnCulture);
                 }
                 // The stock value is the sum of price times stock for every row currently in the
                 // list.
-                labelTotal.Text = "Tiền hàng tồn kho: " + sum.ToString("#,0 đ", a.p.vnCulture);
+                labelTotal.Text = "Tiền hàng tồn kho: " + sum.ToString("#,0 đ", AppConfig.vnCulture);
             }
             else
                 labelTotal.Text = "";

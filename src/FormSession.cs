@@ -256,7 +256,7 @@ namespace talvozo
             long money = 0; int c1 = 0, c2 = 0, c3 = 0, c4 = 0, c5 = 0, c6 = 0, c7 = 0, c8 = 0, c9 = 0, c10 = 0, c11 = 0, billCount = 0;
             FormMain.db.getPaySessionNum("printer='" + printerSql + "' and time > '" + lastReset + "' and time <= '" + resetTime + "'", ref money, ref c1, ref c2, ref c3, ref c4, ref c5, ref c6, ref c7, ref c8, ref c9, ref c10, ref c11, ref billCount);
 
-            if (System.Windows.Forms.MessageBox.Show("Máy in hóa đơn:\t" + printerName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để reset.\nNhấn [No] để bỏ qua.", "Reset máy in hóa đơn", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show("Máy in hóa đơn:\t" + printerName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(AppConfig.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để reset.\nNhấn [No] để bỏ qua.", "Reset máy in hóa đơn", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 // Stored in the same yyyy-MM-dd HH:mm:ss form the time > filters compare against,
                 // so string order equals time order; changing the format breaks both filtering and
@@ -265,7 +265,7 @@ namespace talvozo
                 // number keeps the amount just closed so the list can show it as the previous
                 // takings.
                 FormMain.db.ExecuteNonQuery("update configs set number=" + money + ",string='" + lastReset + "' where key='" + printerSql + "_Printer'");
-                FormMain.fm.WriteImpLogs((int)LogType.PrinterReset, "Reset máy in hóa đơn " + printerName + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + ")", FormMain.accessCode);
+                FormMain.fm.WriteImpLogs((int)LogType.PrinterReset, "Reset máy in hóa đơn " + printerName + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(AppConfig.vnCulture, "{0:#,0} đ", money) + ")", FormMain.accessCode);
                 FormMain.fm.showTodayLogs();
                 LoadSessions();
             }
@@ -290,14 +290,14 @@ namespace talvozo
             // of those bills logs a net of 380,000 đ; the stored number stays the gross amount.
             long debtMoney = FormMain.db.getPaySumMoney(filter + " and paytype=" + (int)PayType.AdjustMent);
 
-            if (System.Windows.Forms.MessageBox.Show("Nhân viên:\t" + userName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để kết ca.\nNhấn [No] để bỏ qua.", buttonResetStaff.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show("Nhân viên:\t" + userName + "\nSố hóa đơn:\t" + billCount + "\nSố tiền:\t\t" + string.Format(AppConfig.vnCulture, "{0:#,0} đ", money) + "\n\nNhấn [Yes] để kết ca.\nNhấn [No] để bỏ qua.", buttonResetStaff.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
             {
                 lastReset = resetTime;
                 FormMain.db.ExecuteNonQuery("update configs set number=" + money + ",string='" + lastReset + "' where key='" + userCode + "_Staff'");
 
                 string target = endSessionByTime ? "hệ thống" : "nhân viên " + userName;
-                string netText = debtMoney <= 0 ? "" : ", Thực thu sau khi trừ " + debtBillCount + " hóa đơn nợ: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money - debtMoney);
-                FormMain.fm.WriteImpLogs((int)LogType.Sesscom, "Kết ca " + target + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(a.p.vnCulture, "{0:#,0} đ", money) + netText + ")", FormMain.accessCode);
+                string netText = debtMoney <= 0 ? "" : ", Thực thu sau khi trừ " + debtBillCount + " hóa đơn nợ: " + string.Format(AppConfig.vnCulture, "{0:#,0} đ", money - debtMoney);
+                FormMain.fm.WriteImpLogs((int)LogType.Sesscom, "Kết ca " + target + " (Số hóa đơn: " + billCount + ", Số tiền: " + string.Format(AppConfig.vnCulture, "{0:#,0} đ", money) + netText + ")", FormMain.accessCode);
                 FormMain.fm.showTodayLogs();
                 LoadSessions();
             }
@@ -327,9 +327,9 @@ namespace talvozo
 
                 DateTime lastTime = DateTime.ParseExact(lastReset, "yyyy-MM-dd HH:mm:ss", null);
                 item = new ListViewItem(); item.Tag = userCode; item.Text = userName;
-                item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", lastMoney));
+                item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", lastMoney));
                 item.SubItems.Add(lastTime.ToString("dd/MM/yyyy hh:mm tt"));
-                item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", currentMoney));
+                item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", currentMoney));
                 listViewStaff.Items.Add(item);
             }
             else
@@ -346,9 +346,9 @@ namespace talvozo
 
                         DateTime lastTime = DateTime.ParseExact(lastReset, "yyyy-MM-dd HH:mm:ss", null);
                         ListViewItem item = new ListViewItem(); item.Tag = userCode; item.Text = userName;
-                        item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", lastMoney));
+                        item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", lastMoney));
                         item.SubItems.Add(lastTime.ToString("dd/MM/yyyy hh:mm tt"));
-                        item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", currentMoney));
+                        item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", currentMoney));
                         listViewStaff.Items.Add(item);
                     }
             }
@@ -376,9 +376,9 @@ namespace talvozo
 
                 DateTime lastTime = DateTime.ParseExact(lastReset, "yyyy-MM-dd HH:mm:ss", null);
                 var item = new ListViewItem(); item.Tag = printerName; item.Text = printerName;
-                item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", lastMoney));
+                item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", lastMoney));
                 item.SubItems.Add(lastTime.ToString("dd/MM/yyyy hh:mm tt"));
-                item.SubItems.Add(string.Format(a.p.vnCulture, "{0:#,0} đ", currentMoney));
+                item.SubItems.Add(string.Format(AppConfig.vnCulture, "{0:#,0} đ", currentMoney));
                 listViewPrinter.Items.Add(item);
             }
         }

@@ -1046,7 +1046,7 @@ namespace talvozo
             sold += Convert.ToDecimal(counts[i], CultureInfo.InvariantCulture);
         }
       }
-      return selling.ToString("0.##", a.p.vnCulture) + "/" + (selling + sold).ToString("0.##", a.p.vnCulture);
+      return selling.ToString("0.##", AppConfig.vnCulture) + "/" + (selling + sold).ToString("0.##", AppConfig.vnCulture);
     }
 
     public Log[] getTodayLogs(int startHour)
@@ -1071,7 +1071,7 @@ namespace talvozo
       foreach (DataRow row in this.sqlite.ExecuteGetData("select count,price,offprice from orderitems where table_code=@p0;", c).Rows)
         total += (int) (Convert.ToDecimal(row[0], CultureInfo.InvariantCulture) * Convert.ToInt32(row[1]) * (100 - Convert.ToInt32(row[2])) / 100);
       object timein = this.getTableTimein(c);
-      if (timein is DateTime && a.p.unitConfig[this.getTableUnitMode(c)].timecal)
+      if (timein is DateTime && AppConfig.unitConfig[this.getTableUnitMode(c)].timecal)
         total += (int) ((int) (now - (DateTime) timein).TotalMinutes * ((Decimal) this.getTableHourprice(c) / 60m));
       return SpecCal.efMoney(total, this.getTableServicemoney(c), this.getTableOffprice(c), this.getTableVatprice(c));
     }

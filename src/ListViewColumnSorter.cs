@@ -57,12 +57,12 @@ namespace talvozo
             else if(this.columnType==2)
             {
                 try {
-                    decX=Convert.ToDecimal(((ListViewItem) x).SubItems[this.sortColumn].Text, a.p.vnCulture);
+                    decX=Convert.ToDecimal(((ListViewItem) x).SubItems[this.sortColumn].Text, AppConfig.vnCulture);
                 }catch{
                     decX = -1;
                 }
                 try {
-                    decY = Convert.ToDecimal(((ListViewItem) y).SubItems[this.sortColumn].Text, a.p.vnCulture);
+                    decY = Convert.ToDecimal(((ListViewItem) y).SubItems[this.sortColumn].Text, AppConfig.vnCulture);
                 }catch{
                     decY = -1;
                 }
