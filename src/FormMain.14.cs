@@ -10,9 +10,9 @@ using System.Windows.Forms;
 
 namespace talvozo
 {
-    public delegate void g();
+    public delegate void DeviceCountHandler();
 
-    public delegate void j(string message);
+    public delegate void DeviceMessageHandler(string message);
 
     public class DoiTuong_Socket
     {
@@ -24,7 +24,7 @@ namespace talvozo
     {
         private Socket listenSocket;
 
-        private k bvh
+        private DoneTimeHandler bvh
         {
             get { return doneTimeCallback; }
         }

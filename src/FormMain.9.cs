@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace talvozo
 {
-    public delegate void k();
+    public delegate void DoneTimeHandler();
 
     public partial class FormMain : Form
     {

@@ -96,9 +96,9 @@ namespace talvozo
             
             asyncCallback1 = new AsyncCallback(ccm);
             asyncCallback2 = new AsyncCallback(ccn);
-            uiCallback1 = new g(ccr);
-            doneTimeCallback = new k(ShowDoneTime);
-            uiCallback2 = new j(ccu);
+            uiCallback1 = new DeviceCountHandler(ccr);
+            doneTimeCallback = new DoneTimeHandler(ShowDoneTime);
+            uiCallback2 = new DeviceMessageHandler(ccu);
 
             // Reads this form's Enabled state as it stands here, so the menu takes the opposite
             // value; while the form is enabled the menu starts disabled.
@@ -815,9 +815,9 @@ namespace talvozo
         private EventHandler cbp;
         private System.AsyncCallback asyncCallback1;
         private System.AsyncCallback asyncCallback2;
-        private g uiCallback1;
-        private j uiCallback2;
-        private k doneTimeCallback;
+        private DeviceCountHandler uiCallback1;
+        private DeviceMessageHandler uiCallback2;
+        private DoneTimeHandler doneTimeCallback;
         private ColumnHeader columnHeader1;
         private ColumnHeader columnHeader2;
         private ColumnHeader columnHeader3;
