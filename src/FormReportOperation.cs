@@ -1011,27 +1011,27 @@ namespace talvozo
                                         // decimal point. Prices and discount percentages are
                                         // parsed as whole numbers with the current culture.
                                         decimal m = Convert.ToDecimal(itemN[i], System.Globalization.CultureInfo.InvariantCulture);
-                                        int os = Convert.ToInt32(itemP[i]);
-                                        int oo = Convert.ToInt32(itemO[i]);
-                                        decimal d5;
+                                        int price = Convert.ToInt32(itemP[i]);
+                                        int offPercent = Convert.ToInt32(itemO[i]);
+                                        decimal offCount;
                                         // Only discounted lines add to "Số giảm", and they add the
                                         // full quantity of the line, not a fraction of it.
-                                        if (pt.del != -1 && oo > 0)
-                                            d5 = m;
+                                        if (pt.del != -1 && offPercent > 0)
+                                            offCount = m;
                                         else
-                                            d5 = 0;
+                                            offCount = 0;
                                         // The discount and the net amount are truncated toward
                                         // zero separately, so they can sum to one less than
                                         // quantity × price. For example, qty 1.5, price 25,000 and
                                         // off 10 gives 3,750 off, while 33,750 stays as revenue.
                                         // With qty 1, price 999 and off 33 the line gives 329 +
                                         // 669 = 998.
-                                        int d7 = pt.del != -1 ? (int)(m * (decimal)os * oo / 100) : 0;
-                                        int d0 = pt.del != -1 ? (int)(m * (decimal)os * (100 - oo) / 100) : 0;
+                                        int offMoney = pt.del != -1 ? (int)(m * (decimal)price * offPercent / 100) : 0;
+                                        int netMoney = pt.del != -1 ? (int)(m * (decimal)price * (100 - offPercent) / 100) : 0;
                                         // An item code that is not in the menu list loaded at
                                         // startup is dropped silently, so its revenue appears only
                                         // in the totals.
-                                        processItemMoney(ref menus, itemC[i], m, d5, d7, d0);
+                                        processItemMoney(ref menus, itemC[i], m, offCount, offMoney, netMoney);
                                     }
                                 }
                             }
@@ -1045,12 +1045,12 @@ namespace talvozo
             fillListView(ref listViewBan_Phong, tables);
             fillMenuListView(ref listViewMon, menus);
             long moneyT = 0;
-            int service = 0, moneyG = 0, moneyC = 0, reductionSum = 0, weekdaySum = 0, moneyV = 0, soon = 0, moneyD = 0, post = 0, moneyP = 0, custGrSum = 0, sc = 0;
+            int cashBills = 0, bankBills = 0, prepaidBills = 0, pointBills = 0, voucherBills = 0, vipBills = 0, debtBills = 0, rechargeBills = 0, guestBills = 0, discountBills = 0, giftBills = 0, billCount = 0;
             // The total line comes from its own query over the same range and filter, not from the
             // per-tab sums. So it can differ from adding up the rows, for example because of the
             // time charges, surcharges and receipt-level discounts that the menu tab leaves out.
-            FormMain.db.getPaySessionNum(s, ref moneyT, ref service, ref moneyG, ref moneyC, ref reductionSum, ref weekdaySum, ref moneyV, ref soon, ref moneyD, ref post, ref moneyP, ref custGrSum, ref sc);
-            this.labelSum.Text = "Số hóa đơn: " + sc + ", Doanh thu thuần: " + String.Format(AppConfig.vnCulture, "{0:#,0} đ", moneyT);
+            FormMain.db.getPaySessionNum(s, ref moneyT, ref cashBills, ref bankBills, ref prepaidBills, ref pointBills, ref voucherBills, ref vipBills, ref debtBills, ref rechargeBills, ref guestBills, ref discountBills, ref giftBills, ref billCount);
+            this.labelSum.Text = "Số hóa đơn: " + billCount + ", Doanh thu thuần: " + String.Format(AppConfig.vnCulture, "{0:#,0} đ", moneyT);
             // Disabling the button here means it only lights up again after a date or the
             // first-column choice changes. The double-click filter turns it back on so the user
             // can clear the filter.

@@ -650,21 +650,21 @@ namespace talvozo
             long paytotal = 0;
             int paycount = 0;
             int typeCount1 = 0, typeCount2 = 0, typeCount3 = 0, typeCount4 = 0, typeCount5 = 0;
-            int dcount = 0, provi = 0, asma = 0, voucher = 0, vip = 0, charge = 0;
+            int dcount = 0, giftBills = 0, guestBills = 0, voucher = 0, vip = 0, charge = 0;
             // The ref arguments are passed in the order this call expects, and that is not the
             // order they are declared in. Swapping any of them mixes up the counts.
             FormMain.db.getPaySessionNum(filter, ref paytotal, ref typeCount1, ref typeCount2, ref typeCount3, ref typeCount4,
-                ref voucher, ref vip, ref typeCount5, ref charge, ref asma, ref dcount, ref provi, ref paycount);
+                ref voucher, ref vip, ref typeCount5, ref charge, ref guestBills, ref dcount, ref giftBills, ref paycount);
             labelSum.Text = paycount + " hóa đơn, doanh thu: " + string.Format(AppConfig.vnCulture, "{0:#,0} đ", paytotal);
             // The breakdown by kind is shown only when no pay type filter is set. Each part
             // appears only when its count is above zero.
             if (comboBoxKTT.SelectedIndex == 0)
                 labelSum.Text += "  (" + (
                 (dcount > 0) ? dcount + " giảm giá, " : "") + (
-                (provi > 0) ? provi + " tặng món, " : "") + (
+                (giftBills > 0) ? giftBills + " tặng món, " : "") + (
                 (voucher > 0) ? voucher + " voucher, " : "") + (
                 (vip > 0) ? vip + " thẻ VIP, " : "") + (
-                (asma > 0) ? asma + " tiếp khách, " : "") + (
+                (guestBills > 0) ? guestBills + " tiếp khách, " : "") + (
                 (charge > 0) ? charge + " nạp tiền, " : "") + ")";
             #endregion
 

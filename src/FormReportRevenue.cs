@@ -294,7 +294,7 @@ namespace talvozo
                 columnHeader.Tag = 1; // number
                 listViewRevenue.Columns.Add(columnHeader);
 
-                long revenue = 0, rCount = 0;
+                long billCount = 0, revenueTotal = 0;
                 foreach (DataRow r in dt.Rows)
                 {
                     // Thời gian lọc
@@ -309,19 +309,19 @@ namespace talvozo
 
                     // Hóa đơn
                     long value = Convert.ToInt32(r[1]);
-                    revenue += value;
+                    billCount += value;
                     item.SubItems.Add(string.Format(MA_HangSo.vnCulture, "{0:#,0}", value));
 
                     // Doanh thu
                     value = Convert.ToInt64(r[2]);
-                    rCount += value;
+                    revenueTotal += value;
                     item.SubItems.Add(string.Format(MA_HangSo.vnCulture, "{0:#,0}", value));
 
                     listViewRevenue.Items.Add(item);
                 }
                 // Totals cover only the rows shown, and the takings use the same digit grouping as
                 // the rows.
-                labelTotal.Text = "Tổng số hóa đơn: " + revenue + ", Tổng doanh thu: " + string.Format(MA_HangSo.vnCulture, "{0:#,0} đ", rCount);
+                labelTotal.Text = "Tổng số hóa đơn: " + billCount + ", Tổng doanh thu: " + string.Format(MA_HangSo.vnCulture, "{0:#,0} đ", revenueTotal);
 
                 // The button stays disabled until a combo, date, slot picker or slot checkbox
                 // changes, since all of them enable it through dateTimePickerFrom_ValueChanged. On

@@ -508,7 +508,7 @@ namespace talvozo
                     item.Tag = row[0];
                     item.Text = row[1].ToString();
                     item.SubItems.Add(row[2].ToString());
-                    int cautu = Convert.ToInt32(row[3]);
+                    int price = Convert.ToInt32(row[3]);
                     //-Lay ton kho mat hang trong khoang thoi gian
                     StoreTran sumStoreTran = FormMain.db.getSumStoreTran(Convert.ToInt32(row[0]), dateTimePickerFrom.Value, dateTimePickerTo.Value);
                     item.SubItems.Add(sumStoreTran.slast.ToString("0.00", Globals.settings.vnCulture));
@@ -519,7 +519,7 @@ namespace talvozo
                     // Adds row[3] times the closing stock to the running total; for example 25000
                     // × 3.50 adds 87500. row[3] goes through Convert.ToInt32, so any fractional
                     // part is lost.
-                    num += ((decimal)cautu) * sumStoreTran.shave;
+                    num += ((decimal)price) * sumStoreTran.shave;
                     this.listViewStore.Items.Add(item);
                 }
                 this.labelTotal.Text = "Tiền hàng tồn kho: " + num.ToString("#,0 đ", Globals.settings.vnCulture);
