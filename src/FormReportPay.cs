@@ -25,7 +25,7 @@ namespace talvozo
         private const int PAGE_SIZE = 100;  // Records per page
 
         // Sorting feature
-        private ListViewColumnSorter LVwwwSorter = new ListViewColumnSorter(11);
+        private ListViewColumnSorter listViewReportColumnSorter = new ListViewColumnSorter(11);
 
         private Area[] areas;               // List of areas
         private DataTable tablecns;         // All tables for chosing
@@ -479,23 +479,23 @@ namespace talvozo
         {
             // Clicking the same column flips the sort order. A new column starts ascending and
             // takes its compare type from the header Tag.
-            if (e.Column == LVwwwSorter.SortColumn)
+            if (e.Column == listViewReportColumnSorter.SortColumn)
             {
-                if (LVwwwSorter.Order == SortOrder.Ascending)
-                    LVwwwSorter.Order = SortOrder.Descending;
+                if (listViewReportColumnSorter.Order == SortOrder.Ascending)
+                    listViewReportColumnSorter.Order = SortOrder.Descending;
                 else
-                    LVwwwSorter.Order = SortOrder.Ascending;
+                    listViewReportColumnSorter.Order = SortOrder.Ascending;
             }
             else
             {
-                LVwwwSorter.SortColumn = e.Column;
-                LVwwwSorter.TypeColumn = Convert.ToInt32(listViewReport.Columns[e.Column].Tag);
-                LVwwwSorter.Order = SortOrder.Ascending;
+                listViewReportColumnSorter.SortColumn = e.Column;
+                listViewReportColumnSorter.TypeColumn = Convert.ToInt32(listViewReport.Columns[e.Column].Tag);
+                listViewReportColumnSorter.Order = SortOrder.Ascending;
             }
             // Assigning ListViewItemSorter the first time already sorts the list. After that,
             // Sort() must be called explicitly.
             if (listViewReport.ListViewItemSorter == null)
-                listViewReport.ListViewItemSorter = LVwwwSorter; else listViewReport.Sort();
+                listViewReport.ListViewItemSorter = listViewReportColumnSorter; else listViewReport.Sort();
         }
 
         /// <summary>
