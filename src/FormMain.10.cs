@@ -10,42 +10,42 @@ namespace talvozo
 	public partial class FormMain : Form
 	{
 		/// <summary>
-		/// Builds the area blocks and their table tiles, one tab page per area in bzp, or all
-		/// areas in cas.
+		/// Builds the area blocks and their table tiles, one tab page per area in tabControl2, or all
+		/// areas in PanelAreaTable.
 		/// </summary>
 		public void CreateTableAndArea(bool useTabs)
 		{
-			while (bzp.TabPages.Count > 0)
-				bzp.TabPages[0].Dispose();
-			while (cas.Controls.Count > 0)
-				cas.Controls[0].Dispose();
+			while (tabControl2.TabPages.Count > 0)
+				tabControl2.TabPages[0].Dispose();
+			while (PanelAreaTable.Controls.Count > 0)
+				PanelAreaTable.Controls[0].Dispose();
 			while (panel4.Controls.Count > 0)
 				panel4.Controls[0].Dispose();
-			bzp.TabPages.Clear();
-			cas.Controls.Clear();
+			tabControl2.TabPages.Clear();
+			PanelAreaTable.Controls.Clear();
 			panel4.Controls.Clear();
-			bzp.Visible = useTabs;
+			tabControl2.Visible = useTabs;
 			panel4.Visible = useTabs;
-			cas.Visible = !useTabs;
+			PanelAreaTable.Visible = !useTabs;
 			Area[] areas = db.getAreas();
 			if (areas == null)
 			{
 				return;
 			}
-			int wide = (Area_wide_pixel_final > 0) ? Area_wide_pixel_final : ((useTabs ? bzp.Width : cas.Width) - 30);
+			int wide = (Area_wide_pixel_final > 0) ? Area_wide_pixel_final : ((useTabs ? tabControl2.Width : PanelAreaTable.Width) - 30);
 			for (int i = 0; i < areas.Length; i++)
 			{
 				ControlArea controlArea = new ControlArea(areas[i], wide);
 				controlArea.updateTableList();
 				if (!useTabs)
 				{
-					cas.Controls.Add(controlArea);
+					PanelAreaTable.Controls.Add(controlArea);
 					continue;
 				}
 				TabPage tabPage = new TabPage(areas[i].name);
 				tabPage.AutoScroll = true;
 				tabPage.Controls.Add(controlArea);
-				bzp.TabPages.Add(tabPage);
+				tabControl2.TabPages.Add(tabPage);
 				Button button = new Button();
 				button.Text = areas[i].name;
 				button.Tag = i;
@@ -55,7 +55,7 @@ namespace talvozo
 				button.BackgroundImageLayout = ImageLayout.Stretch;
 				button.Click += delegate(object sender, EventArgs e)
 				{
-					bzp.SelectedIndex = (int)((Button)sender).Tag;
+					tabControl2.SelectedIndex = (int)((Button)sender).Tag;
 				};
 				panel4.Controls.Add(button);
 				button.BringToFront();
@@ -71,7 +71,7 @@ namespace talvozo
 			// Nobody logged in: the click opens the login instead.
 			if (loginCode == -1)
 			{
-				bwy.PerformClick();
+				toolStripMenuItemSystem_Login.PerformClick();
 				return;
 			}
 			int previous = curTableSelect;
@@ -91,7 +91,7 @@ namespace talvozo
 			}
 			showTableSelected();
 			Show_panel_Bill_andcommand_table(true);
-			cad.Visible = true;
+			panel9.Visible = true;
 			if (previous == table || fast_showmenu)
 			{
 				Switch_Table_showmenu();
@@ -364,7 +364,7 @@ namespace talvozo
 			string categorys = db.getConfigString("menucategorys");
 			sqlCs = ((categorys != "") ? categorys : defaultCategorys).Split('|');
 			brx = 0;
-			but.Text = "< 1 >";
+			buttonPage9.Text = "< 1 >";
 			MoveArea();
 		}
 
@@ -396,9 +396,9 @@ namespace talvozo
 			{
 				brx = 0;
 			}
-			but.Text = "< " + (brx + 1) + " >";
+			buttonPage9.Text = "< " + (brx + 1) + " >";
 			MoveArea();
-			bug.PerformClick();
+			buttonPage1.PerformClick();
 		}
 
 		/// <summary>
@@ -498,7 +498,7 @@ namespace talvozo
 		private void buttonCloseMenu_Click(object sender, EventArgs e)
 		{
 			SwitchMenu(false);
-			bzb.SelectedIndex = 0;
+			tabControl1.SelectedIndex = 0;
 		}
 
 		private void NewFoods_Click(object sender, EventArgs e)
@@ -637,7 +637,7 @@ namespace talvozo
 			{
 				text = text + item.Count.ToString(AppConfig.vnCulture) + " " + item.Unit + " " + item.Name + ((item.ExtraInfo != "") ? (" (" + item.ExtraInfo + ")") : "") + " : " + ((int)(item.Count * item.Price * (100 - item.Off) / 100m)).ToString("#,0 đ", AppConfig.vnCulture) + "\n";
 			}
-			MessageBox.Show(text + "\n" + cap.Text, "Kiểm bill - " + bwn.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(text + "\n" + labelVTMoney.Text, "Kiểm bill - " + labelHeader.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
 		/// <summary>
@@ -663,7 +663,7 @@ namespace talvozo
 				return;
 			}
 			ComboBox target = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-			Form form = tableDialog("Tách " + bwn.Text, new string[] { "Sang:" }, new Control[] { target }, 370);
+			Form form = tableDialog("Tách " + labelHeader.Text, new string[] { "Sang:" }, new Control[] { target }, 370);
 			List<int> codes = new List<int>();
 			foreach (DataRow row in db.ExecuteGetData("select t.code,t.name from tables t inner join areas a on t.area_code=a.code where t.code<>@p0 and a.unitmode=(select unitmode from areas where code=(select area_code from tables where code=@p0)) order by t.code;", source).Rows)
 			{

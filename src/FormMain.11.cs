@@ -16,7 +16,7 @@ namespace talvozo
 		private void buttonAction_Click(object sender, EventArgs e)
 		{
 			ThanhToan(curTableSelect);
-			bzb.SelectedIndex = 0;
+			tabControl1.SelectedIndex = 0;
 			// Lets the form repaint after the tab switch before the report is sent.
 			Application.DoEvents();
 			SendReportAuto();

@@ -30,8 +30,8 @@ namespace talvozo
         {
             if (userCode == -1 && db.getConfigInt("LockSumBill") == 1)
                 userCode = loginCode;
-            caz.BeginUpdate();
-            caz.Items.Clear();
+            listViewPays.BeginUpdate();
+            listViewPays.Items.Clear();
             Pay[] pays = db.getTodayPays(db.getConfigInt("StartHour"), userCode);
             if (pays != null)
             {
@@ -63,22 +63,22 @@ namespace talvozo
                     if (p.note != "" && items != "") items += " - ";
                     itm.SubItems.Add(items + p.note);
                     itm.Tag = p.id;
-                    caz.Items.Add(itm);
+                    listViewPays.Items.Add(itm);
                 }
             }
-            caz.EndUpdate();
+            listViewPays.EndUpdate();
         }
 
         private void listViewPay_DoubleClick(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count > 0)
+            if (listViewPays.SelectedItems.Count > 0)
                 showTodayPayBill();
         }
 
         private void contextMenuStripPay_Opening(object sender, CancelEventArgs e)
         {
             // The items read SelectedItems[0], so the menu opens only on a selected bill.
-            e.Cancel = caz.SelectedItems.Count == 0;
+            e.Cancel = listViewPays.SelectedItems.Count == 0;
             contextMenuStripPay.Enabled = !e.Cancel;
             foreach (ToolStripItem item in contextMenuStripPay.Items)
                 item.Enabled = !e.Cancel;
@@ -108,19 +108,19 @@ namespace talvozo
         private void bill_modify_click()
         {
             if (takeBillAccess())
-                FormReportPay.editPay(caz.SelectedItems[0]);
+                FormReportPay.editPay(listViewPays.SelectedItems[0]);
         }
 
         private void bill_delete_click()
         {
             if (takeBillAccess())
-                FormReportPay.removePay(caz.SelectedItems[0]);
+                FormReportPay.removePay(listViewPays.SelectedItems[0]);
         }
 
         private void bill_reprint_click()
         {
             if (takeBillAccess())
-                FormReportPay.reprintPay(caz.SelectedItems[0]);
+                FormReportPay.reprintPay(listViewPays.SelectedItems[0]);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace talvozo
                     MessageBox.Show("Chức năng hoàn tác thanh toán chỉ dành cho người dùng cấp cao hơn!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
-            ListViewItem itm = caz.SelectedItems[0];
+            ListViewItem itm = listViewPays.SelectedItems[0];
             int payId = Convert.ToInt32(itm.Tag);
             int billNo = Convert.ToInt32(itm.Text);
             if (itm.SubItems[9].Text == "Nạp tiền")

@@ -81,8 +81,8 @@ namespace talvozo
             {
                 bto = bto + row[0] + ": " + Convert.ToDecimal(row[2]).ToString("0.##") + " " + row[1] + "\n";
             }
-            byo.Text = dt.Rows.Count == 0 ? "Bình thường" : "Sắp hết " + dt.Rows.Count + " mặt hàng";
-            byo.ForeColor = dt.Rows.Count == 0 ? SystemColors.ControlText : Color.DarkRed;
+            toolStripStatusLabelWarn.Text = dt.Rows.Count == 0 ? "Bình thường" : "Sắp hết " + dt.Rows.Count + " mặt hàng";
+            toolStripStatusLabelWarn.ForeColor = dt.Rows.Count == 0 ? SystemColors.ControlText : Color.DarkRed;
         }
 
         private void toolStripMenuItemManagement_CustomersManagement_Click(object sender, EventArgs e)
@@ -195,12 +195,12 @@ namespace talvozo
 
         private void ccr()
         {
-            bzk.Text = DSDT.Count == 0 ? "Không có smartphone kết nối" : DSDT.Count + " thiết bị kết nối";
+            label_trangthai_ketnoi_dienthoai.Text = DSDT.Count == 0 ? "Không có smartphone kết nối" : DSDT.Count + " thiết bị kết nối";
         }
 
         private void ccu(string message)
         {
-            bzk.Text = DSDT.Count + " thiết bị kết nối: " + message;
+            label_trangthai_ketnoi_dienthoai.Text = DSDT.Count + " thiết bị kết nối: " + message;
         }
 
         public void SendMessage(DoiTuong_Socket target, string msg)

@@ -17,7 +17,7 @@ namespace talvozo
     {
         private void bookTableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count == 0)
+            if (listViewPays.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Chưa có bill nào được chọn", "Sửa bill");
                 return;
@@ -27,7 +27,7 @@ namespace talvozo
 
         private void cancelBillToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count == 0)
+            if (listViewPays.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Chưa có bill nào được chọn", "Xóa bill");
                 return;
@@ -37,7 +37,7 @@ namespace talvozo
 
         private void daReprintToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count == 0)
+            if (listViewPays.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Chưa có bill nào được chọn", "In lại bill");
                 return;
@@ -47,7 +47,7 @@ namespace talvozo
 
         private void showBillDetail_Click(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count == 0)
+            if (listViewPays.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Hãy chọn 1 hoặc nhiều bill để xem tổng hợp món bán.", "Xem món bán bill");
                 return;
@@ -88,7 +88,7 @@ namespace talvozo
 
         private void hỗTrợMởLạiBillToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (caz.SelectedItems.Count == 0)
+            if (listViewPays.SelectedItems.Count == 0)
             {
                 MessageBox.Show("Chưa có bill nào được chọn", "Hoàn tác thanh toán.");
                 return;
@@ -133,9 +133,9 @@ namespace talvozo
                 // These three buttons stay disabled while the login dialog is open. They are
                 // turned back on only after a successful login, and they stay disabled if the
                 // dialog is cancelled.
-                bvc.Enabled = false;
-                bxq.Enabled = false;
-                buf.Enabled = false;
+                reportToolStripMenuItem.Enabled = false;
+                managementToolStripMenuItem.Enabled = false;
+                settingsToolStripMenuItem.Enabled = false;
                 using (var f = new FormLogin(false))
                 {
                     if (f.ShowDialog() == DialogResult.OK)
@@ -144,13 +144,13 @@ namespace talvozo
                         loginType = f.lgType;
                         loginName = f.lgName;
                         // The value of loginType is used as an index into CONST.userType.
-                        byn.Text = loginName + " (" + CONST.userType[loginType] + ")";
+                        toolStripStatusLabelUser.Text = loginName + " (" + CONST.userType[loginType] + ")";
                         showTodayPays(-1);
                         Bool_pulic_showbill_and_commnd = false;
                         SwitchMenu2(true, true, Bool_pulic_showbill_and_commnd, true, false, false);
-                        bvc.Enabled = true;
-                        bxq.Enabled = true;
-                        buf.Enabled = true;
+                        reportToolStripMenuItem.Enabled = true;
+                        managementToolStripMenuItem.Enabled = true;
+                        settingsToolStripMenuItem.Enabled = true;
 
                     }
 
@@ -165,15 +165,15 @@ namespace talvozo
                 loginCode = -1;
                 loginType = -1;
                 loginName = "";
-                byn.Text = "Chưa đăng nhập";
+                toolStripStatusLabelUser.Text = "Chưa đăng nhập";
                 SwitchEntryButtons(on: false, showmode: false);
                 SwitchMenu(false);
-                bvc.Enabled = false;
-                bxq.Enabled = false;
-                buf.Enabled = false;
-                // After a short pause, bwy's click handler runs as if the user had pressed it.
+                reportToolStripMenuItem.Enabled = false;
+                managementToolStripMenuItem.Enabled = false;
+                settingsToolStripMenuItem.Enabled = false;
+                // After a short pause, toolStripMenuItemSystem_Login's click handler runs as if the user had pressed it.
                 System.Threading.Thread.Sleep(400);
-                bwy.PerformClick();
+                toolStripMenuItemSystem_Login.PerformClick();
             }
         }
 
@@ -210,13 +210,13 @@ namespace talvozo
 
         private void button_lic_Click(object sender, EventArgs e)
         {
-            if (byo.ForeColor == Color.DarkRed)
+            if (toolStripStatusLabelWarn.ForeColor == Color.DarkRed)
             {
                 ToolTip tt = new ToolTip();
                 tt.IsBalloon = true;
                 tt.ShowAlways = true;
-                tt.ToolTipTitle = byo.Text;
-                tt.Show(bto, bxs, bxs.Width, 0, 12000);
+                tt.ToolTipTitle = toolStripStatusLabelWarn.Text;
+                tt.Show(bto, statusStrip, statusStrip.Width, 0, 12000);
             }
         }
 
@@ -225,7 +225,7 @@ namespace talvozo
             // The printer label is refreshed after the printer screen closes, in case the settings
             // changed.
             showConnectform(10, null);
-            byl.Text = getPrinterList();
+            toolStripStatusLabelPrinter.Text = getPrinterList();
         }
 
         private void button_exit_Click(object sender, EventArgs e)
@@ -241,7 +241,7 @@ namespace talvozo
         public string getPrinterList()
         {
 
-            // Builds the one-line printer summary shown in byl. "default" is swapped for a
+            // Builds the one-line printer summary shown in toolStripStatusLabelPrinter. "default" is swapped for a
             // readable label.
             string billcfg = (billPrinter == "default" ? "Máy in mặc định" : billPrinter);
             string kitchencfg = (kitchenPrinter == "default" ? "Mặc định" : kitchenPrinter);
@@ -262,7 +262,7 @@ namespace talvozo
 
         /// <summary>
         /// Sends a bill to the printer. It stores the arguments in fields first, so the print
-        /// handler of bxj can read them. When billPrinter is "default", bxj keeps the printer it
+        /// handler of printDocument can read them. When billPrinter is "default", printDocument keeps the printer it
         /// already has.
         /// </summary>
         public void printBill(int tableId, int billId, int billType, int payMode, int extra = 0)
@@ -283,7 +283,7 @@ namespace talvozo
             {
                 if (!billPrinter.StartsWith("<Tự chọn"))
                 {
-                    bxj.PrinterSettings.PrinterName = billPrinter;
+                    printDocument.PrinterSettings.PrinterName = billPrinter;
                 }
                 else
                 {
@@ -314,7 +314,7 @@ namespace talvozo
                             break;
                         }
                     }
-                    bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
+                    printDocument.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
                 }
             }
 
@@ -324,7 +324,7 @@ namespace talvozo
                 // or below. In every other case the loop returns after the first copy.
                 for (int copy = 0; copy < billNum; copy++)
                 {
-                    bxj.Print();
+                    printDocument.Print();
                     if (billId == 0 || payMode > 0)
                         return;
                 }

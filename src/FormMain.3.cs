@@ -639,9 +639,9 @@ namespace talvozo
                 int payNo = this.bsw;
                 // Points earned are shown only for an open table, and only when the points field
                 // is not "0".
-                if (payNo == 0 && this.cao.Text.Trim() != "0")
+                if (payNo == 0 && this.labelVtRewardPoint_Value.Text.Trim() != "0")
                 {
-                    c.DrawString("Bạn được +" + this.cao.Text.Trim() + " điểm tích lũy vào thẻ!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
+                    c.DrawString("Bạn được +" + this.labelVtRewardPoint_Value.Text.Trim() + " điểm tích lũy vào thẻ!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
                     num5 += 12;
                 }
                 int num9 = db.getCustomerKey(text3, "point");

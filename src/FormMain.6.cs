@@ -16,7 +16,7 @@ namespace talvozo
 			}
 			FormMain.curTable = FormMain.db.getTableFixTime(FormMain.curTableSelect);
 			FormMain.curTableUnit = AppConfig.unitConfig[FormMain.db.getAreaUnitMode(FormMain.curTable.areacode)];
-			this.bwn.Text = FormMain.curTableUnit.uName + " " + FormMain.curTable.name;
+			this.labelHeader.Text = FormMain.curTableUnit.uName + " " + FormMain.curTable.name;
 			if (FormMain.curTable.compo != "")
 			{
 				string compoNames = "";
@@ -33,34 +33,34 @@ namespace talvozo
 						compoNames = compoNames + "+" + FormMain.db.ExecuteGetString("select name from tables where code=" + code);
 					}
 				}
-				this.bwn.Text = this.bwn.Text + compoNames;
+				this.labelHeader.Text = this.labelHeader.Text + compoNames;
 			}
 			else
 			{
-				this.bwn.Text = this.bwn.Text + " - " + FormMain.db.getAreaName(FormMain.curTable.areacode);
+				this.labelHeader.Text = this.labelHeader.Text + " - " + FormMain.db.getAreaName(FormMain.curTable.areacode);
 			}
-			this.buu.Visible = (FormMain.curTable.status == 5 && FormMain.curTable.devices != "");
+			this.buttonMerge.Visible = (FormMain.curTable.status == 5 && FormMain.curTable.devices != "");
 			bool fullService = FormMain.curTableUnit.umode == 6;
-			this.cax.Tag = FormMain.curTable.status;
-			this.cau.Enabled = false;
-			this.cbn.Enabled = false;
-			this.cax.Enabled = false;
+			this.buttonAction.Tag = FormMain.curTable.status;
+			this.buttonPrintKitchen.Enabled = false;
+			this.buttonCancelTable.Enabled = false;
+			this.buttonAction.Enabled = false;
 			switch (FormMain.curTable.status)
 			{
 			case 0:
 			case 1:
 				break;
 			case 3:
-				this.cbn.Enabled = true;
-				this.cbn.Text = (FormMain.curTableUnit.timecal ? ("TRẢ " + FormMain.curTableUnit.uname) : ("HỦY " + FormMain.curTableUnit.uName.ToUpper()));
+				this.buttonCancelTable.Enabled = true;
+				this.buttonCancelTable.Text = (FormMain.curTableUnit.timecal ? ("TRẢ " + FormMain.curTableUnit.uname) : ("HỦY " + FormMain.curTableUnit.uName.ToUpper()));
 				break;
 			case 4:
-				this.cax.Enabled = true;
-				this.cau.Enabled = (FormMain.iStatusMode != 0);
+				this.buttonAction.Enabled = true;
+				this.buttonPrintKitchen.Enabled = (FormMain.iStatusMode != 0);
 				break;
 			case 5:
-				this.cax.Enabled = true;
-				this.cau.Enabled = false;
+				this.buttonAction.Enabled = true;
+				this.buttonPrintKitchen.Enabled = false;
 				break;
 			case 6:
 				break;
@@ -68,10 +68,10 @@ namespace talvozo
 			// in.
 			default:
 				this.SwitchMenu(false);
-				this.bxu.Hide();
+				this.tableLayoutPanelBillMain.Hide();
 				return;
 			}
-			this.cax.Refresh();
+			this.buttonAction.Refresh();
 			string userText = FormMain.curTable.users;
 			string note = "";
 			int guests = 0;
@@ -100,20 +100,20 @@ namespace talvozo
 					userText = userText + "  |  " + note;
 				}
 			}
-			// Status 0 or below clears the staff, time and customer labels. For those statuses cap
+			// Status 0 or below clears the staff, time and customer labels. For those statuses labelVTMoney
 			// shows the closing time instead of a total.
-			this.bwq.Text = ((FormMain.curTable.status <= 0) ? "" : userText);
+			this.labelRequest_Value.Text = ((FormMain.curTable.status <= 0) ? "" : userText);
 			this.btz = FormMain.db.getControlOItems(FormMain.curTableSelect, false);
 			decimal itemsTotal = 0m;
 			decimal itemCount = 0m;
 			decimal points = 0m;
-			this.bvt.SuspendLayout();
-			this.cab.Enabled = false;
-			this.cac.Enabled = false;
-			this.bvt.Controls.Clear();
+			this.flowLayoutPanelOrderItem.SuspendLayout();
+			this.buttonTempBill.Enabled = false;
+			this.buttonSplit.Enabled = false;
+			this.flowLayoutPanelOrderItem.Controls.Clear();
 			if (this.btz != null)
 			{
-				this.cab.Enabled = true;
+				this.buttonTempBill.Enabled = true;
 				// For status 4 or 6 the badge counts only New quantities. In every other status it
 				// counts the full Count.
 				bool countNew = FormMain.curTable.status == 4 || FormMain.curTable.status == 6;
@@ -122,7 +122,7 @@ namespace talvozo
 				{
 					ControlOItem controlOItem = items[i];
 					controlOItem.showInfo();
-					this.bvt.Controls.Add(controlOItem);
+					this.flowLayoutPanelOrderItem.Controls.Add(controlOItem);
 					if (controlOItem.Count > 0m)
 					{
 						// This is the line total after the percent discount Off. For example,
@@ -143,13 +143,13 @@ namespace talvozo
 			}
 			// The cast drops any fractional đồng before bsi is used in the total.
 			this.bsi = (int)itemsTotal;
-			this.bvt.ResumeLayout();
-			this.bzz.Text = AppConfig.tableStatus[FormMain.curTable.status];
+			this.flowLayoutPanelOrderItem.ResumeLayout();
+			this.labelState_Value.Text = AppConfig.tableStatus[FormMain.curTable.status];
 			if (itemCount > 0m)
 			{
-				this.bzz.Text = this.bzz.Text + " (" + itemCount.ToString(AppConfig.vnCulture) + ")";
+				this.labelState_Value.Text = this.labelState_Value.Text + " (" + itemCount.ToString(AppConfig.vnCulture) + ")";
 			}
-			this.bzz.ForeColor = AppConfig.tableStatusColor[FormMain.curTable.status];
+			this.labelState_Value.ForeColor = AppConfig.tableStatusColor[FormMain.curTable.status];
 			TimeSpan elapsed = TimeSpan.Zero;
 			string timeText = "";
 			if (FormMain.curTable.timein != null)
@@ -180,11 +180,11 @@ namespace talvozo
 				// evening.
 				timeText = dateTime.ToString("hh:mm tt") + timeText;
 			}
-			this.bwr.Text = ((FormMain.curTable.status <= 0) ? "" : timeText);
+			this.labelTime1_Value.Text = ((FormMain.curTable.status <= 0) ? "" : timeText);
 			string customerName = (FormMain.curTable.customer != "") ? FormMain.db.getCustomerName(FormMain.curTable.customer) : "Khách thường";
 			string guestsText = (guests > 0) ? (" (" + guests + " người)") : "";
 			string customerText = customerName + guestsText;
-			this.bwm.Text = ((FormMain.curTable.status <= 0) ? "" : customerText);
+			this.labelCustomer_Value.Text = ((FormMain.curTable.status <= 0) ? "" : customerText);
 			int timeMoney = 0;
 			string timeMoneyText = "";
 			if (FormMain.curTableUnit.timecal)
@@ -201,12 +201,12 @@ namespace talvozo
 				}
 				timeMoneyText = "    Tiền giờ: " + timeMoney.ToString("#,0 đ", AppConfig.vnCulture);
 			}
-			this.bwo.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.bsi.ToString("#,0 đ", AppConfig.vnCulture) + timeMoneyText));
+			this.labelITMoney.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.bsi.ToString("#,0 đ", AppConfig.vnCulture) + timeMoneyText));
 			// A value above 100 is shown as a fixed amount in đồng. A value from 1 to 100 is shown
 			// as a percent, and 0 is shown as "0". offText on the next line follows the same rule.
 			string serviceText = (FormMain.curTable.servicemoney != 0) ? ((FormMain.curTable.servicemoney > 100) ? FormMain.curTable.servicemoney.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.servicemoney + "%")) : "0";
 			string offText = (FormMain.curTable.offprice != 0) ? ((FormMain.curTable.offprice > 100) ? FormMain.curTable.offprice.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.offprice + "%")) : "0";
-			this.bzv.Text = ((FormMain.curTable.status <= 0) ? "Thời điểm phục vụ gần nhất" : ("Phụ thu: " + serviceText + "    Giảm giá: " + offText));
+			this.labelSOPrice_Value.Text = ((FormMain.curTable.status <= 0) ? "Thời điểm phục vụ gần nhất" : ("Phụ thu: " + serviceText + "    Giảm giá: " + offText));
 			int totalMoney = SpecCal.efMoney(this.bsi + timeMoney, FormMain.curTable.servicemoney, FormMain.curTable.offprice, FormMain.curTable.vatprice);
 			this.bsk = (isReception ? "TIẾP KHÁCH  ({0})" : "THÀNH TIỀN: {0}");
 			if (FormMain.curTable.vatprice > 0)
@@ -229,61 +229,61 @@ namespace talvozo
 				this.bsk += "  (TĐ)";
 			}
 			string closedText = (FormMain.curTable.timeout is DBNull) ? "" : (((DateTime)FormMain.curTable.timeout).ToString("dd/MM/yyyy hh:mm tt") + FormMain.curTable.users);
-			this.cap.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.bsk, totalMoney.ToString("#,0 đ", AppConfig.vnCulture)));
-			this.cao.Text = points.ToString();
+			this.labelVTMoney.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.bsk, totalMoney.ToString("#,0 đ", AppConfig.vnCulture)));
+			this.labelVtRewardPoint_Value.Text = points.ToString();
 			// prevBill is true for a status-5 table flagged ";@IT" when PrevBillModi is not 1. In
-			// that case bzy is disabled and bzf is enabled in the last branch below.
+			// that case buttonNewFoods is disabled and buttonMergeOrder is enabled in the last branch below.
 			bool prevBill = FormMain.curTable.status == 5 && FormMain.curTable.users.Contains(";@IT") && FormMain.db.getConfigInt("PrevBillModi") != 1;
 			if (!fullService)
 			{
-				this.bzf.Enabled = false;
-				this.caa.Enabled = false;
-				this.bzy.Enabled = false;
-				this.buq.Enabled = false;
-				this.bur.Enabled = false;
+				this.buttonMergeOrder.Enabled = false;
+				this.buttonCustomer.Enabled = false;
+				this.buttonNewFoods.Enabled = false;
+				this.buttonCheckBill.Enabled = false;
+				this.buttonMove.Enabled = false;
 			}
 			else if (FormMain.curTable.status == 0)
 			{
-				this.bzf.Text = "Đặt chỗ";
-				this.bzf.Enabled = true;
-				this.caa.Enabled = false;
-				this.bzy.Enabled = false;
-				this.buq.Enabled = false;
-				this.bur.Enabled = false;
-				this.cac.Enabled = (FormMain.db.getTableCompo(FormMain.curTableSelect) != "");
+				this.buttonMergeOrder.Text = "Đặt chỗ";
+				this.buttonMergeOrder.Enabled = true;
+				this.buttonCustomer.Enabled = false;
+				this.buttonNewFoods.Enabled = false;
+				this.buttonCheckBill.Enabled = false;
+				this.buttonMove.Enabled = false;
+				this.buttonSplit.Enabled = (FormMain.db.getTableCompo(FormMain.curTableSelect) != "");
 			}
 			else if (FormMain.curTable.status == 1)
 			{
-				this.bzf.Enabled = true;
-				this.bzy.Enabled = true;
-				this.bzf.Text = "Hủy đặt";
-				this.caa.Enabled = false;
-				this.buq.Enabled = false;
-				this.bur.Enabled = false;
-				this.cac.Enabled = false;
+				this.buttonMergeOrder.Enabled = true;
+				this.buttonNewFoods.Enabled = true;
+				this.buttonMergeOrder.Text = "Hủy đặt";
+				this.buttonCustomer.Enabled = false;
+				this.buttonCheckBill.Enabled = false;
+				this.buttonMove.Enabled = false;
+				this.buttonSplit.Enabled = false;
 			}
 			else
 			{
-				this.caa.Enabled = true;
-				this.bzy.Enabled = !prevBill;
-				this.bzf.Enabled = prevBill;
-				this.buq.Enabled = true;
-				this.bur.Enabled = true;
+				this.buttonCustomer.Enabled = true;
+				this.buttonNewFoods.Enabled = !prevBill;
+				this.buttonMergeOrder.Enabled = prevBill;
+				this.buttonCheckBill.Enabled = true;
+				this.buttonMove.Enabled = true;
 				if (FormMain.curTable.status != 3)
 				{
-					this.cac.Enabled = true;
+					this.buttonSplit.Enabled = true;
 				}
 			}
-			if (!this.bxu.Visible)
+			if (!this.tableLayoutPanelBillMain.Visible)
 			{
-				this.bxu.Show();
+				this.tableLayoutPanelBillMain.Show();
 			}
 		}
 
 		/// <summary>
 		/// This finds the tile for tableCode, updates it from the database, and returns it, or
-		/// returns null if no tile is found. With searchTabs every tab page of bzp is scanned;
-		/// otherwise only the areas in cas are searched.
+		/// returns null if no tile is found. With searchTabs every tab page of tabControl2 is scanned;
+		/// otherwise only the areas in PanelAreaTable are searched.
 		/// </summary>
 		public ControlTable showTableStatusBallonNoti(int tableCode, string balloonText, string notifyText = null, bool searchTabs = false)
 		{
@@ -292,9 +292,9 @@ namespace talvozo
 			string users = FormMain.db.getTableUsers(tableCode);
 			if (searchTabs)
 			{
-				for (int i = 0; i < this.bzp.TabPages.Count; i++)
+				for (int i = 0; i < this.tabControl2.TabPages.Count; i++)
 				{
-					foreach (ControlArea controlArea in this.bzp.TabPages[i].Controls)
+					foreach (ControlArea controlArea in this.tabControl2.TabPages[i].Controls)
 					{
 						foreach (ControlTable controlTable in controlArea.flowLayoutPanel.Controls)
 						{
@@ -338,7 +338,7 @@ namespace talvozo
 				}
 				return null;
 			}
-			foreach (ControlArea controlArea2 in this.cas.Controls)
+			foreach (ControlArea controlArea2 in this.PanelAreaTable.Controls)
 			{
 				foreach (ControlTable controlTable2 in controlArea2.flowLayoutPanel.Controls)
 				{
@@ -383,7 +383,7 @@ namespace talvozo
 			// so repeated calls do nothing until it is set again.
 			if (FormMain.bUpdateLog)
 			{
-				this.bws.Items.Clear();
+				this.listViewLogs.Items.Clear();
 				Log[] todayLogs = FormMain.db.getTodayLogs(FormMain.db.getConfigInt("StartHour"));
 				if (todayLogs != null)
 				{
@@ -407,11 +407,11 @@ namespace talvozo
 						listViewItem.SubItems.Add(log.content);
 						listViewItem.SubItems.Add(FormMain.db.getUserName(log.user));
 						listViewItem.ForeColor = AppConfig.logColor[log.type];
-						this.bws.Items.Add(listViewItem);
+						this.listViewLogs.Items.Add(listViewItem);
 					}
 					// This scrolls so the newest entry, which is the last one added, is at the top
 					// of the view.
-					this.bws.TopItem = this.bws.Items[this.bws.Items.Count - 1];
+					this.listViewLogs.TopItem = this.listViewLogs.Items[this.listViewLogs.Items.Count - 1];
 				}
 				FormMain.bUpdateLog = false;
 			}

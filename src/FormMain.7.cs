@@ -131,7 +131,7 @@ namespace talvozo
             string result = string.Empty;
             // The failure text is set first, so it stays on the label if the send or the reading
             // of the response throws.
-            byu.Text = "Báo cáo lần cuối thất bại.";
+            labelReports_Last.Text = "Báo cáo lần cuối thất bại.";
             try
             {
                 // The machine id and send time are appended as extra form fields after the report
@@ -161,8 +161,8 @@ namespace talvozo
                     result = myreader.ReadToEnd();
 
                     // The label shows whatever the server replied, unchanged.
-                    byu.Text = "Báo cáo lần cuối: " + result;
-                    byu.ForeColor = Color.Black;
+                    labelReports_Last.Text = "Báo cáo lần cuối: " + result;
+                    labelReports_Last.ForeColor = Color.Black;
                 }
                 finally
                 {
@@ -236,7 +236,7 @@ namespace talvozo
                             sent = true;
                             // This runs on a worker thread, so the UI update is marshalled through
                             // Invoke.
-                            byu.Invoke(bvh, null);
+                            labelReports_Last.Invoke(bvh, null);
                         }
                     }
                     finally
@@ -387,7 +387,7 @@ namespace talvozo
                 try
                 {
                     result = myreader.ReadToEnd();
-                    byu.Invoke(bvh, null);
+                    labelReports_Last.Invoke(bvh, null);
                 }
                 finally
                 {
@@ -448,8 +448,8 @@ namespace talvozo
         /// </summary>
         public void SwitchMenu2(bool is_huy, bool pnl_order, bool cbthuphucvu, bool pnl_movetable, bool is_dattruoc, bool is_Bill)
         {
-            this.bxg.Visible = pnl_order;
-            this.bxu.Visible = cbthuphucvu;
+            this.panelBill.Visible = pnl_order;
+            this.tableLayoutPanelBillMain.Visible = cbthuphucvu;
             if (is_huy)
             {
                 // The table and area layout is rebuilt only when is_huy is true.
@@ -458,19 +458,19 @@ namespace talvozo
 
             if (pnl_movetable)
             {
-                this.bzb.SelectedIndex = 0;
+                this.tabControl1.SelectedIndex = 0;
             }
             else if (is_dattruoc)
             {
-                this.bzb.SelectedIndex = 1;
+                this.tabControl1.SelectedIndex = 1;
             }
             else if (is_Bill)
             {
-                this.bzb.SelectedIndex = 2;
+                this.tabControl1.SelectedIndex = 2;
             }
             else
             {
-                this.bzb.SelectedIndex = 3;
+                this.tabControl1.SelectedIndex = 3;
             }
         }
 
@@ -493,23 +493,23 @@ namespace talvozo
                         this.MoBan(FormMain.curTableSelect, null);
                         break;
                 }
-                if (!this.bxe.Visible)
+                if (!this.panelMenuCategory.Visible)
                 {
-                    this.bxe.Show();
+                    this.panelMenuCategory.Show();
                 }
-                if (!this.bxd.Visible)
+                if (!this.panelMenuContent.Visible)
                 {
-                    this.bxd.Show();
+                    this.panelMenuContent.Show();
                 }
                 // Returns the area pager to its first page when it was on any other page.
                 if (this.brx != 0)
                 {
                     this.brx = 0;
-                    this.but.Text = "< 1 >";
+                    this.buttonPage9.Text = "< 1 >";
                     this.MoveArea();
                 }
 
-                this.bug.PerformClick();
+                this.buttonPage1.PerformClick();
                 // The state flag is set last, after the panels and click have been applied.
                 this.bsp = true;
             }
@@ -532,12 +532,12 @@ namespace talvozo
             if (this.brx != 0)
             {
                 this.brx = 0;
-                this.but.Text = "< 1 >";
+                this.buttonPage9.Text = "< 1 >";
                 this.MoveArea();
             }
             // Always lands on tab 1 before the click is simulated.
-            bzb.SelectedIndex = 1;
-            this.bug.PerformClick();
+            tabControl1.SelectedIndex = 1;
+            this.buttonPage1.PerformClick();
 
             this.bsp = true;
         }
@@ -567,7 +567,7 @@ namespace talvozo
 
         public void Show_panel_Bill_andcommand_table(bool show)
         {
-            bxu.Visible = show;
+            tableLayoutPanelBillMain.Visible = show;
             Bool_pulic_showbill_and_commnd = show;
         }
 
@@ -577,7 +577,7 @@ namespace talvozo
             // The button caption decides the action. Reserving works only from status 0 and sets
             // status 1. Cancelling works only from status 1 and sets status 0. Any other status
             // does nothing.
-            if (bzf.Text == "Đặt chỗ")
+            if (buttonMergeOrder.Text == "Đặt chỗ")
             {
                 if (status == 0)
                 {
@@ -588,7 +588,7 @@ namespace talvozo
                 }
                 return;
             }
-            if (bzf.Text == "Hủy đặt")
+            if (buttonMergeOrder.Text == "Hủy đặt")
             {
                 if (status == 1)
                 {
@@ -606,35 +606,35 @@ namespace talvozo
 
         private void ButtonFirstTab_Click(object sender, EventArgs e)
         {
-            bzb.SelectedIndex = 0;
-            if (cau.Enabled)
+            tabControl1.SelectedIndex = 0;
+            if (buttonPrintKitchen.Enabled)
             {
                 // The extra click fires only when that button is enabled.
-                cau.PerformClick();
+                buttonPrintKitchen.PerformClick();
             }
         }
 
         private void ButtonThirdTab_Click(object sender, EventArgs e)
         {
-            bzb.SelectedIndex = 2;
+            tabControl1.SelectedIndex = 2;
         }
 
         private void MenuList_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Enables the action once something is selected. It is never disabled again here.
-            if (caz.SelectedItems.Count > 0)
+            if (listViewPays.SelectedItems.Count > 0)
             {
-                cak.Enabled = true;
+                panel_history_action.Enabled = true;
             }
         }
 
         private void SystemInfo_Click(object sender, EventArgs e)
         {
             FormThongtinhethong form = new FormThongtinhethong();
-            form.thongtin_ip = bzl.Text;
-            form.thongtin_tablet = bzk.Text;
-            form.thongtin_mayin = byl.Text;
-            form.thongtin_ngaygio = byk.Text;
+            form.thongtin_ip = toolStripStatusLabelIP.Text;
+            form.thongtin_tablet = label_trangthai_ketnoi_dienthoai.Text;
+            form.thongtin_mayin = toolStripStatusLabelPrinter.Text;
+            form.thongtin_ngaygio = toolStripStatusLabelClock.Text;
             showForm(form);
         }
 

@@ -8,27 +8,27 @@ namespace talvozo
     {
         private void bzb_Selected(object sender, EventArgs e)
         {
-            // On tab 0, cav mirrors cau's enabled state; every other tab always enables it.
-            this.cav.Enabled = this.bzb.SelectedIndex == 0 ? this.cau.Enabled : true;
-            if (this.bzb.SelectedIndex == 2)
+            // On tab 0, buttonPrintTicket mirrors buttonPrintKitchen's enabled state; every other tab always enables it.
+            this.buttonPrintTicket.Enabled = this.tabControl1.SelectedIndex == 0 ? this.buttonPrintKitchen.Enabled : true;
+            if (this.tabControl1.SelectedIndex == 2)
             {
-                this.cak.Visible = true;
-                this.cad.Visible = false;
+                this.panel_history_action.Visible = true;
+                this.panel9.Visible = false;
             }
-            // Tab 2 shows cak and hides cad, tabs 0 and 1 show cad and hide cak, and any tab above
+            // Tab 2 shows panel_history_action and hides panel9, tabs 0 and 1 show panel9 and hide panel_history_action, and any tab above
             // 2 hides both.
-            switch (this.bzb.SelectedIndex)
+            switch (this.tabControl1.SelectedIndex)
             {
                 case 0:
                 case 1:
-                    this.cak.Visible = false;
-                    this.cad.Visible = true;
+                    this.panel_history_action.Visible = false;
+                    this.panel9.Visible = true;
                     break;
             }
-            if (this.bzb.SelectedIndex > 2)
+            if (this.tabControl1.SelectedIndex > 2)
             {
-                this.cak.Visible = false;
-                this.cad.Visible = false;
+                this.panel_history_action.Visible = false;
+                this.panel9.Visible = false;
             }
         }
 
@@ -43,7 +43,7 @@ namespace talvozo
             // nothing is billed.
             if (!curTableUnit.timecal || db.getTotalPay(curTableSelect, DateTime.Now) == 0)
             {
-                bzb.SelectedIndex = 0;
+                tabControl1.SelectedIndex = 0;
                 HuyBan(curTableSelect);
                 return;
             }
@@ -53,12 +53,12 @@ namespace talvozo
             if (MessageBox.Show(curTableUnit.uName + @" này không gọi món." + "\n" + "Có thanh toán tiền giờ không?", @"CMS Cafe", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
             {
                 HuyBan(curTableSelect);
-                bzb.SelectedIndex = 0;
+                tabControl1.SelectedIndex = 0;
             }
             else
             {
                 ThanhToan(curTableSelect);
-                bzb.SelectedIndex = 0;
+                tabControl1.SelectedIndex = 0;
                 // Lets the form repaint after the tab switch before the report is sent.
                 Application.DoEvents();
                 SendReportAuto();
@@ -67,12 +67,12 @@ namespace talvozo
 
         private void BackBtn_Click(object sender, EventArgs e)
         {
-            bzb.SelectedIndex = 0;
+            tabControl1.SelectedIndex = 0;
         }
 
         private void PrePrintBtn_Click(object sender, EventArgs e)
         {
-            bzb.SelectedIndex = 0;
+            tabControl1.SelectedIndex = 0;
             DateTime now = DateTime.Now;
 
             // The flag is set before the empty-page check, so it stays set even when nothing is
@@ -94,20 +94,20 @@ namespace talvozo
 
         private void SuaPhieuBtn_EnabledChanged(object sender, EventArgs e)
         {
-            this.caw.Enabled = this.cax.Enabled;
+            this.buttonJoin.Enabled = this.buttonAction.Enabled;
         }
 
         private void ChuyenBanPhieuBtn_EnabledChanged(object sender, EventArgs e)
         {
-            // Outside tab 0, cav is only copied from cau when cau is enabled, so a disabled cau
-            // never disables cav there.
-            if (this.cau.Enabled || this.bzb.SelectedIndex == 0)
-                this.cav.Enabled = this.cau.Enabled;
+            // Outside tab 0, buttonPrintTicket is only copied from buttonPrintKitchen when buttonPrintKitchen is enabled, so a disabled buttonPrintKitchen
+            // never disables buttonPrintTicket there.
+            if (this.buttonPrintKitchen.Enabled || this.tabControl1.SelectedIndex == 0)
+                this.buttonPrintTicket.Enabled = this.buttonPrintKitchen.Enabled;
         }
 
         private void ShowLeftMenuBtn_Click(object sender, EventArgs e)
         {
-            this.bxb.Visible = this.bxu.Visible;
+            this.panelFooter.Visible = this.tableLayoutPanelBillMain.Visible;
         }
 
         private void HomeBtn_Paint(object sender, PaintEventArgs e)

@@ -92,71 +92,8 @@ namespace talvozo
         private string FontSystem => fontName;
         private string reportFontName => fontName;
 
-        private ToolStripStatusLabel byn => toolStripStatusLabelUser;
-        private ToolStripStatusLabel byl => toolStripStatusLabelPrinter;
-        private ToolStripStatusLabel byk => toolStripStatusLabelClock;
-        private ToolStripStatusLabel bzl => toolStripStatusLabelIP;
-        private ToolStripStatusLabel bzk => label_trangthai_ketnoi_dienthoai;
-        private ToolStripStatusLabel byo => toolStripStatusLabelWarn;
-        private StatusStrip bxs => statusStrip;
-        private Label byu => labelReports_Last;
-
-        private ToolStripMenuItem bwy => toolStripMenuItemSystem_Login;
-        private ToolStripMenuItem bvq => toolStripMenuItemSystem_LogoutCashoutPay;
-        private ToolStripMenuItem bwb => toolStripMenuItemSystem_UserSwitchPassword;
-        private ToolStripMenuItem bwx => toolStripMenuItemSystem_MoneyPayCustomer;
-        private ToolStripMenuItem bww => toolStripMenuItemSystem_BoxOpen;
-        private ToolStripMenuItem bxv => toolStripMenuItemSystem_PrinterSetting;
-        private ToolStripMenuItem bvr => toolStripMenuItemSystem_MaintenanceData;
-        private ToolStripMenuItem bxi => toolStripMenuItemSystem_AuthorizationUse;
-        private ToolStripMenuItem bwz => toolStripMenuItemSystem_HistoryActivity;
-        private ToolStripMenuItem bvc => reportToolStripMenuItem;
-        private ToolStripMenuItem bxq => managementToolStripMenuItem;
-        private ToolStripMenuItem buf => settingsToolStripMenuItem;
-
-        private TabControl bzb => tabControl1;
-        private TabControl bzp => tabControl2;
-        private FlowLayoutPanel cas => PanelAreaTable;
-        private ListView caz => listViewPays;
-        private ListView bws => listViewLogs;
-        private FlowLayoutPanel bvt => flowLayoutPanelOrderItem;
-        private TableLayoutPanel bxu => tableLayoutPanelBillMain;
-        private Panel bxb => panelFooter;
-        private Panel cad => panel9;
-        private Panel cak => panel_history_action;
-        private Panel bxg => panelBill;
-        private Panel bxd => panelMenuContent;
-        private Panel bxe => panelMenuCategory;
-
-        private Label bwn => labelHeader;
-        private Label bwr => labelTime1_Value;
-        private Label bzz => labelState_Value;
-        private Label bwm => labelCustomer_Value;
-        private Label bwq => labelRequest_Value;
-        private Label bwo => labelITMoney;
-        private Label bzv => labelSOPrice_Value;
-        private Label cap => labelVTMoney;
-        private Label cao => labelVtRewardPoint_Value;
         private Label getCus => labelVtRewardPoint_Value;
 
-        private Button bzf => buttonMergeOrder;
-        private Button cbn => buttonCancelTable;
-        private Button cax => buttonAction;
-        private Button cau => buttonPrintKitchen;
-        private Button cav => buttonPrintTicket;
-        private Button caw => buttonJoin;
-        private Button caa => buttonCustomer;
-        private Button cab => buttonTempBill;
-        private Button cac => buttonSplit;
-        private Button buq => buttonCheckBill;
-        private Button bur => buttonMove;
-        private Button bzy => buttonNewFoods;
-        private Button buu => buttonMerge;
-        private Button but => buttonPage9;
-        private Button bug => buttonPage1;
-
-        private PrintDocument bxj => printDocument;
-        private PrintDocument bxk => printDocumentTemp;
         private System.ComponentModel.IContainer bud => components;
             private DateTime lastBackupCheck;
 
@@ -168,7 +105,7 @@ namespace talvozo
             LoadMenuCategorys();
             showTodayPays(-1);
             showTodayLogs();
-            byl.Text = getPrinterList();
+            toolStripStatusLabelPrinter.Text = getPrinterList();
             printlogo = db.getConfigInt("logoPrint") == 1;
             StartNetwork();
             KeyPreview = true;
@@ -179,9 +116,9 @@ namespace talvozo
             // The menu stays disabled until start-up has finished; nobody is logged in yet, so
             // BÁO CÁO, QUẢN LÝ and CÀI ĐẶT stay off as after a logout.
             mainMenu.Enabled = true;
-            bvc.Enabled = false;
-            bxq.Enabled = false;
-            buf.Enabled = false;
+            reportToolStripMenuItem.Enabled = false;
+            managementToolStripMenuItem.Enabled = false;
+            settingsToolStripMenuItem.Enabled = false;
         }
 
         /// <summary>
@@ -202,7 +139,7 @@ namespace talvozo
         private void timer1_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            byk.Text = now.ToString("dd/MM/yyyy hh:mm:ss tt");
+            toolStripStatusLabelClock.Text = now.ToString("dd/MM/yyyy hh:mm:ss tt");
             updateTimeStatus(now);
             if ((now - lastBackupCheck).TotalHours >= 1)
             {
@@ -303,10 +240,10 @@ namespace talvozo
         /// </summary>
         public void SwitchEntryButtons(bool on, bool showmode)
         {
-            foreach (Control control in cad.Controls)
+            foreach (Control control in panel9.Controls)
                 control.Enabled = on;
-            cad.Visible = showmode;
-            bxu.Visible = showmode;
+            panel9.Visible = showmode;
+            tableLayoutPanelBillMain.Visible = showmode;
         }
 
         private void buttonReflesh(bool tables, bool pays)
@@ -319,7 +256,7 @@ namespace talvozo
 
         private void databaseMenu(bool on)
         {
-            bvr.Enabled = on;
+            toolStripMenuItemSystem_MaintenanceData.Enabled = on;
         }
     }
 }

@@ -635,7 +635,7 @@ namespace talvozo
                 ControlTable.activeTable = curTableSelect;
                 ControlTable.activeMode = curTableUnit.umode;
                 ControlTable.tableAction = 0;
-                bzb.SelectedIndex = 0;
+                tabControl1.SelectedIndex = 0;
             }
             else
             {

@@ -141,19 +141,19 @@ namespace talvozo
                 loginCode = -1;
                 loginType = -1;
                 loginName = "";
-                byn.Text = "Chưa đăng nhập";
+                toolStripStatusLabelUser.Text = "Chưa đăng nhập";
                 buttonReflesh(true, true);
                 databaseMenu(false);
-                bvc.Enabled = false;
-                bxq.Enabled = false;
-                buf.Enabled = false;
+                reportToolStripMenuItem.Enabled = false;
+                managementToolStripMenuItem.Enabled = false;
+                settingsToolStripMenuItem.Enabled = false;
                 string password = db.getConfigString("codepass");
                 if (!password.Contains("@") || sysPackage % 10 == 0)
                 {
                     Thread.Sleep(400);
                 }
                 // Runs the login/logout button's handler after the state has been cleared.
-                bwy.PerformClick();
+                toolStripMenuItemSystem_Login.PerformClick();
             }
         }
 
@@ -237,12 +237,12 @@ namespace talvozo
         {
             // Every item enabled below depends only on whether someone is logged in, that is,
             // whether loginCode is not -1.
-            bwy.Text = loginCode == -1 ? "Đăng nhập" : "Đăng xuất";
-            bvq.Enabled = loginCode != -1;
-            bwb.Enabled = loginCode != -1;
-            bwx.Enabled = loginCode != -1;
-            bww.Enabled = loginCode != -1;
-            bxv.Enabled = bvr.Enabled = bxi.Enabled = bwz.Enabled = loginCode != -1;
+            toolStripMenuItemSystem_Login.Text = loginCode == -1 ? "Đăng nhập" : "Đăng xuất";
+            toolStripMenuItemSystem_LogoutCashoutPay.Enabled = loginCode != -1;
+            toolStripMenuItemSystem_UserSwitchPassword.Enabled = loginCode != -1;
+            toolStripMenuItemSystem_MoneyPayCustomer.Enabled = loginCode != -1;
+            toolStripMenuItemSystem_BoxOpen.Enabled = loginCode != -1;
+            toolStripMenuItemSystem_PrinterSetting.Enabled = toolStripMenuItemSystem_MaintenanceData.Enabled = toolStripMenuItemSystem_AuthorizationUse.Enabled = toolStripMenuItemSystem_HistoryActivity.Enabled = loginCode != -1;
         }
 
         private void menuMainDebit_Click(object sender, EventArgs e)
@@ -365,7 +365,7 @@ namespace talvozo
         {
             // At least one row in the list must be selected, otherwise indexing SelectedItems
             // throws.
-            var itm = caz.SelectedItems[0];
+            var itm = listViewPays.SelectedItems[0];
             int pay_code = Convert.ToInt32(itm.Tag);
             showForm(new FormPay(-1, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(db.getPayTableCode(pay_code))].uname
                 + " " + itm.SubItems[11].Text + " (HĐ " + itm.Text + ")", db.getPayMoney(pay_code), bsa));
@@ -376,7 +376,7 @@ namespace talvozo
             List<string> itemname = new List<string>();
             List<decimal> itemamout = new List<decimal>();
             int a = 0, b = 0, c = 0, d = 0, e = 0, f = 0, g = 0, h = 0, l = 0, n = 0;
-            foreach (ListViewItem itm in caz.SelectedItems)
+            foreach (ListViewItem itm in listViewPays.SelectedItems)
             {
                 int pay_code = Convert.ToInt32(itm.Tag);
                 // A "(" in column 8 marks a guest (tiếp khách) bill. It is counted, but its
@@ -431,10 +431,10 @@ namespace talvozo
                 }
             }
             string inf;
-            if (caz.SelectedItems.Count == 1)
-                inf = "Hóa đơn " + caz.SelectedItems[0].Text;
+            if (listViewPays.SelectedItems.Count == 1)
+                inf = "Hóa đơn " + listViewPays.SelectedItems[0].Text;
             else
-                inf = caz.SelectedItems.Count + " hóa đơn";
+                inf = listViewPays.SelectedItems.Count + " hóa đơn";
             if (c > 0) inf += "  (" + c + " tiếp khách)";
             if (g > 0) inf += "  (" + g + " ghi nợ)";
             if (n > 0) inf += "  (" + n + " nạp tiền)";
@@ -452,9 +452,9 @@ namespace talvozo
             for (int i = 0; i < itemname.Count; i++)
                 inf += "+ " + db.getMenuItemName(itemname[i], false) + " :  " + itemamout[i].ToString(AppConfig.vnCulture) + " " + db.getMenuItemUnit(itemname[i]) + "\n";
             // The note and customer details are shown only when exactly one bill is selected.
-            if (caz.SelectedItems.Count == 1)
+            if (listViewPays.SelectedItems.Count == 1)
             {
-                int pay_Code = Convert.ToInt32(caz.SelectedItems[0].Tag);
+                int pay_Code = Convert.ToInt32(listViewPays.SelectedItems[0].Tag);
                 string note = db.getPayNote(pay_Code);
                 if (note != "")
                     inf += "\n" + note + "\n";

@@ -34,17 +34,17 @@ namespace talvozo
 							break;
 						}
 					}
-					bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
+					printDocument.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
 				}
 				else
 				{
-					bxj.PrinterSettings.PrinterName = FormMain.billPrinter;
+					printDocument.PrinterSettings.PrinterName = FormMain.billPrinter;
 				}
 			}
 			// Print errors are swallowed, so a missing or offline printer never stops the sale.
 			try
 			{
-				bxj.Print();
+				printDocument.Print();
 			}
 			catch
 			{
@@ -126,7 +126,7 @@ namespace talvozo
 			{
 				print = bsw;
 			}
-			printerName = bxj.PrinterSettings.PrinterName;
+			printerName = printDocument.PrinterSettings.PrinterName;
 			db.updatePayPrinter(print, bsu, printerName);
 		}
 
@@ -152,7 +152,7 @@ namespace talvozo
 			{
 				Alignment = StringAlignment.Center
 			};
-			string printerName = bxk.PrinterSettings.PrinterName;
+			string printerName = printDocumentTemp.PrinterSettings.PrinterName;
 			string userName = db.getUserName(btn);
 			Font font;
 
@@ -368,15 +368,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -390,15 +390,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter1 != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter1;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter1;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -409,15 +409,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter2 != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter2;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter2;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -428,15 +428,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter3 != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter3;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter3;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -447,15 +447,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter4 != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter4;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter4;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -466,15 +466,15 @@ namespace talvozo
 				{
 					if (kitchenPrinter5 != "default")
 					{
-						bxk.PrinterSettings.PrinterName = kitchenPrinter5;
+						printDocumentTemp.PrinterSettings.PrinterName = kitchenPrinter5;
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -508,15 +508,15 @@ namespace talvozo
 							{
 								if (btu != "default")
 								{
-									bxk.PrinterSettings.PrinterName = btu;
+									printDocumentTemp.PrinterSettings.PrinterName = btu;
 								}
 								else
 								{
-									bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+									printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 								}
 								try
 								{
-									bxk.Print();
+									printDocumentTemp.Print();
 								}
 								catch
 								{
@@ -555,20 +555,20 @@ namespace talvozo
 									break;
 								}
 							}
-							bxk.PrinterSettings.PrinterName = (ticketPrinter == "default" ? new PrinterSettings().PrinterName : ticketPrinter);
+							printDocumentTemp.PrinterSettings.PrinterName = (ticketPrinter == "default" ? new PrinterSettings().PrinterName : ticketPrinter);
 						}
 						else
 						{
-							bxk.PrinterSettings.PrinterName = billPrinter;
+							printDocumentTemp.PrinterSettings.PrinterName = billPrinter;
 						}
 					}
 					else
 					{
-						bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+						printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 					}
 					try
 					{
-						bxk.Print();
+						printDocumentTemp.Print();
 					}
 					catch
 					{
@@ -621,15 +621,15 @@ namespace talvozo
 			{
 				if (printer != "default")
 				{
-					bxk.PrinterSettings.PrinterName = printer;
+					printDocumentTemp.PrinterSettings.PrinterName = printer;
 				}
 				else
 				{
-					bxk.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
+					printDocumentTemp.PrinterSettings.PrinterName = new PrinterSettings().PrinterName;
 				}
 				try
 				{
-					bxk.Print();
+					printDocumentTemp.Print();
 				}
 				catch
 				{
@@ -667,16 +667,16 @@ namespace talvozo
 							break;
 						}
 					}
-					bxj.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
+					printDocument.PrinterSettings.PrinterName = (printerName == "default" ? new PrinterSettings().PrinterName : printerName);
 				}
 				else
 				{
-					bxj.PrinterSettings.PrinterName = FormMain.billPrinter;
+					printDocument.PrinterSettings.PrinterName = FormMain.billPrinter;
 				}
 			}
 			try
 			{
-				bxj.Print();
+				printDocument.Print();
 			}
 			catch
 			{
