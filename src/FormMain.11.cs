@@ -118,7 +118,7 @@ namespace talvozo
 			font = new Font("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point);
 			c.DrawString(btc ? SpecCal.sLang("PHIẾU THANH TOÁN") : "PHIẾU PHA CHẾ", font, Brushes.Black, 88f, y, center);
 			y += 22;
-			font = new Font(bvm, 8f, GraphicsUnit.Point);
+			font = new Font(fontName, 8f, GraphicsUnit.Point);
 			c.DrawString(bte + " (" + btf + ")", font, Brushes.Black, 1f, y);
 			y += 14;
 			c.DrawString(SpecCal.sLang("Lúc") + ": " + btd.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, 1f, y);
@@ -150,7 +150,7 @@ namespace talvozo
 			{
 				c.DrawLine(pen, 1, y, 176, y);
 				y += 4;
-				font = new Font(bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
+				font = new Font(fontName, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
 				c.DrawString(SpecCal.sLang("TỔNG CỘNG") + ":", font, Brushes.Black, 1f, y);
 				c.DrawString(total.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, 175f, y, far);
 			}
@@ -209,9 +209,9 @@ namespace talvozo
 			Font font = new Font("Arial", 8f, FontStyle.Bold, GraphicsUnit.Point);
 			c.DrawString(TenWan, font, Brushes.Black, 2f, 0f);
 			c.DrawString("HĐ " + pay.payid.ToString("D5") + "  (" + (labelIndex + 1) + "/" + all + ")", font, Brushes.Black, 2f, 14f);
-			font = new Font(bvm, 10f, FontStyle.Bold, GraphicsUnit.Point);
+			font = new Font(fontName, 10f, FontStyle.Bold, GraphicsUnit.Point);
 			c.DrawString(db.getMenuItemName(codes[item], false), font, Brushes.Black, new Rectangle(2, 30, 180, 40));
-			font = new Font(bvm, 7f, GraphicsUnit.Point);
+			font = new Font(fontName, 7f, GraphicsUnit.Point);
 			c.DrawString(((DateTime)pay.time).ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, 2f, 72f);
 			labelIndex++;
 			e.HasMorePages = labelIndex < all;

@@ -24,11 +24,6 @@ namespace talvozo
     {
         private Socket listenSocket;
 
-        private DoneTimeHandler bvh
-        {
-            get { return doneTimeCallback; }
-        }
-
         /// <summary>
         /// Run once at start: the device port, the network menu when a report server is set, and
         /// the stock warning.

@@ -153,7 +153,7 @@ namespace talvozo
             // The customer level is read here. The discount section later uses it to choose
             // between the member-discount label and the plain discount label.
             int num6 = db.getCustomerKey(text3, "level");
-            font = new Font(this.bvm, 8f, FontStyle.Regular, GraphicsUnit.Point);
+            font = new Font(this.fontName, 8f, FontStyle.Regular, GraphicsUnit.Point);
             // Pay type 8 has no table header. It also skips the whole item section below.
             if (this.bsv != (int)PayType.Recharge)
             {
@@ -167,7 +167,7 @@ namespace talvozo
                 c.DrawString(string.Concat(array2), font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
                 num5 += 17;
             }
-            font = new Font(this.bvm, 7f, GraphicsUnit.Point);
+            font = new Font(this.fontName, 7f, GraphicsUnit.Point);
             string[] array3 = new string[5];
             array3[0] = SpecCal.sLang("Lúc");
             array3[1] = ": ";
@@ -220,7 +220,7 @@ namespace talvozo
                 bool       hideZero = db.getConfigInt("HideZero") == 1;
                 if (alt)
                 {
-                    string text5 = this.bvm;
+                    string text5 = this.fontName;
                     font = new Font(text5, 8f, GraphicsUnit.Point);
                     num5 += 23;
                     string           text6;
@@ -233,7 +233,7 @@ namespace talvozo
                         text6 = "MÓN";
                     }
                     c.DrawString(SpecCal.sLang(text6), font, Brushes.Black, (float)(1 + 10), (float)(0 + num5));
-                    font = new Font(this.bvm, 7f, GraphicsUnit.Point);
+                    font = new Font(this.fontName, 7f, GraphicsUnit.Point);
                     c.DrawString(SpecCal.sLang("Đ.GIÁ"), font, Brushes.Black, (float)(1 + 110), (float)(0 + num5), stringFormat);
                     c.DrawString(SpecCal.sLang("T.TIỀN"), font, Brushes.Black, (float)(1 + 174), (float)(0 + num5), stringFormat);
                     ++num5;
@@ -356,7 +356,7 @@ namespace talvozo
                 }
                 else
                 {
-                    font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
+                    font = new Font(this.fontName, 7.5f, GraphicsUnit.Point);
                     num5 += 23;
                     string           text13;
                     if (umodeCon.umode == 4)
@@ -404,14 +404,14 @@ namespace talvozo
                                 SizeF sizeF2 = c.MeasureString(oM2.name, font, 88);
                                 c.DrawString(oM2.name, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 88, 48));
                                 c.DrawString(oM2.count.ToString(AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
-                                string text14 = this.bvm;
+                                string text14 = this.fontName;
                                 // Prices are drawn in a smaller 6.5 pt font to fit the narrow
                                 // columns. The 7.5 pt font must then be restored for the next
                                 // line.
                                 font = new Font(text14, 6.5f, GraphicsUnit.Point);
                                 c.DrawString(oM2.price.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 135 + 7), (float)(0 + num5 + 1), stringFormat);
                                 c.DrawString(d3.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
-                                font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
+                                font = new Font(this.fontName, 7.5f, GraphicsUnit.Point);
                                 if (CulName != "")
                                 {
                                     num5   = 0 + num5 + (int)sizeF2.Height;
@@ -486,11 +486,11 @@ namespace talvozo
                                     SizeF sizeF2 = c.MeasureString(menuItemName, font, 80);
                                     c.DrawString(menuItemName, font, Brushes.Black, new Rectangle(1 + 0, 0 + num5, 80, 48));
                                     c.DrawString(num14.ToString(AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 97 - 1), (float)(0 + num5), stringFormat);
-                                    string text15 = this.bvm;
+                                    string text15 = this.fontName;
                                     font = new Font(text15, 6f, GraphicsUnit.Point);
                                     c.DrawString(quantity4.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 135 + 10), (float)(0 + num5 + 1), stringFormat);
                                     c.DrawString(d4.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5 + 1), stringFormat);
-                                    font = new Font(this.bvm, 7.5f, GraphicsUnit.Point);
+                                    font = new Font(this.fontName, 7.5f, GraphicsUnit.Point);
                                     if (CulName2 != "")
                                     {
                                         num5   = 0 + num5 + (int)sizeF2.Height;
@@ -530,7 +530,7 @@ namespace talvozo
                 num5++;
                 c.DrawLine(pen, 1, 0 + num5, 1 + 175, 0 + num5);
                 num5 += 3;
-                font = new Font(this.bvm, 8.5f, FontStyle.Bold, GraphicsUnit.Point);
+                font = new Font(this.fontName, 8.5f, FontStyle.Bold, GraphicsUnit.Point);
                 string text16 = "";
                 if (vip)
                 {
@@ -559,7 +559,7 @@ namespace talvozo
                     c.DrawString(SpecCal.sLang("TIỀN GIỜ") + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                     c.DrawString(num18.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
-                font = new Font(this.bvm, 8.5f, FontStyle.Italic, GraphicsUnit.Point);
+                font = new Font(this.fontName, 8.5f, FontStyle.Italic, GraphicsUnit.Point);
                 if (service > 0)
                 {
                     num5 = 0 + num5 + 13;
@@ -598,7 +598,7 @@ namespace talvozo
                 string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", AppConfig.vnCulture) + ")");
                 text17 = arg3;
             }
-            font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
+            font = new Font(this.fontName, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
             c.DrawString(SpecCal.sLang(AppConfig.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
             c.DrawString(num19.ToString("#,0", AppConfig.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
             // Change is shown only when the amount received bsh exceeds the amount due. For pay
@@ -606,7 +606,7 @@ namespace talvozo
             if (this.bsh > num19)
             {
                 num5 = 0 + num5 + 17;
-                font = new Font(this.bvm, 8f, GraphicsUnit.Point);
+                font = new Font(this.fontName, 8f, GraphicsUnit.Point);
                 string[] array15 = new string[7];
                 array15[0] = SpecCal.sLang("Nhận");
                 array15[1] = ": ";
@@ -623,11 +623,11 @@ namespace talvozo
                 if (this.bsv == (int)PayType.Voucher)
                 {
                     num5 = 0 + num5 + 16;
-                    font = new Font(this.bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
+                    font = new Font(this.fontName, 8f, FontStyle.Italic, GraphicsUnit.Point);
                     c.DrawString("Tiền giảm trừ:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                     c.DrawString(this.bsh.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                     num5 += 14;
-                    font = new Font(this.bvm, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
+                    font = new Font(this.fontName, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
                     c.DrawString("TIỀN MẶT (đ):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                     c.DrawString((num19 - this.bsh).ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
@@ -685,9 +685,9 @@ namespace talvozo
             }
             font = new Font("Arial", 7f, FontStyle.Italic, GraphicsUnit.Point);
             c.DrawString(SpecCal.sLang("Hân hạnh được phục vụ quý khách") + "!", font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
-            // When btk is not "0", the position and font are moved on, but nothing more is drawn
+            // When stringField6 is not "0", the position and font are moved on, but nothing more is drawn
             // after this point.
-            if (this.btk != "0")
+            if (this.stringField6 != "0")
             {
                 num5 = 0 + (num5 + 13);
                 string fontName = "Arial";

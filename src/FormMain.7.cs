@@ -236,7 +236,7 @@ namespace talvozo
                             sent = true;
                             // This runs on a worker thread, so the UI update is marshalled through
                             // Invoke.
-                            labelReports_Last.Invoke(bvh, null);
+                            labelReports_Last.Invoke(doneTimeCallback, null);
                         }
                     }
                     finally
@@ -387,7 +387,7 @@ namespace talvozo
                 try
                 {
                     result = myreader.ReadToEnd();
-                    labelReports_Last.Invoke(bvh, null);
+                    labelReports_Last.Invoke(doneTimeCallback, null);
                 }
                 finally
                 {

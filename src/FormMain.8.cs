@@ -155,8 +155,8 @@ namespace talvozo
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && bud != null)
-                this.bud.Dispose();
+            if (disposing && components != null)
+                this.components.Dispose();
             base.Dispose(disposing);
         }
 

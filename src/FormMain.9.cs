@@ -87,14 +87,11 @@ namespace talvozo
         private string[] sqlCs = defaultCategorys.Split('|');
         private bool useCurrentTime, reportMenuDetail;
 
-        private string btk => stringField6;
-        private string bvm => fontName;
         private string FontSystem => fontName;
         private string reportFontName => fontName;
 
         private Label getCus => labelVtRewardPoint_Value;
 
-        private System.ComponentModel.IContainer bud => components;
             private DateTime lastBackupCheck;
 
         private void MainForm_Load(object sender, EventArgs e)

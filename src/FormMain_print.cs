@@ -61,7 +61,7 @@ namespace talvozo
 			font = new Font("Arial", 9f, GraphicsUnit.Point);
 			gd.DrawString(bti, font, Brushes.Black, left, row);
 			row += 15;
-			font = new Font(bvm, 9f, GraphicsUnit.Point);
+			font = new Font(fontName, 9f, GraphicsUnit.Point);
 			foreach (string item in bth)
 			{
 				row += 15;
@@ -161,16 +161,16 @@ namespace talvozo
 				string[] mergeInfo = btx.Split(',');
 				font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point);
 				graphics.DrawString(mergeInfo[0] + "  -  " + userName, font, Brushes.Black, startY, row);
-				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				font = new Font(fontName, 9f, GraphicsUnit.Point);
 				row += 25;
 				graphics.DrawString("Giờ in:\t " + DateTime.Now.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 2, row);
 				row += 21;
 				graphics.DrawLine(pen, startY, row, startY + 269, row);
 				row += 14;
-				font = new Font(bvm, 16f, FontStyle.Bold, GraphicsUnit.Point);
+				font = new Font(fontName, 16f, FontStyle.Bold, GraphicsUnit.Point);
 				graphics.DrawString(mergeInfo[1], font, Brushes.Black, startY + 134, row, stringFormat);
 				row += 36;
-				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				font = new Font(fontName, 9f, GraphicsUnit.Point);
 				graphics.DrawString(printerName, font, Brushes.Black, startY + 271, row, front);
 				return;
 			}
@@ -221,7 +221,7 @@ namespace talvozo
 				}
 				graphics.DrawLine(pen, startY, row, startY + 269, row);
 				row += 11;
-				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				font = new Font(fontName, 9f, GraphicsUnit.Point);
 				graphics.DrawString(areaName.ToUpper() + " - " + DateTime.Now.ToString("dd/MM/yyyy hh:mm tt") + " - " + userName, font, Brushes.Black, startY + 1, row);
 				row += 20;
 			}
@@ -234,7 +234,7 @@ namespace talvozo
 					graphics.DrawString("+", font, Brushes.Black, startY + 271, row, front);
 				}
 				row += 8;
-				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				font = new Font(fontName, 9f, GraphicsUnit.Point);
 				if (numUsers > 0)
 				{
 					row += 17;
@@ -250,11 +250,11 @@ namespace talvozo
 			}
 
 			string sign = bsb ? "+" : "";
-			Font fontCount = new Font(bvm, 12f, GraphicsUnit.Point);
-			Font fontNote = new Font(bvm, 12f, FontStyle.Italic, GraphicsUnit.Point);
-			Font fontReturn = new Font(bvm, 13f, FontStyle.Bold, GraphicsUnit.Point);
-			Font fontStar = new Font(bvm, 16f, FontStyle.Bold, GraphicsUnit.Point);
-			Font fontCombo = new Font(bvm, 10f, FontStyle.Italic, GraphicsUnit.Point);
+			Font fontCount = new Font(fontName, 12f, GraphicsUnit.Point);
+			Font fontNote = new Font(fontName, 12f, FontStyle.Italic, GraphicsUnit.Point);
+			Font fontReturn = new Font(fontName, 13f, FontStyle.Bold, GraphicsUnit.Point);
+			Font fontStar = new Font(fontName, 16f, FontStyle.Bold, GraphicsUnit.Point);
+			Font fontCombo = new Font(fontName, 10f, FontStyle.Italic, GraphicsUnit.Point);
 			// Mode 3 prints only the items whose bsy slot matches btu, then clears that slot so a
 			// later page for another printer does not print the same item again.
 			if (kitchenPrintMode == 3)
@@ -323,13 +323,13 @@ namespace talvozo
 			if (bsr)
 			{
 				row += 7;
-				font = new Font(bvm, 8f, FontStyle.Italic, GraphicsUnit.Point);
+				font = new Font(fontName, 8f, FontStyle.Italic, GraphicsUnit.Point);
 				graphics.DrawString("Quán không chịu trách nhiệm khi khách mất phiếu này", font, Brushes.Black, startY + 134, row, stringFormat);
 			}
 			if (!isGD)
 			{
 				row += 7;
-				font = new Font(bvm, 9f, GraphicsUnit.Point);
+				font = new Font(fontName, 9f, GraphicsUnit.Point);
 				string finalNum = mKNum.ToString("D5");
 				// The per-printer number stands alone only in mode 0 or 1 and only when it equals
 				// the shared slip number. Otherwise both are shown, for example "00007 / 00012".
