@@ -98,8 +98,8 @@ namespace talvozo
 		}
 
 		/// <summary>
-		/// The café layout of printCafeAndBill: the shop header, then the bill (btc) or the drink
-		/// slip (btb) of table bte in area btf at time btd, with the items of that table.
+		/// The café layout of printCafeAndBill: the shop header, then the bill (cafePrintBill) or the drink
+		/// slip (cafePrintDrink) of table bte in area cafeAreaName at time cafeTime, with the items of that table.
 		/// </summary>
 		private void drawTestPageAfter1(Graphics c)
 		{
@@ -116,17 +116,17 @@ namespace talvozo
 			c.DrawString(DiachiWan, font, Brushes.Black, new Rectangle(1, y, 174, 30), center);
 			y += (int)c.MeasureString(DiachiWan, font, 174).Height + 6;
 			font = new Font("Arial", 10f, FontStyle.Bold, GraphicsUnit.Point);
-			c.DrawString(btc ? SpecCal.sLang("PHIẾU THANH TOÁN") : "PHIẾU PHA CHẾ", font, Brushes.Black, 88f, y, center);
+			c.DrawString(cafePrintBill ? SpecCal.sLang("PHIẾU THANH TOÁN") : "PHIẾU PHA CHẾ", font, Brushes.Black, 88f, y, center);
 			y += 22;
 			font = new Font(fontName, 8f, GraphicsUnit.Point);
-			c.DrawString(bte + " (" + btf + ")", font, Brushes.Black, 1f, y);
+			c.DrawString(bte + " (" + cafeAreaName + ")", font, Brushes.Black, 1f, y);
 			y += 14;
-			c.DrawString(SpecCal.sLang("Lúc") + ": " + btd.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, 1f, y);
+			c.DrawString(SpecCal.sLang("Lúc") + ": " + cafeTime.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, 1f, y);
 			y += 16;
 			c.DrawLine(pen, 1, y, 176, y);
 			y += 4;
 			int total = 0;
-			OMItem[] items = db.getOMItems(bsx, true, 0);
+			OMItem[] items = db.getOMItems(printTableId, true, 0);
 			if (items != null)
 			{
 				foreach (OMItem item in items)
@@ -134,19 +134,19 @@ namespace talvozo
 					int money = (int)(item.count * item.price * (100 - item.off) / 100m);
 					total += money;
 					c.DrawString(item.count.ToString(AppConfig.vnCulture) + "  " + item.name, font, Brushes.Black, 1f, y);
-					if (btc)
+					if (cafePrintBill)
 					{
 						c.DrawString(money.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, 175f, y, far);
 					}
 					y += 14;
-					if (btb && item.extrainfo != "")
+					if (cafePrintDrink && item.extrainfo != "")
 					{
 						c.DrawString("   " + item.extrainfo, font, Brushes.Black, 1f, y);
 						y += 14;
 					}
 				}
 			}
-			if (btc)
+			if (cafePrintBill)
 			{
 				c.DrawLine(pen, 1, y, 176, y);
 				y += 4;

@@ -272,12 +272,12 @@ namespace talvozo
             if (nPrinttem == 1)
                 printLabel();
 
-            bsg = 0;
-            bsx = tableId;
-            bsu = billId;
-            bsv = billType;
-            bsw = payMode;
-            bsh = extra;
+            billLayout = 0;
+            printTableId = tableId;
+            printBillNo = billId;
+            printPayType = billType;
+            printPayId = payMode;
+            printAmountGiven = extra;
 
             if (billPrinter != "default")
             {

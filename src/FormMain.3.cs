@@ -75,37 +75,37 @@ namespace talvozo
             bool         vip;
             bool         dis;
             bool         coffee;
-            // bsw == 0 means the data comes from the open table bsx. Any other value reads a
+            // printPayId == 0 means the data comes from the open table printTableId. Any other value reads a
             // stored payment record with that number.
-            if (this.bsw == 0)
+            if (this.printPayId == 0)
             {
-                text4          = db.getTableName(this.bsx);
-                obj            = db.getTableTimein(this.bsx);
-                int    unit    = this.bsu;
-                // A nonzero bill number bsu means the table has been checked out, so the stored
+                text4          = db.getTableName(this.printTableId);
+                obj            = db.getTableTimein(this.printTableId);
+                int    unit    = this.printBillNo;
+                // A nonzero bill number printBillNo means the table has been checked out, so the stored
                 // timeout is used. Otherwise the end time is taken as now.
                 if (unit != 0)
                 {
-                    time = db.getTableTimeout(this.bsx);
+                    time = db.getTableTimeout(this.printTableId);
                 }
                 else
                 {
                     time = DateTime.Now;
                 }
-                service        = db.getTableServicemoney(this.bsx);
-                discount       = db.getTableOffprice(this.bsx);
-                vat            = db.getTableVatprice(this.bsx);
-                hour           = db.getTableHourprice(this.bsx);
+                service        = db.getTableServicemoney(this.printTableId);
+                discount       = db.getTableOffprice(this.printTableId);
+                vat            = db.getTableVatprice(this.printTableId);
+                hour           = db.getTableHourprice(this.printTableId);
                 // Before checkout the current user bte is shown as staff. After checkout the user
                 // who took payment is shown.
-                staff          = unit != 0 ? db.getTablePayUser(this.bsx) : this.bte;
-                string text2   = db.getTableUsers(this.bsx);
+                staff          = unit != 0 ? db.getTablePayUser(this.printTableId) : this.bte;
+                string text2   = db.getTableUsers(this.printTableId);
                 text           = "";
                 vip            = false;
                 dis            = false;
                 coffee         = false;
-                umodeCon = AppConfig.unitConfig[db.getTableUnitMode(this.bsx)];
-                Area     = db.getTableAreaName(this.bsx);
+                umodeCon = AppConfig.unitConfig[db.getTableUnitMode(this.printTableId)];
+                Area     = db.getTableAreaName(this.printTableId);
                 // Flags are read only when the users field holds ';'. Split needs at least three
                 // parts here, or array[2] throws. Example: "x;y;%10;@GG" gives text = "%10" and
                 // sets coffee.
@@ -128,34 +128,34 @@ namespace talvozo
                         }
                     }
                 }
-                text3 = db.getTableCustomer(this.bsx);
+                text3 = db.getTableCustomer(this.printTableId);
             }
             else
             {
-                text4          = db.getPayTableName(this.bsw);
-                obj            = db.getPayTimein(this.bsw);
-                time           = db.getPayTime(this.bsw);
-                service        = db.getPayServicemoney(this.bsw);
-                discount       = db.getPayOffprice(this.bsw);
-                vat            = db.getPayVatprice(this.bsw);
-                hour           = db.getPayHourprice(this.bsw);
-                staff          = db.getPayUserName(this.bsw);
-                text           = db.getPayNote(this.bsw);
+                text4          = db.getPayTableName(this.printPayId);
+                obj            = db.getPayTimein(this.printPayId);
+                time           = db.getPayTime(this.printPayId);
+                service        = db.getPayServicemoney(this.printPayId);
+                discount       = db.getPayOffprice(this.printPayId);
+                vat            = db.getPayVatprice(this.printPayId);
+                hour           = db.getPayHourprice(this.printPayId);
+                staff          = db.getPayUserName(this.printPayId);
+                text           = db.getPayNote(this.printPayId);
                 // For a stored payment, vip follows pay type 5. dis is set when the record shows a
                 // positive point difference.
-                vip            = (this.bsv == (int)PayType.VipCard);
-                dis            = (db.getPayPointDiff(this.bsw) > 0);
+                vip            = (this.printPayType == (int)PayType.VipCard);
+                dis            = (db.getPayPointDiff(this.printPayId) > 0);
                 coffee         = discount > 0 && text.StartsWith("%") && text.Length <= 3;
-                umodeCon = AppConfig.unitConfig[db.getPayUnitMode(this.bsw)];
-                Area     = db.getPayAreaName(this.bsw);
-                text3    = db.getPayCustomer(this.bsw);
+                umodeCon = AppConfig.unitConfig[db.getPayUnitMode(this.printPayId)];
+                Area     = db.getPayAreaName(this.printPayId);
+                text3    = db.getPayCustomer(this.printPayId);
             }
             // The customer level is read here. The discount section later uses it to choose
             // between the member-discount label and the plain discount label.
             int num6 = db.getCustomerKey(text3, "level");
             font = new Font(this.fontName, 8f, FontStyle.Regular, GraphicsUnit.Point);
             // Pay type 8 has no table header. It also skips the whole item section below.
-            if (this.bsv != (int)PayType.Recharge)
+            if (this.printPayType != (int)PayType.Recharge)
             {
                 string[] array2 = new string[6];
                 array2[0] = SpecCal.sLang(umodeCon.uName);
@@ -199,14 +199,14 @@ namespace talvozo
             c.DrawString(SpecCal.sLang("Nhân viên") + ": " + staff, font, Brushes.Black, (float)(1 + num), (float)(0 + num5));
             // The bill number is zero-padded to five digits and right-aligned so it ends at x =
             // 185. Example: 42 prints as 00042.
-            c.DrawString("Số HĐ: " + this.bsu.ToString("D5"), font, Brushes.Black, (float)(1 + num + 174 + 10), (float)(0 + num5), stringFormat);
+            c.DrawString("Số HĐ: " + this.printBillNo.ToString("D5"), font, Brushes.Black, (float)(1 + num + 174 + 10), (float)(0 + num5), stringFormat);
             decimal num7 = new decimal(0);
             int     num19;
             // Pay type 8 prints only the stored amount. It clears the point flags and adds '&' to
             // the note, so the note is drawn in the footer in place of the sale-off text.
-            if (this.bsv == (int)PayType.Recharge)
+            if (this.printPayType == (int)PayType.Recharge)
             {
-                num19  = db.getPayMoney(this.bsw);
+                num19  = db.getPayMoney(this.printPayId);
                 dis    = false;
                 coffee = false;
                 text   = "&" + text;
@@ -239,9 +239,9 @@ namespace talvozo
                     ++num5;
                     c.DrawLine(pen, 1, 0 + num5, 1 + 175, 0 + num5);
                     num5 += 4;
-                    if (this.bsw == 0)
+                    if (this.printPayId == 0)
                     {
-                        OMItem[] omitems = db.getOMItems(this.bsx, true, 0);
+                        OMItem[] omitems = db.getOMItems(this.printTableId, true, 0);
                         if (omitems != null)
                         {
                             OMItem[] array4 = omitems;
@@ -284,10 +284,10 @@ namespace talvozo
                     }
                     else
                     {
-                        string text8 = db.getPayItemCodes(this.bsw, 0);
-                        string text9 = db.getPayItemCounts(this.bsw, 0);
-                        string text10 = db.getPayItemPrices(this.bsw, 0);
-                        string text11 = db.getPayItemOffs(this.bsw, 0);
+                        string text8 = db.getPayItemCodes(this.printPayId, 0);
+                        string text9 = db.getPayItemCounts(this.printPayId, 0);
+                        string text10 = db.getPayItemPrices(this.printPayId, 0);
+                        string text11 = db.getPayItemOffs(this.printPayId, 0);
                         // Each stored list is wrapped in one bracket character at each end. A
                         // length above 2 means there is at least one element. The four lists are
                         // read by the same index, so they must have the same length.
@@ -374,9 +374,9 @@ namespace talvozo
                     num5 += 14;
                     c.DrawLine(pen, 1, num5, 1 + 175, num5);
                     num5 += 3;
-                    if (this.bsw == 0)
+                    if (this.printPayId == 0)
                     {
-                        OMItem[] omitems2 = db.getOMItems(this.bsx, true, 0);
+                        OMItem[] omitems2 = db.getOMItems(this.printTableId, true, 0);
                         if (omitems2 != null)
                         {
                             OMItem[] array9 = omitems2;
@@ -439,10 +439,10 @@ namespace talvozo
                     }
                     else
                     {
-                        string payItemCodes = db.getPayItemCodes(this.bsw, 0);
-                        string payItemCounts = db.getPayItemCounts(this.bsw, 0);
-                        string payItemPrices = db.getPayItemPrices(this.bsw, 0);
-                        string payItemOffs = db.getPayItemOffs(this.bsw, 0);
+                        string payItemCodes = db.getPayItemCodes(this.printPayId, 0);
+                        string payItemCounts = db.getPayItemCounts(this.printPayId, 0);
+                        string payItemPrices = db.getPayItemPrices(this.printPayId, 0);
+                        string payItemOffs = db.getPayItemOffs(this.printPayId, 0);
                         if (payItemCodes.Length > 2 && payItemCounts.Length > 2 && payItemPrices.Length > 2 && payItemOffs.Length > 2)
                         {
                             string[] array11 = payItemCodes.Substring(1, payItemCodes.Length - 2).Split(new char[]
@@ -506,7 +506,7 @@ namespace talvozo
                 // num18 is the time charge. For an open table it is whole elapsed minutes × hourly
                 // price / 60, truncated. Example: 90 min at 60,000/h gives 90,000.
                 int num18 = 0;
-                if (this.bsw == 0)
+                if (this.printPayId == 0)
                 {
                     if (umodeCon.timecal)
                     {
@@ -518,7 +518,7 @@ namespace talvozo
                 }
                 else
                 {
-                    num18 = db.getPayTimemoney(this.bsw);
+                    num18 = db.getPayTimemoney(this.printPayId);
                 }
                 int service2 = 0;
                 int discount2 = 0;
@@ -538,13 +538,13 @@ namespace talvozo
                 }
                 c.DrawString(SpecCal.sLang("TỔNG CỘNG") + text16 + ":", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
                 string text18;
-                if (this.bsw == 0)
+                if (this.printPayId == 0)
                 {
                     text18 = "";
                 }
                 else
                 {
-                    int payRawmoney = db.getPayRawmoney(this.bsw);
+                    int payRawmoney = db.getPayRawmoney(this.printPayId);
                     // When the stored raw amount differs from the recomputed subtotal, the stored
                     // value is shown in brackets.
                     string arg = (payRawmoney == (int)num7) ? "" : (" (" + payRawmoney.ToString("#,0", AppConfig.vnCulture) + ")");
@@ -588,55 +588,55 @@ namespace talvozo
             }
             num5 += 20;
             string text17;
-            if (this.bsw == 0)
+            if (this.printPayId == 0)
             {
                 text17 = "";
             }
             else
             {
-                int payMoney = db.getPayMoney(this.bsw);
+                int payMoney = db.getPayMoney(this.printPayId);
                 string arg3 = (payMoney == num19) ? "" : (" (" + payMoney.ToString("#,0", AppConfig.vnCulture) + ")");
                 text17 = arg3;
             }
             font = new Font(this.fontName, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
-            c.DrawString(SpecCal.sLang(AppConfig.payBill[this.bsv]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
+            c.DrawString(SpecCal.sLang(AppConfig.payBill[this.printPayType]) + " (" + SpecCal.sLang("đ") + "):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
             c.DrawString(num19.ToString("#,0", AppConfig.vnCulture) + text17, font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
-            // Change is shown only when the amount received bsh exceeds the amount due. For pay
-            // type 4, bsh is instead subtracted as a deduction.
-            if (this.bsh > num19)
+            // Change is shown only when the amount received printAmountGiven exceeds the amount due. For pay
+            // type 4, printAmountGiven is instead subtracted as a deduction.
+            if (this.printAmountGiven > num19)
             {
                 num5 = 0 + num5 + 17;
                 font = new Font(this.fontName, 8f, GraphicsUnit.Point);
                 string[] array15 = new string[7];
                 array15[0] = SpecCal.sLang("Nhận");
                 array15[1] = ": ";
-                array15[2] = this.bsh.ToString("#,0", AppConfig.vnCulture);
+                array15[2] = this.printAmountGiven.ToString("#,0", AppConfig.vnCulture);
                 array15[3] = "   ";
                 array15[4] = SpecCal.sLang("Thừa");
                 array15[5] = ": ";
-                int change = this.bsh - num19;
+                int change = this.printAmountGiven - num19;
                 array15[6] = change.ToString("#,0", AppConfig.vnCulture);
                 c.DrawString(string.Concat(array15), font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
             }
             else
             {
-                if (this.bsv == (int)PayType.Voucher)
+                if (this.printPayType == (int)PayType.Voucher)
                 {
                     num5 = 0 + num5 + 16;
                     font = new Font(this.fontName, 8f, FontStyle.Italic, GraphicsUnit.Point);
                     c.DrawString("Tiền giảm trừ:", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString(this.bsh.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString(this.printAmountGiven.ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                     num5 += 14;
                     font = new Font(this.fontName, 9.5f, FontStyle.Bold, GraphicsUnit.Point);
                     c.DrawString("TIỀN MẶT (đ):", font, Brushes.Black, (float)(1 + 0), (float)(0 + num5));
-                    c.DrawString((num19 - this.bsh).ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
+                    c.DrawString((num19 - this.printAmountGiven).ToString("#,0", AppConfig.vnCulture), font, Brushes.Black, (float)(1 + 174 + 10), (float)(0 + num5), stringFormat);
                 }
             }
             num5 += 29;
             font = new Font("Arial", 6f, FontStyle.Italic, GraphicsUnit.Point);
             if (text3 != "")
             {
-                int payNo = this.bsw;
+                int payNo = this.printPayId;
                 // Points earned are shown only for an open table, and only when the points field
                 // is not "0".
                 if (payNo == 0 && this.labelVtRewardPoint_Value.Text.Trim() != "0")
@@ -645,14 +645,14 @@ namespace talvozo
                     num5 += 12;
                 }
                 int num9 = db.getCustomerKey(text3, "point");
-                if (num9 > 0 || dis || coffee || this.bsv == (int)PayType.PointCard)
+                if (num9 > 0 || dis || coffee || this.printPayType == (int)PayType.PointCard)
                 {
                     c.DrawString("Số điểm tích lũy hiện tại của bạn là: " + num9, font, Brushes.Black, (float)(1 + 87), (float)(0 + num5), stringFormat2);
                     num5 += 12;
                 }
                 num5  += 3;
             }
-            if (this.bsu == 0)
+            if (this.printBillNo == 0)
             {
                 int num20 = db.getConfigInt("PrevBillCust");
                 if (num20 == 1)

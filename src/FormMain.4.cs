@@ -88,39 +88,39 @@ namespace talvozo
             UnitInfo u_mod;
             String pay_aname;
             String pay_cus;
-            // bsw == 0 reads live data from the open table bsx; any other bsw reads the stored
-            // payment record bsw. Later steps branch on bsw the same way.
-            if (bsw == 0)
+            // printPayId == 0 reads live data from the open table printTableId; any other printPayId reads the stored
+            // payment record printPayId. Later steps branch on printPayId the same way.
+            if (printPayId == 0)
             {
                 //Lay thong tin Ban.
-                ttban = db.getTableName(this.bsx);
-                timein = db.getTableTimein(this.bsx);
-                // bsu != 0 takes the stored checkout time and cashier; bsu == 0 uses the current
+                ttban = db.getTableName(this.printTableId);
+                timein = db.getTableTimein(this.printTableId);
+                // printBillNo != 0 takes the stored checkout time and cashier; printBillNo == 0 uses the current
                 // time and this.bte.
-                if (bsu != 0)
+                if (printBillNo != 0)
                 {
-                    timeout = db.getTableTimeout(this.bsx);
+                    timeout = db.getTableTimeout(this.printTableId);
                 }
                 else
                 {
                     timeout = DateTime.Now;
                 }
-                serv = db.getTableServicemoney(this.bsx);
-                offp = db.getTableOffprice(this.bsx);
-                vatp = db.getTableVatprice(this.bsx);
-                hourp = db.getTableHourprice(this.bsx);
-                if (bsu != 0)
+                serv = db.getTableServicemoney(this.printTableId);
+                offp = db.getTableOffprice(this.printTableId);
+                vatp = db.getTableVatprice(this.printTableId);
+                hourp = db.getTableHourprice(this.printTableId);
+                if (printBillNo != 0)
                 {
-                    pay_uname = db.getTablePayUser(this.bsx);
+                    pay_uname = db.getTablePayUser(this.printTableId);
                 }
                 else
                 {
                     pay_uname = this.bte;
                 }
-                String pay_users = db.getTableUsers(this.bsx);
+                String pay_users = db.getTableUsers(this.printTableId);
                 pay_vip = false;
-                u_mod = AppConfig.unitConfig[db.getTableUnitMode(this.bsx)];
-                pay_aname = db.getTableAreaName(this.bsx);
+                u_mod = AppConfig.unitConfig[db.getTableUnitMode(this.printTableId)];
+                pay_aname = db.getTableAreaName(this.printTableId);
                 // A table user string holding ';' is read as fields: the first is a user id, the
                 // third becomes the bill note, and ";@TV" marks VIP. It needs at least three
                 // fields or txtl[2] throws.
@@ -132,36 +132,36 @@ namespace talvozo
                     pay_vip = pay_users.Contains(";@TV");
                     pay_users = db.getUserName(Convert.ToInt32(txtl[0]));
                 }
-                pay_cus = db.getTableCustomer(this.bsx);
+                pay_cus = db.getTableCustomer(this.printTableId);
                 // On a numbered bill, when the table's user and the paying user differ, both are
                 // shown as "table user - payer".
-                if (bsu != 0 && pay_users != pay_uname)
+                if (printBillNo != 0 && pay_users != pay_uname)
                 {
                     pay_uname = pay_users + " - " + pay_uname;
                 }
             }
             else
             {
-                ttban = db.getPayTableName(bsw);
-                timein = db.getPayTimein(bsw);
-                timeout = db.getPayTime(bsw);
-                serv = db.getPayServicemoney(bsw);
-                offp = db.getPayOffprice(bsw);
-                vatp = db.getPayVatprice(bsw);
-                hourp = db.getPayHourprice(bsw);
-                pay_uname = db.getPayUserName(bsw);
-                pay_note = db.getPayNote(bsw);
-                // On a stored bill, VIP comes only from the pay mode bsv == 5, not from the user
+                ttban = db.getPayTableName(printPayId);
+                timein = db.getPayTimein(printPayId);
+                timeout = db.getPayTime(printPayId);
+                serv = db.getPayServicemoney(printPayId);
+                offp = db.getPayOffprice(printPayId);
+                vatp = db.getPayVatprice(printPayId);
+                hourp = db.getPayHourprice(printPayId);
+                pay_uname = db.getPayUserName(printPayId);
+                pay_note = db.getPayNote(printPayId);
+                // On a stored bill, VIP comes only from the pay mode printPayType == 5, not from the user
                 // string.
-                pay_vip = bsv == (int)PayType.VipCard;
-                u_mod = AppConfig.unitConfig[db.getPayUnitMode(bsw)];
-                pay_aname = db.getPayAreaName(bsw);
-                pay_cus = db.getPayCustomer(bsw);
+                pay_vip = printPayType == (int)PayType.VipCard;
+                u_mod = AppConfig.unitConfig[db.getPayUnitMode(printPayId)];
+                pay_aname = db.getPayAreaName(printPayId);
+                pay_cus = db.getPayCustomer(printPayId);
             }
             Int32 level = db.getCustomerKey(pay_cus, "level");
             // Pay mode 8 skips the table line and, further down, the whole item block, printing
             // only the stored paid amount.
-            if (bsv != (int)PayType.Recharge)
+            if (printPayType != (int)PayType.Recharge)
             {
                 f8 = new Font(FontSystem, 12 + gap, FontStyle.Regular, GraphicsUnit.Point);
                 c.DrawString(SpecCal.sLang(u_mod.uName) + "  " + ttban + " (" + pay_aname + ")", f8, Brushes.Black, cury, y);
@@ -175,7 +175,7 @@ namespace talvozo
                 ((DateTime)timein).ToString("dd/MM/yyyy hh:mm tt") + " - " + ((DateTime)timeout).ToString("hh:mm tt"), f8, Brushes.Black, cury, y);
             y += 14;
             c.DrawString(SpecCal.sLang("Nhân viên") + ": " + pay_uname, f8, Brushes.Black, cury, y);
-            c.DrawString("Số HĐ: " + bsu.ToString("D5"), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
+            c.DrawString("Số HĐ: " + printBillNo.ToString("D5"), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
             //Khach mua
             if (pay_cus != "")
             {
@@ -235,9 +235,9 @@ namespace talvozo
             Decimal rmoney = 0;
             Int32 tgmoney = 0;
             Int32 total;
-            if (bsv == (int)PayType.Recharge)
+            if (printPayType == (int)PayType.Recharge)
             {
-                total = db.getPayMoney(bsw);
+                total = db.getPayMoney(printPayId);
                 // Prefixing "&" makes the footer print this note in place of the saleoff text.
                 pay_note = "&" + pay_note;
             }
@@ -256,9 +256,9 @@ namespace talvozo
 
                 //Hiển thị Item
                 Boolean hidezero = db.getConfigInt("HideZero") == 1;
-                if (bsw == 0)
+                if (printPayId == 0)
                 {
-                    OMItem[] items = db.getOMItems(this.bsx, true, 0);
+                    OMItem[] items = db.getOMItems(this.printTableId, true, 0);
                     if (items != null)
                     {
                         foreach (OMItem item in items)
@@ -319,10 +319,10 @@ namespace talvozo
                 }
                 else
                 {
-                    String icodes = db.getPayItemCodes(bsw, 0);
-                    String icounts = db.getPayItemCounts(bsw, 0);
-                    String iprices = db.getPayItemPrices(bsw, 0);
-                    String ioffs = db.getPayItemOffs(bsw, 0);
+                    String icodes = db.getPayItemCodes(printPayId, 0);
+                    String icounts = db.getPayItemCounts(printPayId, 0);
+                    String iprices = db.getPayItemPrices(printPayId, 0);
+                    String ioffs = db.getPayItemOffs(printPayId, 0);
                     // Stored item lists are only read when every list is longer than two
                     // characters. The first and last characters are cut off as delimiters and the
                     // rest is split on commas. The four lists are read by the same index, so cc,
@@ -378,7 +378,7 @@ namespace talvozo
                     }
                 }
                 //Thoi gian, Tien thoi gian
-                if (bsw == 0)
+                if (printPayId == 0)
                 {
                     if (u_mod.timecal)
                     {
@@ -394,7 +394,7 @@ namespace talvozo
                 {
                     // Stored bills use the saved time charge instead of working it out again from
                     // the times.
-                    tgmoney = db.getPayTimemoney(bsw);
+                    tgmoney = db.getPayTimemoney(printPayId);
                 }
                 //Vat va Service
                 Int32 servmoney = 0;
@@ -410,9 +410,9 @@ namespace talvozo
                 String vipmark = pay_vip ? " (VIP)" : "";
                 c.DrawString(SpecCal.sLang("TỔNG CỘNG") + vipmark + ":", f8, Brushes.Black, cury, y);
                 String rawmark = "";
-                if (bsw != 0)
+                if (printPayId != 0)
                 {
-                    Int32 imoney = db.getPayRawmoney(bsw);
+                    Int32 imoney = db.getPayRawmoney(printPayId);
                     // When the stored raw amount differs from the recomputed item sum, the stored
                     // figure is shown in brackets after it.
                     if (imoney != (Int32)rmoney)
@@ -482,9 +482,9 @@ namespace talvozo
             }
             y += 25 + gap;
             String paidmark = "";
-            if (bsw != 0)
+            if (printPayId != 0)
             {
-                Int32 imoney = db.getPayMoney(bsw);
+                Int32 imoney = db.getPayMoney(printPayId);
                 // On stored bills, a recorded paid amount that differs from the recomputed total
                 // is shown in brackets.
                 if (imoney != total)
@@ -493,15 +493,15 @@ namespace talvozo
                 }
             }
             f8 = new Font(FontSystem, 11 + gap, FontStyle.Bold, GraphicsUnit.Point);
-            // The total's label comes from payBill indexed by the pay mode bsv.
-            c.DrawString(SpecCal.sLang(AppConfig.payBill[bsv]) + " (" + SpecCal.sLang("đ") + "):", f8, Brushes.Black, cury, y);
+            // The total's label comes from payBill indexed by the pay mode printPayType.
+            c.DrawString(SpecCal.sLang(AppConfig.payBill[printPayType]) + " (" + SpecCal.sLang("đ") + "):", f8, Brushes.Black, cury, y);
             c.DrawString(total.ToString("#,0", AppConfig.vnCulture) + paidmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
-            // Cash received and change are printed only when bsh exceeds the total.
-            if (bsh > total)
+            // Cash received and change are printed only when printAmountGiven exceeds the total.
+            if (printAmountGiven > total)
             {
                 y += 22 + gap;
                 f8 = new Font(FontSystem, 10 + gap, GraphicsUnit.Point);
-                c.DrawString(SpecCal.sLang("Nhận") + ": " + bsh.ToString("#,0", AppConfig.vnCulture) + "   " + SpecCal.sLang("Thừa") + ": " + (bsh - total).ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
+                c.DrawString(SpecCal.sLang("Nhận") + ": " + printAmountGiven.ToString("#,0", AppConfig.vnCulture) + "   " + SpecCal.sLang("Thừa") + ": " + (printAmountGiven - total).ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
             }
             y += 24 + gap;
             c.DrawLine(pn, cury, y, cury + 269 + 2 * extra, y);
@@ -512,7 +512,7 @@ namespace talvozo
             {
                 // Loyalty points gained are taken from the getCus text and shown only for live
                 // tables, not for stored bills.
-                if (getCus.Text.Trim() != "0" && bsw == 0)
+                if (getCus.Text.Trim() != "0" && printPayId == 0)
                 {
                     c.DrawString("Bạn được +" + getCus.Text.Trim() + " điểm tích lũy vào thẻ!", f8, Brushes.Black, cury + 134 + extra, y, pf2);
                     y += 15 + gap;
@@ -520,14 +520,14 @@ namespace talvozo
                 Int32 money1 = db.getCustomerKey(pay_cus, "amount");
                 // The balance line appears when the balance is positive, and always for pay mode
                 // 2.
-                if (money1 > 0 || bsv == (int)PayType.PrepaidCard)
+                if (money1 > 0 || printPayType == (int)PayType.PrepaidCard)
                 {
                     c.DrawString("Số dư hiện tại của bạn là: " + money1.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
                     y += 15 + gap;
                 }
                 y += 4;
             }
-            if (bsu == 0 && db.getConfigInt("PrevBillCust") == 1)
+            if (printBillNo == 0 && db.getConfigInt("PrevBillCust") == 1)
             {
                 c.DrawString("Phiếu tạm tính, không có giá trị thanh toán!", f8, Brushes.Black, cury + 134 + extra, y, pf2);
                 y += 19 + gap;

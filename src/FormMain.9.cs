@@ -72,10 +72,10 @@ namespace talvozo
         private string bsa = "", bsk = "", bto = "";
         private bool bsp;
 
-        private int bsg, bsx, bsu, bsv, bsw, bsh;
-        private string bte = "", btj = "", bti = "";
-        private bool btc, btb;
-        private string btf = "";
+        private int billLayout, printTableId, printBillNo, printPayType, printPayId, printAmountGiven;
+        private string bte = "", printTextTitle = "", printTextSubtitle = "";
+        private bool cafePrintBill, cafePrintDrink;
+        private string cafeAreaName = "";
 
         private int bss, btn, btt;
         private bool bst, bsb, bsr;

@@ -850,7 +850,7 @@ namespace talvozo
         private string stringField3;
         private Boolean flag9;
         private Boolean flag10;
-        private DateTime btd;
+        private DateTime cafeTime;
         private String stringField4, stringField5;
         public static int startHour1;
         public static int startHour2;
@@ -858,7 +858,7 @@ namespace talvozo
         public static int startTime1;
         public static int startTime2;
         private String stringField6;
-        private List<String> bth;
+        private List<String> printTextLines;
         private String stringField7, stringField8, stringField9, licenseField5, adminVerify;
         private int intField14;
         private String stringField10, shopNameAscii, licenseField6;

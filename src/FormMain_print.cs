@@ -9,14 +9,14 @@ namespace talvozo
 	{
 		/// <summary>
 		/// Prints a plain text report on the bill printer: a bold title, a subtitle, then one line
-		/// per list entry. bsg = 2 tells the shared PrintPage handler which layout to draw.
+		/// per list entry. billLayout = 2 tells the shared PrintPage handler which layout to draw.
 		/// </summary>
 		public void printDataText(List<string> dataList, string top, string mid)
 		{
-			bsg = 2;
-			bth = dataList;
-			btj = top;
-			bti = mid;
+			billLayout = 2;
+			printTextLines = dataList;
+			printTextTitle = top;
+			printTextSubtitle = mid;
 			if (FormMain.billPrinter != "default")
 			{
 				// A "<Tự chọn" setting picks the first customBPrinters entry of the form
@@ -56,13 +56,13 @@ namespace talvozo
 			int left = 4;
 			int row = 0;
 			Font font = new Font("Arial", 13f, FontStyle.Bold, GraphicsUnit.Point);
-			gd.DrawString(btj, font, Brushes.Black, left, row);
+			gd.DrawString(printTextTitle, font, Brushes.Black, left, row);
 			row += 20;
 			font = new Font("Arial", 9f, GraphicsUnit.Point);
-			gd.DrawString(bti, font, Brushes.Black, left, row);
+			gd.DrawString(printTextSubtitle, font, Brushes.Black, left, row);
 			row += 15;
 			font = new Font(fontName, 9f, GraphicsUnit.Point);
-			foreach (string item in bth)
+			foreach (string item in printTextLines)
 			{
 				row += 15;
 				gd.DrawString(item, font, Brushes.Black, left, row);
@@ -70,7 +70,7 @@ namespace talvozo
 		}
 
 		/// <summary>
-		/// A single bill document serves three layouts chosen by bsg. Only the customer bill (0)
+		/// A single bill document serves three layouts chosen by billLayout. Only the customer bill (0)
 		/// goes on to record its printer.
 		/// </summary>
 		private void printDocumentEx_PrintPage(object sender, PrintPageEventArgs e)
@@ -82,7 +82,7 @@ namespace talvozo
 				e.Graphics.PageUnit = GraphicsUnit.Point;
 			}
 			string printerName;
-			switch (bsg)
+			switch (billLayout)
 			{
 			case 0:
 				SpecCal.bSplitSub = (db.getConfigInt("SplitSub") == 1);
@@ -117,17 +117,17 @@ namespace talvozo
 			}
 			int print;
 			// When no pay id was set, the newest live pay row (del<=0) is taken as the one just
-			// printed; if bsw is zero or negative, that id is used.
-			if (bsw <= 0)
+			// printed; if printPayId is zero or negative, that id is used.
+			if (printPayId <= 0)
 			{
 				print = db.ExecuteGetInt("select max(id) from pays where del<=0;", 0);
 			}
 			else
 			{
-				print = bsw;
+				print = printPayId;
 			}
 			printerName = printDocument.PrinterSettings.PrinterName;
-			db.updatePayPrinter(print, bsu, printerName);
+			db.updatePayPrinter(print, printBillNo, printerName);
 		}
 
 		/// <summary>
@@ -646,12 +646,12 @@ namespace talvozo
 		/// </summary>
 		private void printCafeAndBill(bool bill, bool drink, string areaName, string tableName, DateTime dateTime)
 		{
-			bsg = 1;
-			btc = bill;
-			btb = drink;
-			btf = areaName;
+			billLayout = 1;
+			cafePrintBill = bill;
+			cafePrintDrink = drink;
+			cafeAreaName = areaName;
 			bte = tableName;
-			btd = dateTime;
+			cafeTime = dateTime;
 			if (FormMain.billPrinter != "default")
 			{
 				if (FormMain.billPrinter.StartsWith("<Tự chọn"))
