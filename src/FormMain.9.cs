@@ -77,10 +77,10 @@ namespace talvozo
         private bool cafePrintBill, cafePrintDrink;
         private string cafeAreaName = "";
 
-        private int bss, btn, btt;
-        private bool bst, bsb, bsr;
-        private string btx = "", btu = "";
-        private string[] bsy;
+        private int kitchenTable, kitchenUserId, kitchenSlipNo;
+        private bool kitchenMergeSlip, kitchenAddition, kitchenNumberTicket;
+        private string kitchenMergeTitle = "", kitchenSlotPrinter = "";
+        private string[] kitchenItemPrinters;
 
         private string sqlT = "", sqlScd = "";
         private DateTime sqlTF;

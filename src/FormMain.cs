@@ -877,7 +877,7 @@ namespace talvozo
         private int intField16;
         private String stringField11;
         private String[] stringArray3;
-        private OMItem[] btw;
+        private OMItem[] kitchenItems;
         private string stringField12;
 
         private int intField17;

@@ -131,7 +131,7 @@ namespace talvozo
 		}
 
 		/// <summary>
-		/// Draws one kitchen page. When bst is set it draws a merge slip from btx as "title,table"
+		/// Draws one kitchen page. When kitchenMergeSlip is set it draws a merge slip from kitchenMergeTitle as "title,table"
 		/// instead. The fixed 269–271 px widths fit a roll about 280 px wide.
 		/// </summary>
 		private void drawTestPageBack(object sender, PrintPageEventArgs e)
@@ -153,12 +153,12 @@ namespace talvozo
 				Alignment = StringAlignment.Center
 			};
 			string printerName = printDocumentTemp.PrinterSettings.PrinterName;
-			string userName = db.getUserName(btn);
+			string userName = db.getUserName(kitchenUserId);
 			Font font;
 
-			if (bst)
+			if (kitchenMergeSlip)
 			{
-				string[] mergeInfo = btx.Split(',');
+				string[] mergeInfo = kitchenMergeTitle.Split(',');
 				font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point);
 				graphics.DrawString(mergeInfo[0] + "  -  " + userName, font, Brushes.Black, startY, row);
 				font = new Font(fontName, 9f, GraphicsUnit.Point);
@@ -178,15 +178,15 @@ namespace talvozo
 			// Each kitchen printer has its own counter, bumped once per page drawn on it, so a
 			// reprint or a second page gets a new number.
 			int mKNum = db.incKitchenPrintVar(printerName);
-			int areaMode = db.getTableUnitMode(bss);
+			int areaMode = db.getTableUnitMode(kitchenTable);
 			bool isGD = areaMode == 6;
 			// The counter value 13 is never shown: numbers from 13 upward are shifted by one, so
 			// 12 is followed by 14 (13 prints as 14, 14 as 15).
-			int kid = (btt >= 13) ? (btt + 1) : btt;
-			string taName = (!isGD) ? (Common.unitConfig[areaMode].uName + " " + db.getTableName(bss)) : ("Số " + kid);
-			string areaName = db.getTableAreaName(bss);
+			int kid = (kitchenSlipNo >= 13) ? (kitchenSlipNo + 1) : kitchenSlipNo;
+			string taName = (!isGD) ? (Common.unitConfig[areaMode].uName + " " + db.getTableName(kitchenTable)) : ("Số " + kid);
+			string areaName = db.getTableAreaName(kitchenTable);
 			int numUsers = 0;
-			string users = db.getTableUsers(bss);
+			string users = db.getTableUsers(kitchenTable);
 			// Table users are stored as ';'-separated fields, with the guest count in field 1 and,
 			// for area mode 6, the area name in field 2. A value without ';' leaves the count at 0
 			// and hides the entry-time line.
@@ -199,7 +199,7 @@ namespace talvozo
 					areaName = tableUsers[2];
 				}
 			}
-			if (bsr)
+			if (kitchenNumberTicket)
 			{
 				font = new Font("Arial", 9f, FontStyle.Bold, GraphicsUnit.Point);
 				graphics.DrawString("Vui lòng đặt phiếu này lên bàn nơi dễ thấy!", font, Brushes.Black, startY + 134, row, stringFormat);
@@ -229,7 +229,7 @@ namespace talvozo
 			{
 				font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point);
 				graphics.DrawString(taName + " (" + areaName + ")", font, Brushes.Black, startY, row);
-				if (bsb)
+				if (kitchenAddition)
 				{
 					graphics.DrawString("+", font, Brushes.Black, startY + 271, row, front);
 				}
@@ -238,7 +238,7 @@ namespace talvozo
 				if (numUsers > 0)
 				{
 					row += 17;
-					graphics.DrawString("Giờ Vào:\t" + ((DateTime)db.getTableTimein(bss)).ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 1, row);
+					graphics.DrawString("Giờ Vào:\t" + ((DateTime)db.getTableTimein(kitchenTable)).ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, startY + 1, row);
 					graphics.DrawString(numUsers + " khách", font, Brushes.Black, startY + 181, row);
 				}
 				row += 17;
@@ -249,25 +249,25 @@ namespace talvozo
 				row += 7;
 			}
 
-			string sign = bsb ? "+" : "";
+			string sign = kitchenAddition ? "+" : "";
 			Font fontCount = new Font(fontName, 12f, GraphicsUnit.Point);
 			Font fontNote = new Font(fontName, 12f, FontStyle.Italic, GraphicsUnit.Point);
 			Font fontReturn = new Font(fontName, 13f, FontStyle.Bold, GraphicsUnit.Point);
 			Font fontStar = new Font(fontName, 16f, FontStyle.Bold, GraphicsUnit.Point);
 			Font fontCombo = new Font(fontName, 10f, FontStyle.Italic, GraphicsUnit.Point);
-			// Mode 3 prints only the items whose bsy slot matches btu, then clears that slot so a
+			// Mode 3 prints only the items whose kitchenItemPrinters slot matches kitchenSlotPrinter, then clears that slot so a
 			// later page for another printer does not print the same item again.
 			if (kitchenPrintMode == 3)
 			{
-				for (int i = 0; i < bsy.Length; i++)
+				for (int i = 0; i < kitchenItemPrinters.Length; i++)
 				{
-					if (bsy[i] != btu)
+					if (kitchenItemPrinters[i] != kitchenSlotPrinter)
 					{
 						continue;
 					}
 					// Area mode 6 prints the full item count; other modes print only the newly
 					// added quantity.
-					decimal omiCount = isGD ? btw[i].count : btw[i]._new;
+					decimal omiCount = isGD ? kitchenItems[i].count : kitchenItems[i]._new;
 					string formattedCount = (omiCount >= 0m) ? (sign + omiCount.ToString(Common.vnCulture)) : omiCount.ToString(Common.vnCulture);
 					font = (omiCount >= 0m) ? fontCount : fontReturn;
 					Brush fontColor = (omiCount >= 0m) ? Brushes.Black : Brushes.White;
@@ -278,19 +278,19 @@ namespace talvozo
 						graphics.FillRectangle(Brushes.Black, startY - 1, row - 1, 271, font.Height + 3);
 					}
 					graphics.DrawString(formattedCount, font, fontColor, startY, row);
-					graphics.DrawString(btw[i].name + " [" + btw[i].unit + "]", font, fontColor, startY + 35, row);
-					if (btw[i].extrainfo != "" && omiCount >= 0m)
+					graphics.DrawString(kitchenItems[i].name + " [" + kitchenItems[i].unit + "]", font, fontColor, startY + 35, row);
+					if (kitchenItems[i].extrainfo != "" && omiCount >= 0m)
 					{
 						row += font.Height;
-						graphics.DrawString(btw[i].extrainfo, fontNote, fontColor, startY + 35, row);
+						graphics.DrawString(kitchenItems[i].extrainfo, fontNote, fontColor, startY + 35, row);
 					}
 					row += font.Height + 4;
-					bsy[i] = "";
+					kitchenItemPrinters[i] = "";
 				}
 			}
 			else
 			{
-				foreach (OMItem oMItem in btw)
+				foreach (OMItem oMItem in kitchenItems)
 				{
 					decimal omiCount = isGD ? oMItem.count : oMItem._new;
 					string formattedCount = (omiCount >= 0m) ? (sign + omiCount.ToString(Common.vnCulture)) : omiCount.ToString(Common.vnCulture);
@@ -320,7 +320,7 @@ namespace talvozo
 					row += font.Height + 4;
 				}
 			}
-			if (bsr)
+			if (kitchenNumberTicket)
 			{
 				row += 7;
 				font = new Font(fontName, 8f, FontStyle.Italic, GraphicsUnit.Point);
@@ -333,38 +333,38 @@ namespace talvozo
 				string finalNum = mKNum.ToString("D5");
 				// The per-printer number stands alone only in mode 0 or 1 and only when it equals
 				// the shared slip number. Otherwise both are shown, for example "00007 / 00012".
-				bool sameNum = kitchenPrintMode <= 1 && btt == mKNum;
+				bool sameNum = kitchenPrintMode <= 1 && kitchenSlipNo == mKNum;
 				if (!sameNum)
 				{
-					finalNum = finalNum + " / " + btt.ToString("D5");
+					finalNum = finalNum + " / " + kitchenSlipNo.ToString("D5");
 				}
 				graphics.DrawString(printerName + "  :  " + finalNum, font, Brushes.Black, startY + 271, row, front);
 			}
 			// This records that the table's slip went to this printer, so a later merge slip can
 			// be sent to the same printers.
-			db.addKPrinter(bss, printerName);
+			db.addKPrinter(kitchenTable, printerName);
 		}
 
 		private void printKitchenAndBill(int table, int userid, bool noStatus = false)
 		{
 			// The shared slip counter is bumped on every call, even when kitchen printing is off
 			// (mode 0), so slip numbers still advance.
-			btt = db.incKitchenPrintVar("kitchenprintout");
+			kitchenSlipNo = db.incKitchenPrintVar("kitchenprintout");
 			if (kitchenPrintMode == 0)
 			{
 				return;
 			}
-			bst = false;
-			bss = table;
-			btn = userid;
+			kitchenMergeSlip = false;
+			kitchenTable = table;
+			kitchenUserId = userid;
 			// The "+" marker appears only when the table already has service items and noStatus is
 			// false.
-			bsb = !noStatus && db.getOrderItemService(table) > 0m;
-			bsr = false;
+			kitchenAddition = !noStatus && db.getOrderItemService(table) > 0m;
+			kitchenNumberTicket = false;
 			if (kitchenPrintMode == 1)
 			{
-				btw = db.getOMItems(bss, noStatus, 0);
-				if (btw != null && kitchenPrinter != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 0);
+				if (kitchenItems != null && kitchenPrinter != "KhongIn")
 				{
 					if (kitchenPrinter != "default")
 					{
@@ -385,8 +385,8 @@ namespace talvozo
 			}
 			else if (kitchenPrintMode == 2)
 			{
-				btw = db.getOMItems(bss, noStatus, 1);
-				if (btw != null && kitchenPrinter1 != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 1);
+				if (kitchenItems != null && kitchenPrinter1 != "KhongIn")
 				{
 					if (kitchenPrinter1 != "default")
 					{
@@ -404,8 +404,8 @@ namespace talvozo
 					{
 					}
 				}
-				btw = db.getOMItems(bss, noStatus, 2);
-				if (btw != null && kitchenPrinter2 != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 2);
+				if (kitchenItems != null && kitchenPrinter2 != "KhongIn")
 				{
 					if (kitchenPrinter2 != "default")
 					{
@@ -423,8 +423,8 @@ namespace talvozo
 					{
 					}
 				}
-				btw = db.getOMItems(bss, noStatus, 3);
-				if (btw != null && kitchenPrinter3 != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 3);
+				if (kitchenItems != null && kitchenPrinter3 != "KhongIn")
 				{
 					if (kitchenPrinter3 != "default")
 					{
@@ -442,8 +442,8 @@ namespace talvozo
 					{
 					}
 				}
-				btw = db.getOMItems(bss, noStatus, 4);
-				if (btw != null && kitchenPrinter4 != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 4);
+				if (kitchenItems != null && kitchenPrinter4 != "KhongIn")
 				{
 					if (kitchenPrinter4 != "default")
 					{
@@ -461,8 +461,8 @@ namespace talvozo
 					{
 					}
 				}
-				btw = db.getOMItems(bss, noStatus, 5);
-				if (btw != null && kitchenPrinter5 != "KhongIn")
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 5);
+				if (kitchenItems != null && kitchenPrinter5 != "KhongIn")
 				{
 					if (kitchenPrinter5 != "default")
 					{
@@ -483,32 +483,32 @@ namespace talvozo
 			}
 			else if (kitchenPrintMode == 3)
 			{
-				btw = db.getOMItems(bss, noStatus, 0);
-				if (btw != null)
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 0);
+				if (kitchenItems != null)
 				{
-					bsy = new string[btw.Length];
+					kitchenItemPrinters = new string[kitchenItems.Length];
 					string tableName = db.getTableName(table);
 					// A rule may name two printers ("P1,P2"): the first round prints on the first
 					// ones, the second round on the second ones.
 					for (int round = 0; round < 2; round++)
 					{
-						for (int i = 0; i < btw.Length; i++)
+						for (int i = 0; i < kitchenItems.Length; i++)
 						{
-							string[] rulePrinters = kitchenRulePrinters(btw[i], tableName).Split(',');
-							bsy[i] = (rulePrinters.Length > round) ? rulePrinters[round].Trim() : "";
+							string[] rulePrinters = kitchenRulePrinters(kitchenItems[i], tableName).Split(',');
+							kitchenItemPrinters[i] = (rulePrinters.Length > round) ? rulePrinters[round].Trim() : "";
 						}
-						foreach (string slot in (string[])bsy.Clone())
+						foreach (string slot in (string[])kitchenItemPrinters.Clone())
 						{
-							if (slot == "" || Array.IndexOf(bsy, slot) < 0)
+							if (slot == "" || Array.IndexOf(kitchenItemPrinters, slot) < 0)
 							{
 								continue;
 							}
-							btu = slot;
-							if (btu != "KhongIn")
+							kitchenSlotPrinter = slot;
+							if (kitchenSlotPrinter != "KhongIn")
 							{
-								if (btu != "default")
+								if (kitchenSlotPrinter != "default")
 								{
-									printDocumentTemp.PrinterSettings.PrinterName = btu;
+									printDocumentTemp.PrinterSettings.PrinterName = kitchenSlotPrinter;
 								}
 								else
 								{
@@ -522,24 +522,24 @@ namespace talvozo
 								{
 								}
 							}
-							for (int i = 0; i < bsy.Length; i++)
+							for (int i = 0; i < kitchenItemPrinters.Length; i++)
 							{
-								if (bsy[i] == btu)
+								if (kitchenItemPrinters[i] == kitchenSlotPrinter)
 								{
-									bsy[i] = "";
+									kitchenItemPrinters[i] = "";
 								}
 							}
 						}
 					}
 				}
 			}
-			// With noStatus set, a customer number ticket (bsr) holding all items is also printed
+			// With noStatus set, a customer number ticket (kitchenNumberTicket) holding all items is also printed
 			// on the bill printer, using the kitchen document.
 			if (noStatus)
 			{
-				bsr = true;
-				btw = db.getOMItems(bss, noStatus, 0);
-				if (btw != null)
+				kitchenNumberTicket = true;
+				kitchenItems = db.getOMItems(kitchenTable, noStatus, 0);
+				if (kitchenItems != null)
 				{
 					if (billPrinter != "default")
 					{
@@ -610,10 +610,10 @@ namespace talvozo
 			{
 				return;
 			}
-			bst = true;
-			bss = printTable;
-			btn = ((optUserid == -1) ? loginCode : optUserid);
-			btx = title;
+			kitchenMergeSlip = true;
+			kitchenTable = printTable;
+			kitchenUserId = ((optUserid == -1) ? loginCode : optUserid);
+			kitchenMergeTitle = title;
 			// The merge slip goes to every printer stored in "<table>_kprinters". That list is
 			// then cleared, so the merged table starts a fresh list.
 			string[] printers = db.getConfigString($"{printTable}_kprinters").Split(',');
