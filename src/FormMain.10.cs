@@ -363,7 +363,7 @@ namespace talvozo
 		{
 			string categorys = db.getConfigString("menucategorys");
 			sqlCs = ((categorys != "") ? categorys : defaultCategorys).Split('|');
-			brx = 0;
+			categoryPage = 0;
 			buttonPage9.Text = "< 1 >";
 			MoveArea();
 		}
@@ -374,14 +374,14 @@ namespace talvozo
 		}
 
 		/// <summary>
-		/// Shows page brx of the category buttons, nine a page.
+		/// Shows page categoryPage of the category buttons, nine a page.
 		/// </summary>
 		private void MoveArea()
 		{
 			Button[] buttons = categoryButtons;
 			for (int i = 0; i < buttons.Length; i++)
 			{
-				int category = brx * buttons.Length + i;
+				int category = categoryPage * buttons.Length + i;
 				bool used = category < sqlCs.Length && sqlCs[category] != "";
 				buttons[i].Visible = used;
 				buttons[i].Text = used ? sqlCs[category] : "";
@@ -391,12 +391,12 @@ namespace talvozo
 
 		private void buttonPage_Click(object sender, EventArgs e)
 		{
-			brx++;
-			if (brx * categoryButtons.Length >= sqlCs.Length || sqlCs[brx * categoryButtons.Length] == "")
+			categoryPage++;
+			if (categoryPage * categoryButtons.Length >= sqlCs.Length || sqlCs[categoryPage * categoryButtons.Length] == "")
 			{
-				brx = 0;
+				categoryPage = 0;
 			}
-			buttonPage9.Text = "< " + (brx + 1) + " >";
+			buttonPage9.Text = "< " + (categoryPage + 1) + " >";
 			MoveArea();
 			buttonPage1.PerformClick();
 		}
@@ -628,12 +628,12 @@ namespace talvozo
 		/// </summary>
 		private void buttonCheckBill_Click(object sender, EventArgs e)
 		{
-			if (curTableSelect == -1 || btz == null)
+			if (curTableSelect == -1 || tableOrderItems == null)
 			{
 				return;
 			}
 			string text = "";
-			foreach (ControlOItem item in btz)
+			foreach (ControlOItem item in tableOrderItems)
 			{
 				text = text + item.Count.ToString(AppConfig.vnCulture) + " " + item.Unit + " " + item.Name + ((item.ExtraInfo != "") ? (" (" + item.ExtraInfo + ")") : "") + " : " + ((int)(item.Count * item.Price * (100 - item.Off) / 100m)).ToString("#,0 đ", AppConfig.vnCulture) + "\n";
 			}

@@ -52,7 +52,7 @@ namespace talvozo
 				MessageBox.Show(AppConfig.unitConfig[db.getTableUnitMode(table)].uName + " này chưa gọi món!", "CMS Cafe", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			fPay = new FormPay(table, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(table)].uname + " " + db.getTableName(table), amount, bsa);
+			fPay = new FormPay(table, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(table)].uname + " " + db.getTableName(table), amount, elapsedText);
 			DialogResult result = fPay.ShowDialog();
 			fPay.Dispose();
 			if (result != DialogResult.OK)

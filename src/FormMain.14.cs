@@ -71,10 +71,10 @@ namespace talvozo
         public void checkStoreWarn()
         {
             DataTable dt = db.checkStoreItemWarn();
-            bto = "";
+            storeWarnText = "";
             foreach (DataRow row in dt.Rows)
             {
-                bto = bto + row[0] + ": " + Convert.ToDecimal(row[2]).ToString("0.##") + " " + row[1] + "\n";
+                storeWarnText = storeWarnText + row[0] + ": " + Convert.ToDecimal(row[2]).ToString("0.##") + " " + row[1] + "\n";
             }
             toolStripStatusLabelWarn.Text = dt.Rows.Count == 0 ? "Bình thường" : "Sắp hết " + dt.Rows.Count + " mặt hàng";
             toolStripStatusLabelWarn.ForeColor = dt.Rows.Count == 0 ? SystemColors.ControlText : Color.DarkRed;

@@ -216,7 +216,7 @@ namespace talvozo
                 tt.IsBalloon = true;
                 tt.ShowAlways = true;
                 tt.ToolTipTitle = toolStripStatusLabelWarn.Text;
-                tt.Show(bto, statusStrip, statusStrip.Width, 0, 12000);
+                tt.Show(storeWarnText, statusStrip, statusStrip.Width, 0, 12000);
             }
         }
 

@@ -103,7 +103,7 @@ namespace talvozo
 			// Status 0 or below clears the staff, time and customer labels. For those statuses labelVTMoney
 			// shows the closing time instead of a total.
 			this.labelRequest_Value.Text = ((FormMain.curTable.status <= 0) ? "" : userText);
-			this.btz = FormMain.db.getControlOItems(FormMain.curTableSelect, false);
+			this.tableOrderItems = FormMain.db.getControlOItems(FormMain.curTableSelect, false);
 			decimal itemsTotal = 0m;
 			decimal itemCount = 0m;
 			decimal points = 0m;
@@ -111,13 +111,13 @@ namespace talvozo
 			this.buttonTempBill.Enabled = false;
 			this.buttonSplit.Enabled = false;
 			this.flowLayoutPanelOrderItem.Controls.Clear();
-			if (this.btz != null)
+			if (this.tableOrderItems != null)
 			{
 				this.buttonTempBill.Enabled = true;
 				// For status 4 or 6 the badge counts only New quantities. In every other status it
 				// counts the full Count.
 				bool countNew = FormMain.curTable.status == 4 || FormMain.curTable.status == 6;
-				ControlOItem[] items = this.btz;
+				ControlOItem[] items = this.tableOrderItems;
 				for (int i = 0; i < items.Length; i++)
 				{
 					ControlOItem controlOItem = items[i];
@@ -141,8 +141,8 @@ namespace talvozo
 					}
 				}
 			}
-			// The cast drops any fractional đồng before bsi is used in the total.
-			this.bsi = (int)itemsTotal;
+			// The cast drops any fractional đồng before itemsMoney is used in the total.
+			this.itemsMoney = (int)itemsTotal;
 			this.flowLayoutPanelOrderItem.ResumeLayout();
 			this.labelState_Value.Text = AppConfig.tableStatus[FormMain.curTable.status];
 			if (itemCount > 0m)
@@ -158,7 +158,7 @@ namespace talvozo
 				elapsed = DateTime.Now - dateTime;
 				// This keeps only the minutes component (0–59) of the elapsed time, not the total
 				// minutes.
-				this.bsj = elapsed.Minutes;
+				this.elapsedMinutes = elapsed.Minutes;
 				if (elapsed.Days > 0)
 				{
 					timeText = timeText + " " + elapsed.Days + " ngày";
@@ -173,7 +173,7 @@ namespace talvozo
 				}
 				if (timeText != "")
 				{
-					this.bsa = timeText;
+					this.elapsedText = timeText;
 					timeText = "  - " + timeText;
 				}
 				// "hh:mm tt" is a 12-hour clock, so the AM/PM marker is what tells morning from
@@ -201,35 +201,35 @@ namespace talvozo
 				}
 				timeMoneyText = "    Tiền giờ: " + timeMoney.ToString("#,0 đ", AppConfig.vnCulture);
 			}
-			this.labelITMoney.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.bsi.ToString("#,0 đ", AppConfig.vnCulture) + timeMoneyText));
+			this.labelITMoney.Text = ((FormMain.curTable.status <= 0) ? "" : ("Tiền món: " + this.itemsMoney.ToString("#,0 đ", AppConfig.vnCulture) + timeMoneyText));
 			// A value above 100 is shown as a fixed amount in đồng. A value from 1 to 100 is shown
 			// as a percent, and 0 is shown as "0". offText on the next line follows the same rule.
 			string serviceText = (FormMain.curTable.servicemoney != 0) ? ((FormMain.curTable.servicemoney > 100) ? FormMain.curTable.servicemoney.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.servicemoney + "%")) : "0";
 			string offText = (FormMain.curTable.offprice != 0) ? ((FormMain.curTable.offprice > 100) ? FormMain.curTable.offprice.ToString("#,0 đ", AppConfig.vnCulture) : (FormMain.curTable.offprice + "%")) : "0";
 			this.labelSOPrice_Value.Text = ((FormMain.curTable.status <= 0) ? "Thời điểm phục vụ gần nhất" : ("Phụ thu: " + serviceText + "    Giảm giá: " + offText));
-			int totalMoney = SpecCal.efMoney(this.bsi + timeMoney, FormMain.curTable.servicemoney, FormMain.curTable.offprice, FormMain.curTable.vatprice);
-			this.bsk = (isReception ? "TIẾP KHÁCH  ({0})" : "THÀNH TIỀN: {0}");
+			int totalMoney = SpecCal.efMoney(this.itemsMoney + timeMoney, FormMain.curTable.servicemoney, FormMain.curTable.offprice, FormMain.curTable.vatprice);
+			this.totalFormat = (isReception ? "TIẾP KHÁCH  ({0})" : "THÀNH TIỀN: {0}");
 			if (FormMain.curTable.vatprice > 0)
 			{
-				this.bsk = this.bsk + "  (V" + FormMain.curTable.vatprice + ")";
+				this.totalFormat = this.totalFormat + "  (V" + FormMain.curTable.vatprice + ")";
 			}
 			if (isVip)
 			{
-				this.bsk += "  (VIP)";
+				this.totalFormat += "  (VIP)";
 			}
 			if (hasDiscount)
 			{
 				// "+TĐ" is added only when the note begins with '%' and is at most 3 characters
 				// long.
 				string discountMark = (note.StartsWith("%") && note.Length <= 3) ? "+TĐ" : "";
-				this.bsk = this.bsk + "  (GG" + discountMark + ")";
+				this.totalFormat = this.totalFormat + "  (GG" + discountMark + ")";
 			}
 			if (hasTD)
 			{
-				this.bsk += "  (TĐ)";
+				this.totalFormat += "  (TĐ)";
 			}
 			string closedText = (FormMain.curTable.timeout is DBNull) ? "" : (((DateTime)FormMain.curTable.timeout).ToString("dd/MM/yyyy hh:mm tt") + FormMain.curTable.users);
-			this.labelVTMoney.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.bsk, totalMoney.ToString("#,0 đ", AppConfig.vnCulture)));
+			this.labelVTMoney.Text = ((FormMain.curTable.status <= 0) ? closedText : string.Format(this.totalFormat, totalMoney.ToString("#,0 đ", AppConfig.vnCulture)));
 			this.labelVtRewardPoint_Value.Text = points.ToString();
 			// prevBill is true for a status-5 table flagged ";@IT" when PrevBillModi is not 1. In
 			// that case buttonNewFoods is disabled and buttonMergeOrder is enabled in the last branch below.

@@ -478,7 +478,7 @@ namespace talvozo
         {
             // Does nothing when already in the requested state. A false request only resets the
             // flag.
-            if (this.bsp == is_huy)
+            if (this.menuShown == is_huy)
             {
                 return;
             }
@@ -502,18 +502,18 @@ namespace talvozo
                     this.panelMenuContent.Show();
                 }
                 // Returns the area pager to its first page when it was on any other page.
-                if (this.brx != 0)
+                if (this.categoryPage != 0)
                 {
-                    this.brx = 0;
+                    this.categoryPage = 0;
                     this.buttonPage9.Text = "< 1 >";
                     this.MoveArea();
                 }
 
                 this.buttonPage1.PerformClick();
                 // The state flag is set last, after the panels and click have been applied.
-                this.bsp = true;
+                this.menuShown = true;
             }
-            this.bsp = is_huy;
+            this.menuShown = is_huy;
         }
 
         /// <summary>
@@ -529,9 +529,9 @@ namespace talvozo
                     break;
             }
 
-            if (this.brx != 0)
+            if (this.categoryPage != 0)
             {
-                this.brx = 0;
+                this.categoryPage = 0;
                 this.buttonPage9.Text = "< 1 >";
                 this.MoveArea();
             }
@@ -539,7 +539,7 @@ namespace talvozo
             tabControl1.SelectedIndex = 1;
             this.buttonPage1.PerformClick();
 
-            this.bsp = true;
+            this.menuShown = true;
         }
 
         private void ButtonHome_Click(object sender, EventArgs e)
@@ -648,8 +648,8 @@ namespace talvozo
 
         public EventHandler are_click
         {
-            get { return cbp; }
-            set { cbp = value; }
+            get { return areaClickHandler; }
+            set { areaClickHandler = value; }
         }
 
         private void ButtonSyncPay_Click(object sender, EventArgs e)

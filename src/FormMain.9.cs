@@ -68,9 +68,9 @@ namespace talvozo
         public bool Bool_pulic_showbill_and_commnd;
         public List<string> aQuote;
 
-        private int bsi, bsj, brx;
-        private string bsa = "", bsk = "", bto = "";
-        private bool bsp;
+        private int itemsMoney, elapsedMinutes, categoryPage;
+        private string elapsedText = "", totalFormat = "", storeWarnText = "";
+        private bool menuShown;
 
         private int billLayout, printTableId, printBillNo, printPayType, printPayId, printAmountGiven;
         private string bte = "", printTextTitle = "", printTextSubtitle = "";

@@ -812,7 +812,7 @@ namespace talvozo
         private ColumnHeader columnHeader17;
         private Button button34;
         private CheckBox checkBox2;
-        private EventHandler cbp;
+        private EventHandler areaClickHandler;
         private System.AsyncCallback asyncCallback1;
         private System.AsyncCallback asyncCallback2;
         private DeviceCountHandler uiCallback1;
@@ -881,7 +881,7 @@ namespace talvozo
         private string stringField12;
 
         private int intField17;
-        private ControlOItem[] btz;
+        private ControlOItem[] tableOrderItems;
         private ControlMItem menuItemControl;
         public string image_name;
         

@@ -368,7 +368,7 @@ namespace talvozo
             var itm = listViewPays.SelectedItems[0];
             int pay_code = Convert.ToInt32(itm.Tag);
             showForm(new FormPay(-1, "Tiền " + AppConfig.unitConfig[db.getTableUnitMode(db.getPayTableCode(pay_code))].uname
-                + " " + itm.SubItems[11].Text + " (HĐ " + itm.Text + ")", db.getPayMoney(pay_code), bsa));
+                + " " + itm.SubItems[11].Text + " (HĐ " + itm.Text + ")", db.getPayMoney(pay_code), elapsedText));
         }
 
         private void showTodaySummarization()
