@@ -101,7 +101,7 @@ namespace talvozo
 		/// <summary>
 		/// Leaves the transfer/merge pick mode.
 		/// </summary>
-		private void ccd()
+		private void cancelTableAction()
 		{
 			ControlTable.activeTable = -1;
 			ControlTable.activeMode = -1;
@@ -118,7 +118,7 @@ namespace talvozo
 			int source = ControlTable.activeTable;
 			int action = ControlTable.tableAction;
 			int mode = ControlTable.activeMode;
-			ccd();
+			cancelTableAction();
 			if (target == source)
 			{
 				return;
@@ -404,7 +404,7 @@ namespace talvozo
 		/// <summary>
 		/// Shows the dishes of the category of the given button.
 		/// </summary>
-		private void cgg(Button button)
+		private void showCategoryMenu(Button button)
 		{
 			labelCategory.Text = button.Text;
 			buttonCloseMenu.SetBounds(textBoxFind.Right + 1, textBoxFind.Top, panelMenuHeader.ClientSize.Width - textBoxFind.Right - 1, textBoxFind.Height);

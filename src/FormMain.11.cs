@@ -89,12 +89,12 @@ namespace talvozo
 
 		private void drawTestPageAfter(Graphics c)
 		{
-			cex(c);
+			drawBill58(c);
 		}
 
 		private void drawTestCustomBill(Graphics c, int n)
 		{
-			cey(c, n);
+			drawBillForWidth(c, n);
 		}
 
 		/// <summary>

@@ -197,7 +197,7 @@ namespace talvozo
         }
 
         /// <summary>
-        /// Prints the shift report (cff, "BÁO CÁO KẾT CA") of the bills matching sqlCondition;
+        /// Prints the shift report (drawSessionReport, "BÁO CÁO KẾT CA") of the bills matching sqlCondition;
         /// caption is the previous hand-over time or the staff name.
         /// </summary>
         private void EndSession(bool print, bool menuDetail, string sqlCondition, string caption, DateTime at)
@@ -212,7 +212,7 @@ namespace talvozo
         }
 
         /// <summary>
-        /// "Báo cáo cuối ngày": prints cff for the business day (from StartHour) as the access
+        /// "Báo cáo cuối ngày": prints drawSessionReport for the business day (from StartHour) as the access
         /// user, who needs the right to see sale reports.
         /// </summary>
         private bool showSessionReport(bool afterLogin)
@@ -277,7 +277,7 @@ namespace talvozo
             // Mono places text in points but lines in 1/100 inch; points for both keep them together.
             if (Type.GetType("Mono.Runtime") != null)
                 e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
-            cff(e.Graphics);
+            drawSessionReport(e.Graphics);
         }
     }
 }

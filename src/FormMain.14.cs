@@ -145,7 +145,7 @@ namespace talvozo
             }
         }
 
-        private void ccm(IAsyncResult ar)
+        private void DeviceAccepted(IAsyncResult ar)
         {
             try
             {
@@ -164,7 +164,7 @@ namespace talvozo
             }
         }
 
-        private void ccn(IAsyncResult ar)
+        private void DeviceDataReceived(IAsyncResult ar)
         {
             DoiTuong_Socket dt = (DoiTuong_Socket)ar.AsyncState;
             try
@@ -188,12 +188,12 @@ namespace talvozo
             BeginInvoke(uiCallback1);
         }
 
-        private void ccr()
+        private void ShowDeviceCount()
         {
             label_trangthai_ketnoi_dienthoai.Text = DSDT.Count == 0 ? "Không có smartphone kết nối" : DSDT.Count + " thiết bị kết nối";
         }
 
-        private void ccu(string message)
+        private void ShowDeviceMessage(string message)
         {
             label_trangthai_ketnoi_dienthoai.Text = DSDT.Count + " thiết bị kết nối: " + message;
         }

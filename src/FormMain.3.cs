@@ -17,7 +17,7 @@ namespace talvozo
         /// bottom: num5 is the running y position and grows after every line. It is never reset, so
         /// anything drawn later always sits below what came before.
         /// </summary>
-        private void cex(Graphics c)
+        private void drawBill58(Graphics c)
         {
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Far;

@@ -14,7 +14,7 @@ namespace talvozo
         /// n == 148 selects the wide layout; any other value keeps every offset at zero and uses
         /// the narrow layout.
         /// </summary>
-        private void cey( Graphics c, Int32 n )
+        private void drawBillForWidth( Graphics c, Int32 n )
         {
             Font f_bconlogo = new Font("Arial", (12), FontStyle.Italic, GraphicsUnit.Point);
             // In the wide layout every column and centre point shifts right by extra (or 2 * extra

@@ -19,7 +19,7 @@ namespace talvozo
     public partial class FormMain : Form
     {
 		// Ve bao cao ket ca / cuoi ngay
-		void cff(Graphics c)
+		void drawSessionReport(Graphics c)
 		{
 			// Draws the whole report onto c top-down; y is the running baseline and each block
 			// advances it before drawing, so reordering blocks changes the layout.

@@ -6,7 +6,7 @@ namespace talvozo
 {
     public partial class FormMain : Form
     {
-        private void bzb_Selected(object sender, EventArgs e)
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // On tab 0, buttonPrintTicket mirrors buttonPrintKitchen's enabled state; every other tab always enables it.
             this.buttonPrintTicket.Enabled = this.tabControl1.SelectedIndex == 0 ? this.buttonPrintKitchen.Enabled : true;

@@ -2048,7 +2048,7 @@ namespace talvozo
 			this.tabControl1.Size = new Size(723, 562);
 			this.tabControl1.SizeMode = TabSizeMode.Fixed;
 			this.tabControl1.TabIndex = 20;
-			this.tabControl1.SelectedIndexChanged += this.bzb_Selected;
+			this.tabControl1.SelectedIndexChanged += this.tabControl1_SelectedIndexChanged;
 			this.tabControl1.TabIndexChanged += this.EmptyHandler2;
 			this.tabControl1.KeyUp += this.textBoxFind_KeyUp;
 			// 

@@ -94,11 +94,11 @@ namespace talvozo
             fm = this;
             
             
-            asyncCallback1 = new AsyncCallback(ccm);
-            asyncCallback2 = new AsyncCallback(ccn);
-            uiCallback1 = new DeviceCountHandler(ccr);
+            asyncCallback1 = new AsyncCallback(DeviceAccepted);
+            asyncCallback2 = new AsyncCallback(DeviceDataReceived);
+            uiCallback1 = new DeviceCountHandler(ShowDeviceCount);
             doneTimeCallback = new DoneTimeHandler(ShowDoneTime);
-            uiCallback2 = new DeviceMessageHandler(ccu);
+            uiCallback2 = new DeviceMessageHandler(ShowDeviceMessage);
 
             // Reads this form's Enabled state as it stands here, so the menu takes the opposite
             // value; while the form is enabled the menu starts disabled.
@@ -613,7 +613,7 @@ namespace talvozo
                 textBoxFind.Clear();
             }
             textBoxFind.Focus();
-            cgg(button);
+            showCategoryMenu(button);
         }
 
         private void BackToMenu_Click(object sender, EventArgs e)
@@ -623,7 +623,7 @@ namespace talvozo
 
         /// <summary>
         /// OK puts the table control into pick mode with action 0 and switches to the first tab, so
-        /// the next table chosen becomes the target. Cancel calls ccd instead.
+        /// the next table chosen becomes the target. Cancel calls cancelTableAction instead.
         /// </summary>
         private void TransferOrder_Click(object sender, EventArgs e)
         {
@@ -639,7 +639,7 @@ namespace talvozo
             }
             else
             {
-                ccd();
+                cancelTableAction();
             }
         }
 
