@@ -74,7 +74,7 @@ namespace talvozo
 				}
 				nPrinttem = db.getConfigInt("intem_checked");
 				flag_billpreview = false;
-				bte = loginName;
+				printStaffOrTable = loginName;
 				printBill(table, fPay.billNo, fPay.payType, 0, fPay.given);
 			}
 			WriteImpLogs(17, db.getTableName(table) + ", HĐ " + fPay.billNo.ToString("D5") + ", Số tiền: " + fPay.money.ToString("#,0", AppConfig.vnCulture), loginCode);
@@ -99,7 +99,7 @@ namespace talvozo
 
 		/// <summary>
 		/// The café layout of printCafeAndBill: the shop header, then the bill (cafePrintBill) or the drink
-		/// slip (cafePrintDrink) of table bte in area cafeAreaName at time cafeTime, with the items of that table.
+		/// slip (cafePrintDrink) of table printStaffOrTable in area cafeAreaName at time cafeTime, with the items of that table.
 		/// </summary>
 		private void drawTestPageAfter1(Graphics c)
 		{
@@ -119,7 +119,7 @@ namespace talvozo
 			c.DrawString(cafePrintBill ? SpecCal.sLang("PHIẾU THANH TOÁN") : "PHIẾU PHA CHẾ", font, Brushes.Black, 88f, y, center);
 			y += 22;
 			font = new Font(fontName, 8f, GraphicsUnit.Point);
-			c.DrawString(bte + " (" + cafeAreaName + ")", font, Brushes.Black, 1f, y);
+			c.DrawString(printStaffOrTable + " (" + cafeAreaName + ")", font, Brushes.Black, 1f, y);
 			y += 14;
 			c.DrawString(SpecCal.sLang("Lúc") + ": " + cafeTime.ToString("dd/MM/yyyy hh:mm tt"), font, Brushes.Black, 1f, y);
 			y += 16;

@@ -96,9 +96,9 @@ namespace talvozo
                 discount       = db.getTableOffprice(this.printTableId);
                 vat            = db.getTableVatprice(this.printTableId);
                 hour           = db.getTableHourprice(this.printTableId);
-                // Before checkout the current user bte is shown as staff. After checkout the user
+                // Before checkout the current user printStaffOrTable is shown as staff. After checkout the user
                 // who took payment is shown.
-                staff          = unit != 0 ? db.getTablePayUser(this.printTableId) : this.bte;
+                staff          = unit != 0 ? db.getTablePayUser(this.printTableId) : this.printStaffOrTable;
                 string text2   = db.getTableUsers(this.printTableId);
                 text           = "";
                 vip            = false;

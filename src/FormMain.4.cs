@@ -96,7 +96,7 @@ namespace talvozo
                 ttban = db.getTableName(this.printTableId);
                 timein = db.getTableTimein(this.printTableId);
                 // printBillNo != 0 takes the stored checkout time and cashier; printBillNo == 0 uses the current
-                // time and this.bte.
+                // time and this.printStaffOrTable.
                 if (printBillNo != 0)
                 {
                     timeout = db.getTableTimeout(this.printTableId);
@@ -115,7 +115,7 @@ namespace talvozo
                 }
                 else
                 {
-                    pay_uname = this.bte;
+                    pay_uname = this.printStaffOrTable;
                 }
                 String pay_users = db.getTableUsers(this.printTableId);
                 pay_vip = false;
@@ -385,8 +385,8 @@ namespace talvozo
                         // Time charge is whole minutes × hourp / 60, truncated. Example: 95.7
                         // minutes at 60,000 per hour gives 95 × 1,000 = 95,000.
                         Double untime = ((DateTime)timeout).Subtract((DateTime)timein).TotalMinutes;
-                        Decimal cut = (Decimal)hourp / 60;
-                        Decimal timemoney = (Int32)untime * cut;
+                        Decimal pricePerMinute = (Decimal)hourp / 60;
+                        Decimal timemoney = (Int32)untime * pricePerMinute;
                         tgmoney = (Int32)timemoney;
                     }
                 }

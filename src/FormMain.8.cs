@@ -86,7 +86,7 @@ namespace talvozo
             {
               return;
             }
-            bte = loginName;
+            printStaffOrTable = loginName;
             printBill(curTableSelect, 0, 0, 0, 0);
             UpdateTableInfo(curTableSelect, null, null, -1, -1, -1, -1, page, "-1");
             ShowTableInfoAndMore(curTableSelect, null, now.ToString("hh:mm"));

@@ -73,7 +73,7 @@ namespace talvozo
         private bool menuShown;
 
         private int billLayout, printTableId, printBillNo, printPayType, printPayId, printAmountGiven;
-        private string bte = "", printTextTitle = "", printTextSubtitle = "";
+        private string printStaffOrTable = "", printTextTitle = "", printTextSubtitle = "";
         private bool cafePrintBill, cafePrintDrink;
         private string cafeAreaName = "";
 

@@ -650,7 +650,7 @@ namespace talvozo
 			cafePrintBill = bill;
 			cafePrintDrink = drink;
 			cafeAreaName = areaName;
-			bte = tableName;
+			printStaffOrTable = tableName;
 			cafeTime = dateTime;
 			if (FormMain.billPrinter != "default")
 			{
