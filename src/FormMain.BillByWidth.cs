@@ -163,12 +163,12 @@ namespace talvozo
             // only the stored paid amount.
             if (printPayType != (int)PayType.Recharge)
             {
-                f8 = new Font(FontSystem, 12 + gap, FontStyle.Regular, GraphicsUnit.Point);
+                f8 = new Font(fontName, 12 + gap, FontStyle.Regular, GraphicsUnit.Point);
                 c.DrawString(SpecCal.sLang(u_mod.uName) + "  " + ttban + " (" + pay_aname + ")", f8, Brushes.Black, cury, y);
                 y += 25 + gap;
             }
             //Thoi gian, nhan vien
-            f8 = new Font(FontSystem, 8 + gap, GraphicsUnit.Point);
+            f8 = new Font(fontName, 8 + gap, GraphicsUnit.Point);
             // timein and timeout are cast straight to DateTime, so a non-DateTime value from db
             // throws here.
             c.DrawString(SpecCal.sLang("Thời gian") + ": " +
@@ -243,7 +243,7 @@ namespace talvozo
             }
             else
             {
-                f8 = new Font(FontSystem, 9.5f + gap, GraphicsUnit.Point);
+                f8 = new Font(fontName, 9.5f + gap, GraphicsUnit.Point);
                 y += 32 + gap;
                 String str7 = (u_mod.umode == 4) ? "MẶT HÀNG" : "Mặt Hàng";
                 c.DrawString(SpecCal.sLang(str7), f8, Brushes.Black, cury, y);
@@ -282,14 +282,14 @@ namespace talvozo
                                 // it affects only the printed name.
                                 item.name = item.name + " (-" + item.off + "%)";
                             }
-                            f8 = new Font(FontSystem, 9.5f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 9.5f + gap, GraphicsUnit.Point);
                             SizeF zc = c.MeasureString(item.name, f8, 142 + colQty);
                             c.DrawString(item.name, f8, Brushes.Black, new Rectangle(cury, y, 142 + colQty, 40));
-                            f8 = new Font(FontSystem, 7.5f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 7.5f + gap, GraphicsUnit.Point);
                             c.DrawString(item.count.ToString(AppConfig.vnCulture), f8, Brushes.Black, cury + 167 - 22 + colQty, y, pf1);
-                            f8 = new Font(FontSystem, 6.5f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 6.5f + gap, GraphicsUnit.Point);
                             c.DrawString(item.unit, f8, Brushes.Black, new Rectangle(cury + 167 + colQty - 22, y + 1, 30, 10));
-                            f8 = new Font(FontSystem, 7.5f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 7.5f + gap, GraphicsUnit.Point);
                             c.DrawString(item.price.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 217 + colPrice, y, pf1);
                             c.DrawString(redprice.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                             if (name2 != "")
@@ -361,11 +361,11 @@ namespace talvozo
                             // font on the first row. It is reset to 9.5 after each row.
                             SizeF zc = c.MeasureString(iname1, f8, 142 + colQty);
                             c.DrawString(iname1, f8, Brushes.Black, new Rectangle(cury, y, 142 + colQty, 40));
-                            f8 = new Font(FontSystem, 8f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 8f + gap, GraphicsUnit.Point);
                             c.DrawString(count.ToString(AppConfig.vnCulture), f8, Brushes.Black, cury + 167 + colQty - 15, y, pf1);
                             c.DrawString(price.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 217 + colPrice - 1, y, pf1);
                             c.DrawString(itemred.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
-                            f8 = new Font(FontSystem, 9.5f + gap, GraphicsUnit.Point);
+                            f8 = new Font(fontName, 9.5f + gap, GraphicsUnit.Point);
                             if (iname2 != "")
                             {
                                 y += (Int32)zc.Height - 1 + gap;
@@ -406,7 +406,7 @@ namespace talvozo
                 y += 1 + gap;
                 c.DrawLine(pn, cury, y, cury + 269 + 2 * extra, y);
                 y += 5 + gap;
-                f8 = new Font(FontSystem, 9 + gap, FontStyle.Bold, GraphicsUnit.Point);
+                f8 = new Font(fontName, 9 + gap, FontStyle.Bold, GraphicsUnit.Point);
                 String vipmark = pay_vip ? " (VIP)" : "";
                 c.DrawString(SpecCal.sLang("TỔNG CỘNG") + vipmark + ":", f8, Brushes.Black, cury, y);
                 String rawmark = "";
@@ -429,7 +429,7 @@ namespace talvozo
                     c.DrawString(SpecCal.sLang("TIỀN GIỜ") + ":", f8, Brushes.Black, cury, y);
                     c.DrawString(tgmoney.ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
                 }
-                f8 = new Font(FontSystem, 9 + gap, FontStyle.Italic, GraphicsUnit.Point);
+                f8 = new Font(fontName, 9 + gap, FontStyle.Italic, GraphicsUnit.Point);
                 if (serv > 0)
                 {
                     y += 17 + gap;
@@ -492,7 +492,7 @@ namespace talvozo
                     paidmark = " (" + imoney.ToString("#,0", AppConfig.vnCulture) + ")";
                 }
             }
-            f8 = new Font(FontSystem, 11 + gap, FontStyle.Bold, GraphicsUnit.Point);
+            f8 = new Font(fontName, 11 + gap, FontStyle.Bold, GraphicsUnit.Point);
             // The total's label comes from payBill indexed by the pay mode printPayType.
             c.DrawString(SpecCal.sLang(AppConfig.payBill[printPayType]) + " (" + SpecCal.sLang("đ") + "):", f8, Brushes.Black, cury, y);
             c.DrawString(total.ToString("#,0", AppConfig.vnCulture) + paidmark, f8, Brushes.Black, cury + 268 + 2 * extra, y, pf1);
@@ -500,7 +500,7 @@ namespace talvozo
             if (printAmountGiven > total)
             {
                 y += 22 + gap;
-                f8 = new Font(FontSystem, 10 + gap, GraphicsUnit.Point);
+                f8 = new Font(fontName, 10 + gap, GraphicsUnit.Point);
                 c.DrawString(SpecCal.sLang("Nhận") + ": " + printAmountGiven.ToString("#,0", AppConfig.vnCulture) + "   " + SpecCal.sLang("Thừa") + ": " + (printAmountGiven - total).ToString("#,0", AppConfig.vnCulture), f8, Brushes.Black, cury + 134 + extra, y, pf2);
             }
             y += 24 + gap;
@@ -510,11 +510,11 @@ namespace talvozo
             f8 = new Font("Arial", 8 + gap, FontStyle.Italic, GraphicsUnit.Point);
             if (pay_cus != "")
             {
-                // Loyalty points gained are taken from the getCus text and shown only for live
+                // Loyalty points gained are taken from the labelVtRewardPoint_Value text and shown only for live
                 // tables, not for stored bills.
-                if (getCus.Text.Trim() != "0" && printPayId == 0)
+                if (labelVtRewardPoint_Value.Text.Trim() != "0" && printPayId == 0)
                 {
-                    c.DrawString("Bạn được +" + getCus.Text.Trim() + " điểm tích lũy vào thẻ!", f8, Brushes.Black, cury + 134 + extra, y, pf2);
+                    c.DrawString("Bạn được +" + labelVtRewardPoint_Value.Text.Trim() + " điểm tích lũy vào thẻ!", f8, Brushes.Black, cury + 134 + extra, y, pf2);
                     y += 15 + gap;
                 }
                 Int32 money1 = db.getCustomerKey(pay_cus, "amount");

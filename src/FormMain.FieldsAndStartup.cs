@@ -87,11 +87,6 @@ namespace talvozo
         private string[] sqlCs = defaultCategorys.Split('|');
         private bool useCurrentTime, reportMenuDetail;
 
-        private string FontSystem => fontName;
-        private string reportFontName => fontName;
-
-        private Label getCus => labelVtRewardPoint_Value;
-
             private DateTime lastBackupCheck;
 
         private void MainForm_Load(object sender, EventArgs e)

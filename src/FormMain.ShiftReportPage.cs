@@ -23,7 +23,7 @@ namespace talvozo
 		{
 			// Draws the whole report onto c top-down; y is the running baseline and each block
 			// advances it before drawing, so reordering blocks changes the layout.
-			Font fb = new Font(reportFontName, 8.5f, GraphicsUnit.Point);
+			Font fb = new Font(fontName, 8.5f, GraphicsUnit.Point);
 			
 			int x = 4, y = 0;
 			Pen p = new Pen(Color.Black);
@@ -315,7 +315,7 @@ namespace talvozo
 			// Column right edges for 58 mm paper versus any other width; amounts are drawn
 			// right-aligned against these x positions.
 			y += 27; int usePaper = billPaper_width == 58 ? 124 : 204, lineLength = billPaper_width == 58 ? 176 : 268;
-			Font fn = new Font(reportFontName, 8f, GraphicsUnit.Point);
+			Font fn = new Font(fontName, 8f, GraphicsUnit.Point);
 			c.DrawString("MÓN BÁN", fn, Brushes.Black, x, y);
 			c.DrawString("SL (GG)", fn, Brushes.Black, x + usePaper, y, fc);
 			c.DrawString("T.TIỀN", fn, Brushes.Black, x + lineLength, y, fc);
