@@ -128,7 +128,7 @@ namespace talvozo
           word = "seri='SERI'";
           break;
       }
-      DataTable dataTable = this.sqlite.ExecuteGetData("select id,uid,name,gender,birthday,address,phone,email,point,amount,level,type,seri,code,pin,expire,note from customers where del=0" + (c == null ? "" : " and " + word) + ";");
+      DataTable dataTable = this.sqlite.ExecuteGetData("select id,uid,name,gender,birthday,address,phone,email,point,amount,level,type,seri,code,pin,expire,note from customers where del=0" + (c == null || word == "" ? "" : " and " + word) + ";");
       if (dataTable.Rows.Count == 0)
         return null;
       Customer[] customerArray = new Customer[dataTable.Rows.Count];
